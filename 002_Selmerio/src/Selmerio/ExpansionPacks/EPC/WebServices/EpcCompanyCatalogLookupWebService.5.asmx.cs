@@ -9,8 +9,6 @@ using System.Runtime.Remoting;
 using System.Security.Principal;
 using System.Web.Services.Protocols;
 
-using SSAGlobal.RFID.IDataAccessLayer;
-using SSAGlobal.RFID.Common;
 using com.solralio.scm.rfid.data;
 using com.solralio.scm.rfid.common;
 using Selmerio.ExpansionPacks.EPC;

@@ -5,9 +5,6 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml;
 using Selmerio.ExpansionPacks.EPC.Data;
-using SolraLio.RFID.Common;
-using SolraLio.RFID.IDataAccessLayer;
-using SolraLio.RFID.Util;
 
 namespace Selmerio.ExpansionPacks.EPC.WebServices
 {

@@ -13,7 +13,7 @@ using com.solralio.scm.rfid.data;
 namespace Selmerio.ExpansionPacks.EPC.WebServices
 {
 	[WebService (Namespace = "urn:selmerio.expansionpacks.epc")]
-    public class EpcCompanyCatalogLookupWebService: System.Web.Services.WebService
+    public partial class EpcCompanyCatalogLookupWebService: System.Web.Services.WebService
     {
 		private ICustomEpcDataAccessLayer m_ObjEpcDataAccessLibrary;
         //Required by the Web Services Designer 

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="Selmerio.ExpansionPacks.EPC.WebServices.EpcCompanyCatalogLookupWebService" %>

@@ -1,0 +1,1 @@
+<%@ Application Inherits="EpcCompanyCatalogLookupWebService.Global" Language="C#" %>

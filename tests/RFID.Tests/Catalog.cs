@@ -1,0 +1,42 @@
+using System;
+using System.IO;
+using System.Web;
+using CatalogService = Selmerio.ExpansionPacks.EPC.WebServices.EpcCompanyCatalogLookupWebService;
+using EpcCompanyCatalogLookupWebService;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RFID.Tests
+{
+	/// <summary>
+	/// Creates the catalog web services as ASP.NET does for each request: the constructor reads
+	/// the configuration, loads the data access layer and opens the database.
+	/// </summary>
+	public static class Catalog
+	{
+		public static readonly string Database = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_Data", "catalog.db");
+
+		public static CatalogService Service()
+		{
+			CatalogService oService = new CatalogService();
+			Request("EpcCompanyCatalogLookupWebService.asmx");
+			return oService;
+		}
+
+		public static SSARFIDDataMaintenance Maintenance()
+		{
+			SSARFIDDataMaintenance oService = new SSARFIDDataMaintenance();
+			Request("SSARFIDDataMaintenance.asmx");
+			return oService;
+		}
+
+		/// <summary>
+		/// The request that the web methods' fault handlers read their URL from.
+		/// </summary>
+		private static void Request(string i_sPage)
+		{
+			HttpContext.Current = new HttpContext(new HttpRequest("", "http://127.0.0.1/SSAEPCLookupService/" + i_sPage, ""), new HttpResponse(TextWriter.Null));
+		}
+	}
+}
