@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using Mono.Data.Sqlite;
@@ -137,6 +138,70 @@ namespace com.solralio.scm.rfid.data
 			{
 				throw Translate(oException);
 			}
+		}
+
+		/// <summary>
+		/// The first row of a query, each column as an invariant string ("" for NULL); a
+		/// DataException that names the record when there is no row.
+		/// </summary>
+		private string[] Record(string i_sWhat, string i_sSql, params object[] i_aValues)
+		{
+			DataTable oTable = Query(i_sSql, i_aValues).Tables[0];
+			if (oTable.Rows.Count == 0)
+				throw new DataException(i_sWhat + " not found");
+			string[] aRecord = new string[oTable.Columns.Count];
+			for (int i = 0; i < aRecord.Length; i++)
+				aRecord[i] = Convert.ToString(oTable.Rows[0][i], CultureInfo.InvariantCulture);
+			return aRecord;
+		}
+
+		/// <summary>
+		/// The first column of every row of a query, as invariant strings.
+		/// </summary>
+		private string[] Column(string i_sSql, params object[] i_aValues)
+		{
+			DataTable oTable = Query(i_sSql, i_aValues).Tables[0];
+			string[] aColumn = new string[oTable.Rows.Count];
+			for (int i = 0; i < aColumn.Length; i++)
+				aColumn[i] = Convert.ToString(oTable.Rows[i][0], CultureInfo.InvariantCulture);
+			return aColumn;
+		}
+
+		/// <summary>
+		/// Name/value pairs for drop-down lists: the first two columns of every row, one inner
+		/// array a row.
+		/// </summary>
+		private string[][] Pairs(string i_sSql, params object[] i_aValues)
+		{
+			DataTable oTable = Query(i_sSql, i_aValues).Tables[0];
+			string[][] aPairs = new string[oTable.Rows.Count][];
+			for (int i = 0; i < aPairs.Length; i++)
+				aPairs[i] = new string[] { Convert.ToString(oTable.Rows[i][0], CultureInfo.InvariantCulture), Convert.ToString(oTable.Rows[i][1], CultureInfo.InvariantCulture) };
+			return aPairs;
+		}
+
+		/// <summary>
+		/// The value of a query that must find one; a DataException that names it otherwise.
+		/// </summary>
+		private object Value(string i_sWhat, string i_sSql, params object[] i_aValues)
+		{
+			object oValue = Scalar(i_sSql, i_aValues);
+			if (oValue == null)
+				throw new DataException(i_sWhat + " not found");
+			return oValue;
+		}
+
+		/// <summary>
+		/// The rows of a table whose column, named by the search criteria, contains the search
+		/// value; a DataException when the table has no such column.
+		/// </summary>
+		private DataSet Search(string i_sTable, string i_sCriteria, string i_sValue)
+		{
+			DataTable oColumns = Query("PRAGMA table_info(" + i_sTable + ")").Tables[0];
+			foreach (DataRow oColumn in oColumns.Rows)
+				if (string.Compare((string)oColumn["name"], i_sCriteria, true, CultureInfo.InvariantCulture) == 0)
+					return Query("SELECT * FROM " + i_sTable + " WHERE " + oColumn["name"] + " LIKE '%' || @0 || '%'", i_sValue);
+			throw new DataException(i_sCriteria + " is not a field of " + i_sTable);
 		}
 
 		/// <summary>

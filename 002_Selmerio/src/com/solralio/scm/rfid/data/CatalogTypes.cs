@@ -2,8 +2,7 @@ using System;
 
 namespace com.solralio.scm.rfid.data
 {
-	// The records that SSARFIDDataMaintenance synchronises. Their fields are written by the
-	// issues that synchronise them.
+	// The companies and products that SSARFIDDataMaintenance synchronises.
 	[Serializable]
 	public class CompanyFields
 	{
@@ -21,11 +20,6 @@ namespace com.solralio.scm.rfid.data
 
 	[Serializable]
 	public class Product
-	{
-	}
-
-	[Serializable]
-	public class OrderHeader
 	{
 	}
 }
