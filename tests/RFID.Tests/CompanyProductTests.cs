@@ -1,0 +1,243 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Web;
+using System.Web.Services.Protocols;
+using com.solralio.scm.rfid.data;
+using Xunit;
+
+namespace RFID.Tests
+{
+	public class CompanyProductTests
+	{
+		private static readonly Random m_oRandom = new Random();
+
+		/// <summary>
+		/// Workaround for Catalog: on Mono the first HttpRequest of the process (Catalog.Request)
+		/// makes System.Web replace the configuration system with its own, which does not read
+		/// App.config, so every service created after the first request finds no assemblyPath.
+		/// System.Web swaps it only once, so putting a client configuration system back once lets
+		/// the tests create a service per call.
+		/// </summary>
+		static CompanyProductTests()
+		{
+			new HttpRequest("", "http://127.0.0.1/", "");
+			Type oClient = typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem");
+			typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static)
+				.Invoke(null, new[] { Activator.CreateInstance(oClient, true) });
+		}
+
+		private static string Unique(string i_sWhat)
+		{
+			return i_sWhat + Guid.NewGuid().ToString("N");
+		}
+
+		/// <summary>
+		/// A new company with a random prefix and prefix index, synchronised in; returns its id.
+		/// </summary>
+		private static int NewCompany(out string o_sName, out string o_sPrefix, out long o_lIndex)
+		{
+			o_sName = Unique("Company");
+			o_sPrefix = m_oRandom.Next(100000000, 999999999).ToString();
+			o_lIndex = m_oRandom.Next(1, int.MaxValue);
+			CompanyFields oFields = new CompanyFields { CompanyPrefix = true, CompanyPrefixIndex = true, PartitionValue = true };
+			Company oCompany = new Company { CompanyName = o_sName, CompanyPrefix = o_sPrefix, CompanyPrefixIndex = o_lIndex, PartitionValue = 5 };
+			Assert.Equal(new[] { true }, Catalog.Maintenance().SynchronizeCompanies(oFields, new[] { oCompany }));
+			return Catalog.Service().GetCompanyId(o_sName);
+		}
+
+		private static int NewCompany(out string o_sName)
+		{
+			string sPrefix;
+			long lIndex;
+			return NewCompany(out o_sName, out sPrefix, out lIndex);
+		}
+
+		private static int ProductId(string i_sName)
+		{
+			return Convert.ToInt32(Catalog.Service().SearchProduct("PRODUCTNAME", i_sName).Tables[0].Rows[0]["ID"]);
+		}
+
+		private static string Fault(Action i_oCall)
+		{
+			return Assert.Throws<SoapException>(i_oCall).Detail.InnerText;
+		}
+
+		[Fact]
+		public void SynchronizeCompaniesInsertsNewOnesAndUpdatesFlaggedFieldsByName()
+		{
+			string sFirst = Unique("First"), sSecond = Unique("Second");
+			CompanyFields oAll = new CompanyFields { Description = true, CompanyPrefix = true };
+			Assert.Equal(new[] { true, true }, Catalog.Maintenance().SynchronizeCompanies(oAll, new[] {
+				new Company { CompanyName = sFirst, Description = "one", CompanyPrefix = "111" },
+				new Company { CompanyName = sSecond, Description = "two", CompanyPrefix = "222" } }));
+
+			CompanyFields oDescription = new CompanyFields { Description = true };
+			Assert.Equal(new[] { true, false }, Catalog.Maintenance().SynchronizeCompanies(oDescription, new[] {
+				new Company { CompanyName = sFirst, Description = "changed", CompanyPrefix = "999" },
+				new Company { Description = "no name" } }));
+
+			string[] aFirst = Catalog.Service().FetchCompany(Catalog.Service().GetCompanyId(sFirst));
+			Assert.Equal(new[] { sFirst, "changed", "", "", "", "", "", "111" }, aFirst.Skip(1).Take(8));
+			Assert.Equal("two", Catalog.Service().FetchCompany(Catalog.Service().GetCompanyId(sSecond))[2]);
+			Assert.Single(Catalog.Service().GetCompanies(), sFirst);
+		}
+
+		[Fact]
+		public void CompanyLookupsReturnTheStoredValues()
+		{
+			string sName, sPrefix;
+			long lIndex;
+			int iId = NewCompany(out sName, out sPrefix, out lIndex);
+
+			Assert.Equal(sPrefix, Catalog.Service().GetCompanyPrefix(sName));
+			Assert.Equal(lIndex, Catalog.Service().GetCompanyPrefixIndex(sName));
+			Assert.Equal(5, Catalog.Service().GetPartitionValue(sName));
+			Assert.Equal(5, Catalog.Service().FetchCompanyPartitionValue(iId));
+			Assert.Equal(new[] { iId.ToString(), sName }, Catalog.Service().GetCompany(sPrefix, 96).Take(2));
+			Assert.Equal(new[] { iId.ToString(), sName }, Catalog.Service().GetCompany(lIndex.ToString(), 64).Take(2));
+			Assert.Contains(sName, Catalog.Service().GetCompanies());
+			Assert.Contains(Catalog.Service().FetchComboCompany(), a => a.SequenceEqual(new[] { sName, iId.ToString() }));
+		}
+
+		[Fact]
+		public void UpdateCompanySerialReferenceSetsTheNextReference()
+		{
+			string sName;
+			int iId = NewCompany(out sName);
+			Catalog.Service().UpdateCompanySerialReference(iId, "42");
+			Assert.Equal("42", Catalog.Service().FetchCompany(iId)[13]);
+		}
+
+		[Fact]
+		public void AnUnknownCompanyOrBitLengthIsADataSourceFault()
+		{
+			string sDetail = Fault(() => Catalog.Service().GetCompanyPrefix(Unique("Nobody")));
+			Assert.Contains("Error from Data Source", sDetail);
+			Assert.Contains("not found", sDetail);
+
+			string sName, sPrefix;
+			long lIndex;
+			NewCompany(out sName, out sPrefix, out lIndex);
+			Assert.Contains("Error from Data Source", Fault(() => Catalog.Service().GetCompany(sPrefix, 32)));
+		}
+
+		[Fact]
+		public void ProductIsAddedUpdatedSearchedFetchedAndDeleted()
+		{
+			string sCompany, sName = Unique("Product");
+			int iCompanyId = NewCompany(out sCompany);
+			Catalog.Service().AddProduct(iCompanyId, sName, "code", "1001", "11");
+			int iId = ProductId(sName);
+			Assert.Contains(Catalog.Service().SearchProduct().Tables[0].Rows.Cast<DataRow>(), r => Convert.ToInt32(r["ID"]) == iId);
+			Assert.Equal(new[] { iId.ToString(), iCompanyId.ToString(), "code", sName, "1001", "11" }, Catalog.Service().GetProduct(sCompany, "1001", 96).Take(6));
+
+			Catalog.Service().UpdateProduct(iId, iCompanyId, sName, "code2", "1002", "12");
+			Assert.Equal("code2", Catalog.Service().GetProduct(sCompany, "12", 64)[2]);
+
+			Catalog.Service().DeleteProduct(new[] { iId });
+			Assert.Empty(Catalog.Service().SearchProduct("ProductName", sName).Tables[0].Rows);
+		}
+
+		[Fact]
+		public void ProductsWithSerialNumbersStoreThemAsNumbers()
+		{
+			string sCompany, sName = Unique("Product");
+			int iCompanyId = NewCompany(out sCompany);
+			Catalog.Service().AddProduct(iCompanyId, sName, "code", "2001", "21", "100", "199", 1, 2, 3);
+			Assert.Equal(new[] { "100", "199", "100", "1", "2", "3" }, Catalog.Service().GetProduct(sCompany, "2001", 96).Skip(6));
+
+			Catalog.Service().UpdateProduct(ProductId(sName), iCompanyId, sName, "code", "2001", "21", "100", "150", "299", 4, 5, 6);
+			Assert.Equal(new[] { "100", "299", "150", "4", "5", "6" }, Catalog.Service().GetProduct(sCompany, "2001", 96).Skip(6));
+		}
+
+		[Fact]
+		public void SynchronizeProductsMatchesByCompanyAndNameAndKeepsUnflaggedFields()
+		{
+			string sCompany, sName = Unique("Product");
+			int iCompanyId = NewCompany(out sCompany);
+			ProductFields oFields = new ProductFields { ItemReferenceNum96 = true, SerialNumberStart = true };
+			Assert.Equal(new[] { true }, Catalog.Maintenance().SynchronizeProducts(oFields, new[] {
+				new Product { CompanyId = iCompanyId, ProductName = sName, ItemReferenceNum96 = "3001", SerialNumberStart = 10 } }));
+
+			oFields = new ProductFields { ItemReferenceNum96 = true };
+			Assert.Equal(new[] { true, false }, Catalog.Maintenance().SynchronizeProducts(oFields, new[] {
+				new Product { CompanyId = iCompanyId, ProductName = sName, ItemReferenceNum96 = "3002", ProductCode = "unflagged", SerialNumberStart = 20 },
+				new Product { CompanyId = -1, ProductName = sName } }));
+
+			Assert.Equal(new[] { sName }, Catalog.Service().GetProducts(iCompanyId));
+			string[] aProduct = Catalog.Service().GetProduct(sCompany, "3002", 96);
+			Assert.Equal("", aProduct[2]);
+			Assert.Equal("10", aProduct[6]);
+		}
+
+		[Fact]
+		public void ProductListsAreNamesAndNameIdPairsOrderedByName()
+		{
+			string sCompany, sA = Unique("A"), sB = Unique("B");
+			int iCompanyId = NewCompany(out sCompany);
+			Catalog.Service().AddProduct(iCompanyId, sB, "b", "4002", "42");
+			Catalog.Service().AddProduct(iCompanyId, sA, "a", "4001", "41");
+			int iA = ProductId(sA), iB = ProductId(sB);
+
+			Assert.Equal(new[] { sA, sB }, Catalog.Service().GetProducts(iCompanyId));
+			Assert.Equal(new[] { new[] { sA, iA.ToString() }, new[] { sB, iB.ToString() } }, Catalog.Service().FetchComboProduct(iCompanyId));
+			Assert.Contains(sA, Catalog.Service().GetProducts());
+			Assert.Contains(Catalog.Service().FetchComboProduct(), a => a.SequenceEqual(new[] { sB, iB.ToString() }));
+			Assert.Equal("41", Catalog.Service().GetItemReferenceNumber(sCompany, sA, 64));
+		}
+
+		[Fact]
+		public void ProductAttributesAreAddedUpdatedFetchedAndDeleted()
+		{
+			string sCompany, sName = Unique("Product");
+			int iCompanyId = NewCompany(out sCompany);
+			Catalog.Service().AddProduct(iCompanyId, sName, "code", "5001", "51");
+			int iId = ProductId(sName);
+
+			Catalog.Service().AddProductAttributes(iId, new[] { new[] { "size", "L" }, new[] { "colour", "red" } });
+			Catalog.Service().UpdateProductAttributes(iId, new[] { new[] { "colour", "blue" }, new[] { "weight", "5" } });
+			Assert.Equal(new[] { "colour=blue", "size=L", "weight=5" }, Catalog.Service().GetProductAttributes(sCompany, "5001", 96));
+
+			DataRowCollection oRows = Catalog.Service().FetchProductAttributes(iId).Tables[0].Rows;
+			Assert.Equal(3, oRows.Count);
+			Catalog.Service().DeleteProductAttributes(oRows.Cast<DataRow>().Select(r => Convert.ToInt32(r["PRODUCTATTRIBUTESID"])).ToArray());
+			Assert.Empty(Catalog.Service().FetchProductAttributes(iId).Tables[0].Rows);
+		}
+
+		[Fact]
+		public void LastSgtinSerialNumberIsOneBeforeTheNext()
+		{
+			string sCompany, sName = Unique("Product"), sPlain = Unique("Plain");
+			int iCompanyId = NewCompany(out sCompany);
+			Catalog.Service().AddProduct(iCompanyId, sName, "code", "6001", "61", "100", "199", 1, 2, 3);
+			Catalog.Service().AddProduct(iCompanyId, sPlain, "code", "6002", "62");
+
+			Assert.Equal(99, Catalog.Service().GetLastSgtinSerialNumber(sCompany, sName));
+			Assert.Equal(0, Catalog.Service().GetLastSgtinSerialNumber(sCompany, sPlain));
+			Catalog.Service().PutLastSgtinSerialNumber(sCompany, sName, 120);
+			Assert.Equal(120, Catalog.Service().GetLastSgtinSerialNumber(sCompany, sName));
+			Assert.Equal("121", Catalog.Service().GetProduct(sCompany, "6001", 96)[8]);
+			Catalog.Service().UpdateProductSerialNumber(ProductId(sName), 500);
+			Assert.Equal(499, Catalog.Service().GetLastSgtinSerialNumber(sCompany, sName));
+		}
+
+		[Fact]
+		public void DeleteProductRefusesUnknownIdsAndProductsWithAttributes()
+		{
+			SoapException oRefused = Assert.Throws<SoapException>(() => Catalog.Service().DeleteProduct(new[] { -1 }));
+			Assert.Contains("does not exist", oRefused.Detail.InnerText);
+			Assert.Equal("Failed", oRefused.Detail["ErrorCode"].InnerText);
+
+			string sCompany, sName = Unique("Product");
+			int iCompanyId = NewCompany(out sCompany);
+			Catalog.Service().AddProduct(iCompanyId, sName, "code", "7001", "71");
+			int iId = ProductId(sName);
+			Catalog.Service().AddProductAttributes(iId, new[] { new[] { "size", "L" } });
+			Assert.Equal("Please delete all the rows from dependent tables before deleting it", Fault(() => Catalog.Service().DeleteProduct(new[] { iId })));
+			Assert.Equal(sName, Catalog.Service().GetProduct(sCompany, "7001", 96)[3]);
+		}
+	}
+}
