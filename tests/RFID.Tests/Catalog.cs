@@ -1,5 +1,7 @@
 using System;
+using System.Configuration;
 using System.IO;
+using System.Reflection;
 using System.Web;
 using CatalogService = Selmerio.ExpansionPacks.EPC.WebServices.EpcCompanyCatalogLookupWebService;
 using EpcCompanyCatalogLookupWebService;
@@ -15,6 +17,19 @@ namespace RFID.Tests
 	/// </summary>
 	public static class Catalog
 	{
+		/// <summary>
+		/// On Mono the first HttpRequest makes System.Web replace the configuration system with
+		/// its own, which does not read the tests' App.config; this puts the client one back.
+		/// System.Web replaces it only once.
+		/// </summary>
+		static Catalog()
+		{
+			new HttpRequest("", "http://127.0.0.1/", "");
+			Type oClient = typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem");
+			typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static)
+				.Invoke(null, new object[] { Activator.CreateInstance(oClient, true) });
+		}
+
 		public static readonly string Database = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_Data", "catalog.db");
 
 		public static CatalogService Service()

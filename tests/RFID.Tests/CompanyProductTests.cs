@@ -1,9 +1,6 @@
 using System;
-using System.Configuration;
 using System.Data;
 using System.Linq;
-using System.Reflection;
-using System.Web;
 using System.Web.Services.Protocols;
 using com.solralio.scm.rfid.data;
 using Xunit;
@@ -13,21 +10,6 @@ namespace RFID.Tests
 	public class CompanyProductTests
 	{
 		private static readonly Random m_oRandom = new Random();
-
-		/// <summary>
-		/// Workaround for Catalog: on Mono the first HttpRequest of the process (Catalog.Request)
-		/// makes System.Web replace the configuration system with its own, which does not read
-		/// App.config, so every service created after the first request finds no assemblyPath.
-		/// System.Web swaps it only once, so putting a client configuration system back once lets
-		/// the tests create a service per call.
-		/// </summary>
-		static CompanyProductTests()
-		{
-			new HttpRequest("", "http://127.0.0.1/", "");
-			Type oClient = typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem");
-			typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static)
-				.Invoke(null, new[] { Activator.CreateInstance(oClient, true) });
-		}
 
 		private static string Unique(string i_sWhat)
 		{
