@@ -1,9 +1,6 @@
 using System;
-using System.Configuration;
 using System.Data;
 using System.Linq;
-using System.Reflection;
-using System.Web;
 using System.Web.Services.Protocols;
 using com.solralio.scm.rfid.data;
 using Mono.Data.Sqlite;
@@ -64,20 +61,6 @@ namespace RFID.Tests
 
 	public class ContainerOrderTests
 	{
-		/// <summary>
-		/// Workaround for Catalog: on Mono the first HttpRequest of the process makes System.Web
-		/// put its own configuration system in place, which does not read App.config, so no
-		/// service after the first finds assemblyPath. System.Web does this once only, so a
-		/// client configuration system put back after it lasts.
-		/// </summary>
-		static ContainerOrderTests()
-		{
-			new HttpRequest("", "http://127.0.0.1/", "");
-			Type oClient = typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem");
-			typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static)
-				.Invoke(null, new[] { Activator.CreateInstance(oClient, true) });
-		}
-
 		private static string Fault(Action i_oCall)
 		{
 			return Assert.Throws<SoapException>(i_oCall).Detail.InnerText;
