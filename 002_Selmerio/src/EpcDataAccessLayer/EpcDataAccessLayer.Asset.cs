@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 
 namespace com.solralio.scm.rfid.data
 {
@@ -7,77 +8,110 @@ namespace com.solralio.scm.rfid.data
 	{
 		public string[][] FetchComboAssetType()
 		{
-			throw new NotImplementedException();
+			return Pairs("SELECT ASSETTYPENAME, ID FROM ASSETTYPE ORDER BY ASSETTYPENAME");
 		}
 
 		public string[][] FetchComboAssetType(int companyId)
 		{
-			throw new NotImplementedException();
+			return Pairs("SELECT ASSETTYPENAME, ID FROM ASSETTYPE WHERE COMPANYID = @0 ORDER BY ASSETTYPENAME", companyId);
 		}
 
+		/// <summary>
+		/// The asset type number (ASSETTYPE96 or ASSETTYPE64, by bit length) of the company's
+		/// asset type of that name.
+		/// </summary>
 		public string GetAssetType(string companyName, string assetTypeName, int bitLength)
 		{
-			throw new NotImplementedException();
+			return Convert.ToString(Value("Asset type", "SELECT t." + BitLengthColumn("ASSETTYPE", bitLength) + " FROM ASSETTYPE t JOIN COMPANY c ON c.ID = t.COMPANYID WHERE c.COMPANYNAME = @0 AND t.ASSETTYPENAME = @1", companyName, assetTypeName), CultureInfo.InvariantCulture);
 		}
 
 		public string[][] FetchComboAsset()
 		{
-			throw new NotImplementedException();
+			return Pairs("SELECT ASSETNAME, ID FROM ASSET ORDER BY ASSETNAME");
 		}
 
 		public string[][] FetchComboAsset(int companyId)
 		{
-			throw new NotImplementedException();
+			return Pairs("SELECT ASSETNAME, ID FROM ASSET WHERE COMPANYID = @0 ORDER BY ASSETNAME", companyId);
 		}
 
 		public string[][] FetchComboAsset(int companyId, int assetTypeId)
 		{
-			throw new NotImplementedException();
+			return Pairs("SELECT ASSETNAME, ID FROM ASSET WHERE COMPANYID = @0 AND ASSETTYPEID = @1 ORDER BY ASSETNAME", companyId, assetTypeId);
 		}
 
+		/// <summary>
+		/// The individual asset reference (INDIVIDUALASSETREF96 or INDIVIDUALASSETREF64, by bit
+		/// length) of the company's asset of that name.
+		/// </summary>
 		public long GetIndividualAssetReference(string companyName, string assetName, int bitLength)
 		{
-			throw new NotImplementedException();
+			return Convert.ToInt64(Value("Asset", "SELECT a." + BitLengthColumn("INDIVIDUALASSETREF", bitLength) + " FROM ASSET a JOIN COMPANY c ON c.ID = a.COMPANYID WHERE c.COMPANYNAME = @0 AND a.ASSETNAME = @1", companyName, assetName), CultureInfo.InvariantCulture);
 		}
 
 		public string[] FetchAssetTypes()
 		{
-			throw new NotImplementedException();
+			return Column("SELECT ASSETTYPENAME FROM ASSETTYPE ORDER BY ASSETTYPENAME");
 		}
 
 		public string[] FetchAssetTypes(int companyId)
 		{
-			throw new NotImplementedException();
+			return Column("SELECT ASSETTYPENAME FROM ASSETTYPE WHERE COMPANYID = @0 ORDER BY ASSETTYPENAME", companyId);
 		}
 
 		public string[] FetchAssets()
 		{
-			throw new NotImplementedException();
+			return Column("SELECT ASSETNAME FROM ASSET ORDER BY ASSETNAME");
 		}
 
 		public string[] FetchAssets(int companyId)
 		{
-			throw new NotImplementedException();
+			return Column("SELECT ASSETNAME FROM ASSET WHERE COMPANYID = @0 ORDER BY ASSETNAME", companyId);
 		}
 
+		/// <summary>
+		/// The asset as { ID, COMPANYID, ASSETTYPEID, ASSETNAME, INDIVIDUALASSETREF96,
+		/// INDIVIDUALASSETREF64, ISRETURNABLE }.
+		/// </summary>
 		public string[] FetchAsset(int assetId)
 		{
-			throw new NotImplementedException();
+			return Record("Asset", "SELECT " + AssetColumns + " FROM ASSET a WHERE a.ID = @0", assetId);
 		}
 
+		/// <summary>
+		/// The company's asset whose individual asset reference of that bit length is the one
+		/// given, in the order of FetchAsset(int).
+		/// </summary>
 		public string[] FetchAsset(string companyName, long individualAssetReference, int encodingBitLength)
 		{
-			throw new NotImplementedException();
+			return Record("Asset", "SELECT " + AssetColumns + " FROM ASSET a JOIN COMPANY c ON c.ID = a.COMPANYID WHERE c.COMPANYNAME = @0 AND a." + BitLengthColumn("INDIVIDUALASSETREF", encodingBitLength) + " = @1", companyName, individualAssetReference);
 		}
 
 		public void AddAsset(int companyId, int assetTypeId, string assetName, long individualAssetReference96, long individualAssetReference64)
 		{
-			throw new NotImplementedException();
+			Execute("INSERT INTO ASSET (COMPANYID, ASSETTYPEID, ASSETNAME, INDIVIDUALASSETREF96, INDIVIDUALASSETREF64, ADDDATE) VALUES (@0, @1, @2, @3, @4, datetime('now'))", companyId, assetTypeId, assetName, individualAssetReference96, individualAssetReference64);
 		}
 
+		/// <summary>
+		/// Replaces the asset's fields; a DataException when there is no asset of that id.
+		/// </summary>
 		public void UpdateAsset(int assetId, int companyId, int assetTypeId, string assetName, long individualAssetReference96, long individualAssetReference64)
 		{
-			throw new NotImplementedException();
+			if (Execute("UPDATE ASSET SET COMPANYID = @1, ASSETTYPEID = @2, ASSETNAME = @3, INDIVIDUALASSETREF96 = @4, INDIVIDUALASSETREF64 = @5, EDITDATE = datetime('now') WHERE ID = @0", assetId, companyId, assetTypeId, assetName, individualAssetReference96, individualAssetReference64) == 0)
+				throw new DataException("Asset " + assetId + " not found");
+		}
+
+		private const string AssetColumns = "a.ID, a.COMPANYID, a.ASSETTYPEID, a.ASSETNAME, a.INDIVIDUALASSETREF96, a.INDIVIDUALASSETREF64, a.ISRETURNABLE";
+
+		/// <summary>
+		/// The column of a 96/64-bit pair that the bit length picks, e.g. ASSETTYPE96 for
+		/// ("ASSETTYPE", 96); a DataException for any bit length but 96 and 64.
+		/// </summary>
+		private static string BitLengthColumn(string i_sColumn, int i_iBitLength)
+		{
+			if (i_iBitLength != 96 && i_iBitLength != 64)
+				throw new DataException("Bit length " + i_iBitLength + " is neither 96 nor 64");
+			return i_sColumn + i_iBitLength;
 		}
 	}
 }

@@ -1,5 +1,8 @@
 using System;
 using System.Data;
+using System.Globalization;
+using Mono.Data.Sqlite;
+using com.solralio.scm.rfid.common;
 
 namespace com.solralio.scm.rfid.data
 {
@@ -7,137 +10,254 @@ namespace com.solralio.scm.rfid.data
 	{
 		public string[][] FetchComboLocationReferenceType()
 		{
-			throw new NotImplementedException();
+			return Pairs("SELECT LOCATIONREFERENCETYPENAME, ID FROM LOCATIONREFERENCETYPE ORDER BY LOCATIONREFERENCETYPENAME");
 		}
 
 		public string[][] FetchComboLocationReferenceType(int companyId)
 		{
-			throw new NotImplementedException();
+			return Pairs("SELECT LOCATIONREFERENCETYPENAME, ID FROM LOCATIONREFERENCETYPE WHERE COMPANYID = @0 ORDER BY LOCATIONREFERENCETYPENAME", companyId);
 		}
 
+		/// <summary>
+		/// The type of the location reference that FetchLocationReference(string, string, int)
+		/// finds, as { ID, COMPANYID, LOCATIONREFERENCETYPENAME, LOCATIONREFERENCETYPEDESC }.
+		/// </summary>
 		public string[] FetchLocationReferenceType(string companyName, string locationReferenceNum, int encodingBitLength)
 		{
-			throw new NotImplementedException();
+			return Record("Location reference type", "SELECT ID, COMPANYID, LOCATIONREFERENCETYPENAME, LOCATIONREFERENCETYPEDESC FROM LOCATIONREFERENCETYPE WHERE ID = @0", LocationReferenceValue("LOCATIONREFERENCETYPEID", companyName, locationReferenceNum, encodingBitLength));
 		}
 
+		/// <summary>
+		/// The attribute rows of the location reference type, in the order they were added.
+		/// </summary>
 		public DataSet FetchLocationReferenceTypeAttributes(int locationReferenceTypeId)
 		{
-			throw new NotImplementedException();
+			return Query("SELECT * FROM LOCREFERENCETYPEATTRIBUTE WHERE LOCREFTYPEID = @0 ORDER BY LOCREFTYPEATTRID", locationReferenceTypeId);
 		}
 
+		/// <summary>
+		/// The attributes, as "key=value" in the order they were added, of the type of the
+		/// location reference that FetchLocationReference(string, string, int) finds.
+		/// </summary>
 		public string[] FetchLocationReferenceTypeAttributes(string companyName, string locationReferenceNum, int encodingBitLength)
 		{
-			throw new NotImplementedException();
+			return LocationAttributeStrings("LOCREFERENCETYPEATTRIBUTE", "LOCREFTYPEID", LocationReferenceValue("LOCATIONREFERENCETYPEID", companyName, locationReferenceNum, encodingBitLength));
 		}
 
+		/// <summary>
+		/// Adds one attribute to the location reference type for each { key, value }.
+		/// </summary>
 		public void AddLocationReferenceTypeAttributes(int locationReferenceTypeId, string[][] locationReferenceTypeAttributes)
 		{
-			throw new NotImplementedException();
+			AddLocationAttributes("LOCREFERENCETYPEATTRIBUTE", "LOCREFTYPEID", locationReferenceTypeId, locationReferenceTypeAttributes);
 		}
 
+		/// <summary>
+		/// For each { key, value }, sets the value of the type's attribute with that key, or adds
+		/// the attribute when the type has none.
+		/// </summary>
 		public void UpdateLocationReferenceTypeAttributes(int locationReferenceTypeId, string[][] locationReferenceTypeAttributes)
 		{
-			throw new NotImplementedException();
+			UpdateLocationAttributes("LOCREFERENCETYPEATTRIBUTE", "LOCREFTYPEID", locationReferenceTypeId, locationReferenceTypeAttributes);
 		}
 
+		/// <summary>
+		/// Deletes the location reference types of these ids with their attributes (the web
+		/// method's parameter names type ids, and no other call deletes a type). All or none: a
+		/// type that location references use is an InvalidConstraintException, an unknown id a
+		/// DeleteException.
+		/// </summary>
 		public void DeleteLocationReferenceTypeAttributes(int[] locationReferenceTypeId)
 		{
-			throw new NotImplementedException();
+			DeleteLocationRecords("Location reference type", "LOCATIONREFERENCETYPE", "LOCREFERENCETYPEATTRIBUTE", "LOCREFTYPEID", locationReferenceTypeId);
 		}
 
 		public void AddLocationReference(int companyId, int locationReferenceTypeId, string locationReferenceName, string effectiveDate, string locationReferenceNum96, string locationReferenceNum64)
 		{
-			throw new NotImplementedException();
+			Execute("INSERT INTO LOCATIONREFERENCE (COMPANYID, LOCATIONREFERENCETYPEID, LOCATIONREFERENCENAME, EFFECTIVEDATE, LOCATIONREFERENCENUM96, LOCATIONREFERENCENUM64, ADDDATE) VALUES (@0, @1, @2, @3, @4, @5, datetime('now'))", companyId, locationReferenceTypeId, locationReferenceName, effectiveDate, locationReferenceNum96, locationReferenceNum64);
 		}
 
+		/// <summary>
+		/// Replaces the location reference's fields; a DataException when there is no location
+		/// reference of that id.
+		/// </summary>
 		public void UpdateLocationReference(int referenceId, int companyId, int locationReferenceTypeId, string locationReferenceName, string effectiveDate, string locationReferenceNum96, string locationReferenceNum64)
 		{
-			throw new NotImplementedException();
+			if (Execute("UPDATE LOCATIONREFERENCE SET COMPANYID = @1, LOCATIONREFERENCETYPEID = @2, LOCATIONREFERENCENAME = @3, EFFECTIVEDATE = @4, LOCATIONREFERENCENUM96 = @5, LOCATIONREFERENCENUM64 = @6, EDITDATE = datetime('now') WHERE ID = @0", referenceId, companyId, locationReferenceTypeId, locationReferenceName, effectiveDate, locationReferenceNum96, locationReferenceNum64) == 0)
+				throw new DataException("Location reference " + referenceId + " not found");
 		}
 
+		/// <summary>
+		/// Deletes the location references of these ids with their attributes. All or none: a
+		/// location reference that other rows use (its SGLN counter) is an
+		/// InvalidConstraintException, an unknown id a DeleteException.
+		/// </summary>
 		public void DeleteLocationReference(int[] referenceId)
 		{
-			throw new NotImplementedException();
+			DeleteLocationRecords("Location reference", "LOCATIONREFERENCE", "LOCATIONREFERENCEATTRIBUTE", "LOCREFID", referenceId);
 		}
 
+		/// <summary>
+		/// The location reference as { ID, COMPANYID, LOCATIONREFERENCETYPEID,
+		/// LOCATIONREFERENCENAME, EFFECTIVEDATE, LOCATIONREFERENCENUM96, LOCATIONREFERENCENUM64 }.
+		/// </summary>
 		public string[] FetchLocationReference(int referenceId)
 		{
-			throw new NotImplementedException();
+			return Record("Location reference", "SELECT " + LocationReferenceColumns + " FROM LOCATIONREFERENCE WHERE ID = @0", referenceId);
 		}
 
+		/// <summary>
+		/// The company's location reference whose number of that bit length
+		/// (LOCATIONREFERENCENUM96 or LOCATIONREFERENCENUM64) is the one given, in the order of
+		/// FetchLocationReference(int).
+		/// </summary>
 		public string[] FetchLocationReference(string companyName, string locationReferenceNum, int encodingBitLength)
 		{
-			throw new NotImplementedException();
+			return FetchLocationReference(Convert.ToInt32(LocationReferenceValue("ID", companyName, locationReferenceNum, encodingBitLength), CultureInfo.InvariantCulture));
 		}
 
 		public string[][] FetchComboLocationReference()
 		{
-			throw new NotImplementedException();
+			return Pairs("SELECT LOCATIONREFERENCENAME, ID FROM LOCATIONREFERENCE ORDER BY LOCATIONREFERENCENAME");
 		}
 
 		public string[][] FetchComboLocationReference(int locationReferenceTypeId)
 		{
-			throw new NotImplementedException();
+			return Pairs("SELECT LOCATIONREFERENCENAME, ID FROM LOCATIONREFERENCE WHERE LOCATIONREFERENCETYPEID = @0 ORDER BY LOCATIONREFERENCENAME", locationReferenceTypeId);
 		}
 
 		public DataSet SearchLocationReference()
 		{
-			throw new NotImplementedException();
+			return Query("SELECT * FROM LOCATIONREFERENCE");
 		}
 
 		public DataSet SearchLocationReference(string searchCriteria, string searchValue)
 		{
-			throw new NotImplementedException();
+			return Search("LOCATIONREFERENCE", searchCriteria, searchValue);
 		}
 
+		/// <summary>
+		/// The attribute rows of the location reference, in the order they were added.
+		/// </summary>
 		public DataSet FetchLocationReferenceAttributes(int referenceId)
 		{
-			throw new NotImplementedException();
+			return Query("SELECT * FROM LOCATIONREFERENCEATTRIBUTE WHERE LOCREFID = @0 ORDER BY LOCREFATTRID", referenceId);
 		}
 
+		/// <summary>
+		/// The attributes, as "key=value" in the order they were added, of the location
+		/// reference that FetchLocationReference(string, string, int) finds.
+		/// </summary>
 		public string[] FetchLocationReferenceAttributes(string companyName, string locationReferenceNum, int encodingBitLength)
 		{
-			throw new NotImplementedException();
+			return LocationAttributeStrings("LOCATIONREFERENCEATTRIBUTE", "LOCREFID", LocationReferenceValue("ID", companyName, locationReferenceNum, encodingBitLength));
 		}
 
+		/// <summary>
+		/// Adds one attribute to the location reference for each { key, value }.
+		/// </summary>
 		public void AddLocationReferenceAttributes(int referenceId, string[][] locationReferenceAttributes)
 		{
-			throw new NotImplementedException();
+			AddLocationAttributes("LOCATIONREFERENCEATTRIBUTE", "LOCREFID", referenceId, locationReferenceAttributes);
 		}
 
+		/// <summary>
+		/// For each { key, value }, sets the value of the location reference's attribute with that
+		/// key, or adds the attribute when the location reference has none.
+		/// </summary>
 		public void UpdateLocationReferenceAttributes(int referenceId, string[][] locationReferenceAttributes)
 		{
-			throw new NotImplementedException();
+			UpdateLocationAttributes("LOCATIONREFERENCEATTRIBUTE", "LOCREFID", referenceId, locationReferenceAttributes);
 		}
 
+		/// <summary>
+		/// Deletes the location reference attributes of these ids (LOCREFATTRID). All or none: an
+		/// unknown id is a DeleteException.
+		/// </summary>
 		public void DeleteLocationReferenceAttributes(int[] locationReferenceAttributesId)
 		{
-			throw new NotImplementedException();
+			DeleteLocationRecords("Location reference attribute", "LOCATIONREFERENCEATTRIBUTE", null, null, locationReferenceAttributesId);
 		}
 
+		/// <summary>
+		/// The number (LOCATIONREFERENCENUM96 or LOCATIONREFERENCENUM64, by bit length) of the
+		/// company's location reference of that name.
+		/// </summary>
 		public string GetLocationReferenceNum(string companyName, string locationReferenceName, int bitLength)
 		{
-			throw new NotImplementedException();
+			return Convert.ToString(Value("Location reference", "SELECT r." + BitLengthColumn("LOCATIONREFERENCENUM", bitLength) + " FROM LOCATIONREFERENCE r JOIN COMPANY c ON c.ID = r.COMPANYID WHERE c.COMPANYNAME = @0 AND r.LOCATIONREFERENCENAME = @1", companyName, locationReferenceName), CultureInfo.InvariantCulture);
 		}
 
 		public string[] FetchLocationReferenceTypes()
 		{
-			throw new NotImplementedException();
+			return Column("SELECT LOCATIONREFERENCETYPENAME FROM LOCATIONREFERENCETYPE ORDER BY LOCATIONREFERENCETYPENAME");
 		}
 
 		public string[] FetchLocationReferenceTypes(int companyId)
 		{
-			throw new NotImplementedException();
+			return Column("SELECT LOCATIONREFERENCETYPENAME FROM LOCATIONREFERENCETYPE WHERE COMPANYID = @0 ORDER BY LOCATIONREFERENCETYPENAME", companyId);
 		}
 
 		public string[] FetchLocationReferences()
 		{
-			throw new NotImplementedException();
+			return Column("SELECT LOCATIONREFERENCENAME FROM LOCATIONREFERENCE ORDER BY LOCATIONREFERENCENAME");
 		}
 
 		public string[] FetchLocationReferences(int companyId)
 		{
-			throw new NotImplementedException();
+			return Column("SELECT LOCATIONREFERENCENAME FROM LOCATIONREFERENCE WHERE COMPANYID = @0 ORDER BY LOCATIONREFERENCENAME", companyId);
+		}
+
+		private const string LocationReferenceColumns = "ID, COMPANYID, LOCATIONREFERENCETYPEID, LOCATIONREFERENCENAME, EFFECTIVEDATE, LOCATIONREFERENCENUM96, LOCATIONREFERENCENUM64";
+
+		/// <summary>
+		/// A column of the company's location reference whose number of that bit length is the
+		/// one given; a DataException "Location reference not found" when there is none.
+		/// </summary>
+		private object LocationReferenceValue(string i_sColumn, string i_sCompanyName, string i_sLocationReferenceNum, int i_iBitLength)
+		{
+			return Value("Location reference", "SELECT r." + i_sColumn + " FROM LOCATIONREFERENCE r JOIN COMPANY c ON c.ID = r.COMPANYID WHERE c.COMPANYNAME = @0 AND r." + BitLengthColumn("LOCATIONREFERENCENUM", i_iBitLength) + " = @1", i_sCompanyName, i_sLocationReferenceNum);
+		}
+
+		/// <summary>
+		/// The owner's attributes in an attribute table, as "key=value" in the order they were added.
+		/// </summary>
+		private string[] LocationAttributeStrings(string i_sTable, string i_sOwnerColumn, object i_oOwnerId)
+		{
+			return Column("SELECT IFNULL(ATTRIBUTEKEY, '') || '=' || IFNULL(ATTRIBUTEVALUE, '') FROM " + i_sTable + " WHERE " + i_sOwnerColumn + " = @0 ORDER BY rowid", i_oOwnerId);
+		}
+
+		private void AddLocationAttributes(string i_sTable, string i_sOwnerColumn, int i_iOwnerId, string[][] i_aAttributes)
+		{
+			foreach (string[] aAttribute in i_aAttributes)
+				Execute("INSERT INTO " + i_sTable + " (" + i_sOwnerColumn + ", ATTRIBUTEKEY, ATTRIBUTEVALUE, ADDDATE) VALUES (@0, @1, @2, datetime('now'))", i_iOwnerId, aAttribute[0], aAttribute[1]);
+		}
+
+		private void UpdateLocationAttributes(string i_sTable, string i_sOwnerColumn, int i_iOwnerId, string[][] i_aAttributes)
+		{
+			foreach (string[] aAttribute in i_aAttributes)
+				if (Execute("UPDATE " + i_sTable + " SET ATTRIBUTEVALUE = @2, EDITDATE = datetime('now') WHERE " + i_sOwnerColumn + " = @0 AND ATTRIBUTEKEY = @1", i_iOwnerId, aAttribute[0], aAttribute[1]) == 0)
+					AddLocationAttributes(i_sTable, i_sOwnerColumn, i_iOwnerId, new string[][] { aAttribute });
+		}
+
+		/// <summary>
+		/// Deletes the rows of these ids (the table's INTEGER PRIMARY KEY) in one transaction,
+		/// each after its rows in the attribute table when one is given. An unknown id is a
+		/// DeleteException that names it; a row that others reference fails on its foreign key.
+		/// </summary>
+		private void DeleteLocationRecords(string i_sWhat, string i_sTable, string i_sAttributeTable, string i_sOwnerColumn, int[] i_aIds)
+		{
+			using (SqliteTransaction oTransaction = m_oConnection.BeginTransaction())
+			{
+				foreach (int iId in i_aIds)
+				{
+					if (i_sAttributeTable != null)
+						Execute("DELETE FROM " + i_sAttributeTable + " WHERE " + i_sOwnerColumn + " = @0", iId);
+					if (Execute("DELETE FROM " + i_sTable + " WHERE rowid = @0", iId) == 0)
+						throw new DeleteException(i_sWhat + " " + iId + " not found");
+				}
+				oTransaction.Commit();
+			}
 		}
 	}
 }
