@@ -1,12 +1,7 @@
 using System;
-using System.Configuration;
 using System.Data;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.CompilerServices;
-using System.Web;
 using System.Web.Services.Protocols;
-using Mono.Data.Sqlite;
 using Xunit;
 
 namespace RFID.Tests
@@ -17,23 +12,19 @@ namespace RFID.Tests
 	/// </summary>
 	public class AssetLocationSerialTests
 	{
+		private static int AssetType(int i_iCompanyId, string i_sName, long i_l96, long i_l64)
+		{
+			return Rows.Insert("INSERT INTO ASSETTYPE (COMPANYID, ASSETTYPENAME, ASSETTYPE96, ASSETTYPE64, ADDDATE) VALUES (@0, @1, @2, @3, datetime('now'))", i_iCompanyId, i_sName, i_l96, i_l64);
+		}
+
+		private static int LocationReferenceType(int i_iCompanyId, string i_sName)
+		{
+			return Rows.Insert("INSERT INTO LOCATIONREFERENCETYPE (COMPANYID, LOCATIONREFERENCETYPENAME, ADDDATE) VALUES (@0, @1, datetime('now'))", i_iCompanyId, i_sName);
+		}
+
 		private readonly string m_sUnique = Guid.NewGuid().ToString("N");
 		private readonly string m_sCompany;
 		private readonly int m_iCompanyId;
-
-		/// <summary>
-		/// Catalog.Service() makes an HttpContext, and on Mono HttpRuntime's static constructor
-		/// then swaps the process's configuration system for ASP.NET's, which finds no
-		/// appSettings outside a site: every later web service constructor fails (assemblyFile
-		/// null). Run that constructor now and put the client configuration system back, once.
-		/// The fix belongs in Catalog; it is here only because Catalog is not this branch's file.
-		/// </summary>
-		static AssetLocationSerialTests()
-		{
-			RuntimeHelpers.RunClassConstructor(typeof(HttpRuntime).TypeHandle);
-			Type oManager = typeof(ConfigurationManager);
-			oManager.GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new[] { Activator.CreateInstance(oManager.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true) });
-		}
 
 		public AssetLocationSerialTests()
 		{
@@ -44,8 +35,8 @@ namespace RFID.Tests
 		[Fact]
 		public void AssetTypesAreListedPairedAndNumbered()
 		{
-			int iB = Rows.AssetType(m_iCompanyId, "B " + m_sUnique, 11, 12);
-			int iA = Rows.AssetType(m_iCompanyId, "A " + m_sUnique, 21, 22);
+			int iB = AssetType(m_iCompanyId, "B " + m_sUnique, 11, 12);
+			int iA = AssetType(m_iCompanyId, "A " + m_sUnique, 21, 22);
 			Assert.Equal(new[] { "A " + m_sUnique, "B " + m_sUnique }, Catalog.Service().GetAssetTypes(m_iCompanyId));
 			Assert.Contains("B " + m_sUnique, Catalog.Service().GetAssetTypes());
 			Assert.Equal(new[] { new[] { "A " + m_sUnique, iA.ToString() }, new[] { "B " + m_sUnique, iB.ToString() } }, Catalog.Service().FetchComboAssetType(m_iCompanyId));
@@ -57,7 +48,7 @@ namespace RFID.Tests
 		[Fact]
 		public void AssetsAreAddedListedFetchedAndUpdated()
 		{
-			int iType = Rows.AssetType(m_iCompanyId, "Type " + m_sUnique, 1, 2);
+			int iType = AssetType(m_iCompanyId, "Type " + m_sUnique, 1, 2);
 			Catalog.Service().AddAsset(m_iCompanyId, iType, "Asset " + m_sUnique, 500, 600);
 			string[][] aAssets = Catalog.Service().FetchComboAsset(m_iCompanyId, iType);
 			Assert.Equal("Asset " + m_sUnique, Assert.Single(aAssets)[0]);
@@ -78,7 +69,7 @@ namespace RFID.Tests
 		[Fact]
 		public void LocationReferencesAreAddedFetchedSearchedUpdatedAndDeleted()
 		{
-			int iType = Rows.LocationReferenceType(m_iCompanyId, "Dock " + m_sUnique);
+			int iType = LocationReferenceType(m_iCompanyId, "Dock " + m_sUnique);
 			int iReference = AddLocationReference(iType, "Door " + m_sUnique, "700", "800");
 			string[] aExpected = { iReference.ToString(), m_iCompanyId.ToString(), iType.ToString(), "Door " + m_sUnique, "2024-01-31", "700", "800" };
 			Assert.Equal(aExpected, Catalog.Service().FetchLocationReference(iReference));
@@ -102,7 +93,7 @@ namespace RFID.Tests
 		[Fact]
 		public void LocationReferenceAttributesAreAddedUpdatedFetchedAndDeleted()
 		{
-			int iReference = AddLocationReference(Rows.LocationReferenceType(m_iCompanyId, "Dock " + m_sUnique), "Door " + m_sUnique, "710", "810");
+			int iReference = AddLocationReference(LocationReferenceType(m_iCompanyId, "Dock " + m_sUnique), "Door " + m_sUnique, "710", "810");
 			Catalog.Service().AddLocationReferenceAttributes(iReference, new[] { new[] { "colour", "red" }, new[] { "floor", "2" } });
 			Catalog.Service().UpdateLocationReferenceAttributes(iReference, new[] { new[] { "colour", "blue" }, new[] { "aisle", "7" } });
 			Assert.Equal(new[] { "colour=blue", "floor=2", "aisle=7" }, Catalog.Service().GetLocationReferenceAttributes(m_sCompany, "710", 96));
@@ -119,7 +110,7 @@ namespace RFID.Tests
 		[Fact]
 		public void LocationReferenceTypesAreListedWithTheirAttributesAndDeleted()
 		{
-			int iType = Rows.LocationReferenceType(m_iCompanyId, "Dock " + m_sUnique);
+			int iType = LocationReferenceType(m_iCompanyId, "Dock " + m_sUnique);
 			Assert.Equal(new[] { "Dock " + m_sUnique }, Catalog.Service().GetLocationReferenceTypes(m_iCompanyId));
 			Assert.Contains("Dock " + m_sUnique, Catalog.Service().GetLocationReferenceTypes());
 			Assert.Equal(new[] { new[] { "Dock " + m_sUnique, iType.ToString() } }, Catalog.Service().FetchComboLocationReferenceType(m_iCompanyId));
@@ -140,7 +131,7 @@ namespace RFID.Tests
 		[Fact]
 		public void DeletesThatOtherRowsBlockOrThatNameUnknownIdsChangeNothing()
 		{
-			int iType = Rows.LocationReferenceType(m_iCompanyId, "Dock " + m_sUnique);
+			int iType = LocationReferenceType(m_iCompanyId, "Dock " + m_sUnique);
 			Catalog.Service().AddLocationReferenceTypeAttributes(iType, new[] { new[] { "zone", "A" } });
 			int iReference = AddLocationReference(iType, "Door " + m_sUnique, "730", "830");
 
@@ -159,8 +150,8 @@ namespace RFID.Tests
 		[Fact]
 		public void EachKindOfSerialNumberIsGotBackAsPutAndReplacedByTheNextPut()
 		{
-			Rows.AssetType(m_iCompanyId, "Pallet " + m_sUnique, 1, 2);
-			AddLocationReference(Rows.LocationReferenceType(m_iCompanyId, "Dock " + m_sUnique), "Door " + m_sUnique, "740", "840");
+			AssetType(m_iCompanyId, "Pallet " + m_sUnique, 1, 2);
+			AddLocationReference(LocationReferenceType(m_iCompanyId, "Dock " + m_sUnique), "Door " + m_sUnique, "740", "840");
 			int iManager = new Random().Next(1, int.MaxValue);
 
 			Assert.Equal(0, Catalog.Service().GetLastGraiSerialNumber(m_sCompany, "Pallet " + m_sUnique));
@@ -181,7 +172,7 @@ namespace RFID.Tests
 		[Fact]
 		public void GenericPutsSetTheCounterTheirKeysPickInTheSchemasTablesOnly()
 		{
-			int iType = Rows.AssetType(m_iCompanyId, "Pallet " + m_sUnique, 1, 2);
+			int iType = AssetType(m_iCompanyId, "Pallet " + m_sUnique, 1, 2);
 			int iManager = new Random().Next(1, int.MaxValue);
 			Catalog.Service().PutLastSerialNumberLong("GIDSERIALNUMBER", new[] { new[] { "EPCMANAGER", iManager.ToString() }, new[] { "OBJECTCLASS", "3" } }, 42);
 			Assert.Equal(42, Catalog.Service().GetLastGidSerialNumber(iManager, 3));
@@ -195,7 +186,7 @@ namespace RFID.Tests
 		[Fact]
 		public void LookupsRefuseOtherBitLengthsAndUnknownRecords()
 		{
-			Rows.AssetType(m_iCompanyId, "Pallet " + m_sUnique, 1, 2);
+			AssetType(m_iCompanyId, "Pallet " + m_sUnique, 1, 2);
 			Assert.Contains("Bit length 32 is neither 96 nor 64", Fault(() => Catalog.Service().GetAssetTypeNumber(m_sCompany, "Pallet " + m_sUnique, 32)).Detail.InnerText);
 			Assert.Contains("Asset type not found", Fault(() => Catalog.Service().GetLastGraiSerialNumber(m_sCompany, "Crate " + m_sUnique)).Detail.InnerText);
 			Assert.Contains("Asset not found", Fault(() => Catalog.Service().GetAsset(m_sCompany, 404, 96)).Detail.InnerText);
@@ -212,43 +203,6 @@ namespace RFID.Tests
 		private static SoapException Fault(Action i_oCall)
 		{
 			return Assert.Throws<SoapException>(i_oCall);
-		}
-	}
-
-	/// <summary>
-	/// Rows that no web method adds (companies, asset types, location reference types), written
-	/// straight into the tests' database after the service has created it.
-	/// </summary>
-	internal static class Rows
-	{
-		public static int Company(string i_sName)
-		{
-			return Insert("INSERT INTO COMPANY (COMPANYNAME, ADDDATE) VALUES (@0, datetime('now'))", i_sName);
-		}
-
-		public static int AssetType(int i_iCompanyId, string i_sName, long i_l96, long i_l64)
-		{
-			return Insert("INSERT INTO ASSETTYPE (COMPANYID, ASSETTYPENAME, ASSETTYPE96, ASSETTYPE64, ADDDATE) VALUES (@0, @1, @2, @3, datetime('now'))", i_iCompanyId, i_sName, i_l96, i_l64);
-		}
-
-		public static int LocationReferenceType(int i_iCompanyId, string i_sName)
-		{
-			return Insert("INSERT INTO LOCATIONREFERENCETYPE (COMPANYID, LOCATIONREFERENCETYPENAME, ADDDATE) VALUES (@0, @1, datetime('now'))", i_iCompanyId, i_sName);
-		}
-
-		private static int Insert(string i_sSql, params object[] i_aValues)
-		{
-			Catalog.Service().IsValidWebService();
-			using (SqliteConnection oConnection = new SqliteConnection("Data Source=" + Catalog.Database))
-			{
-				oConnection.Open();
-				using (SqliteCommand oCommand = new SqliteCommand(i_sSql + "; SELECT last_insert_rowid()", oConnection))
-				{
-					for (int i = 0; i < i_aValues.Length; i++)
-						oCommand.Parameters.AddWithValue("@" + i, i_aValues[i]);
-					return Convert.ToInt32(oCommand.ExecuteScalar());
-				}
-			}
 		}
 	}
 }

@@ -3,64 +3,36 @@ using System.Data;
 using System.Linq;
 using System.Web.Services.Protocols;
 using com.solralio.scm.rfid.data;
-using Mono.Data.Sqlite;
 using Xunit;
 
 namespace RFID.Tests
 {
-	/// <summary>
-	/// Rows the container and order jobs need but do not write (companies, products), and
-	/// reads of the rows they write that no web method returns, straight on the tests' database.
-	/// </summary>
-	internal static class Rows
+	public class ContainerOrderTests
 	{
-		public static DataTable Query(string i_sSql, params object[] i_aValues)
-		{
-			Catalog.Service().IsValidWebService();
-			using (SqliteConnection oConnection = new SqliteConnection("Data Source=" + Catalog.Database))
-			using (SqliteCommand oCommand = new SqliteCommand(i_sSql, oConnection))
-			{
-				oConnection.Open();
-				for (int i = 0; i < i_aValues.Length; i++)
-					oCommand.Parameters.AddWithValue("@" + i, i_aValues[i]);
-				DataTable oTable = new DataTable();
-				oTable.Load(oCommand.ExecuteReader());
-				return oTable;
-			}
-		}
-
-		public static int Id(string i_sSql, params object[] i_aValues)
-		{
-			return Convert.ToInt32(Query(i_sSql, i_aValues).Rows[0][0]);
-		}
-
 		/// <summary>
 		/// A new company; its name is given back.
 		/// </summary>
-		public static int Company(out string o_sName)
+		private static int Company(out string o_sName)
 		{
 			o_sName = "Co" + Guid.NewGuid();
-			return Id("INSERT INTO COMPANY (COMPANYNAME) VALUES (@0); SELECT last_insert_rowid()", o_sName);
+			return Rows.Company(o_sName);
 		}
 
-		public static int Product(int i_iCompanyId)
+		private static int Product(int i_iCompanyId)
 		{
-			return Id("INSERT INTO PRODUCT (COMPANYID, PRODUCTNAME) VALUES (@0, 'P'); SELECT last_insert_rowid()", i_iCompanyId);
+			return Rows.Insert("INSERT INTO PRODUCT (COMPANYID, PRODUCTNAME) VALUES (@0, 'P')", i_iCompanyId);
 		}
 
 		/// <summary>
 		/// The container details of an order in ID order: ORDERLINEID, CONTAINERID, EPCCONTAINERID,
 		/// HUMANREADABLETAG, STATUS.
 		/// </summary>
-		public static string[][] Details(string i_sOrderNumber)
+		private static string[][] Details(string i_sOrderNumber)
 		{
-			return Query("SELECT D.ORDERLINEID, D.CONTAINERID, D.EPCCONTAINERID, D.HUMANREADABLETAG, D.STATUS FROM CONTAINERDETAIL D JOIN RFIDORDERHEADER H ON H.ID = D.ORDERID WHERE H.ORDERNUMBER = @0 ORDER BY D.ID", i_sOrderNumber)
+			return Rows.Query("SELECT D.ORDERLINEID, D.CONTAINERID, D.EPCCONTAINERID, D.HUMANREADABLETAG, D.STATUS FROM CONTAINERDETAIL D JOIN RFIDORDERHEADER H ON H.ID = D.ORDERID WHERE H.ORDERNUMBER = @0 ORDER BY D.ID", i_sOrderNumber)
 				.Rows.Cast<DataRow>().Select(r => r.ItemArray.Select(v => Convert.ToString(v)).ToArray()).ToArray();
 		}
-	}
 
-	public class ContainerOrderTests
-	{
 		private static string Fault(Action i_oCall)
 		{
 			return Assert.Throws<SoapException>(i_oCall).Detail.InnerText;
@@ -81,7 +53,7 @@ namespace RFID.Tests
 		[Fact]
 		public void ContainerTypeIsAddedSearchedFetchedAndUpdated()
 		{
-			int iCompanyId = Rows.Company(out string sCompany);
+			int iCompanyId = Company(out string sCompany);
 			string sName = "Type" + Guid.NewGuid();
 			int iId = AddType(iCompanyId, sName);
 
@@ -101,7 +73,7 @@ namespace RFID.Tests
 		[Fact]
 		public void ContainerIsAddedLookedUpSearchedAndUpdated()
 		{
-			int iCompanyId = Rows.Company(out string sCompany);
+			int iCompanyId = Company(out string sCompany);
 			int iTypeId = AddType(iCompanyId, "Type" + Guid.NewGuid());
 			int iId = AddContainer(iCompanyId, iTypeId, "Box", "1001", "");
 			string[] aBox = { iId.ToString(), iCompanyId.ToString(), iTypeId.ToString(), "Box", "1001", "" };
@@ -125,7 +97,7 @@ namespace RFID.Tests
 		[Fact]
 		public void ContainerAttributesAreAddedUpdatedFetchedAndDeleted()
 		{
-			int iCompanyId = Rows.Company(out string sCompany);
+			int iCompanyId = Company(out string sCompany);
 			int iId = AddContainer(iCompanyId, AddType(iCompanyId, "Type" + Guid.NewGuid()), "Box", "5", "6");
 
 			Catalog.Service().AddContainerAttributes(iId, new[] { new[] { "colour", "red" } });
@@ -140,7 +112,7 @@ namespace RFID.Tests
 		[Fact]
 		public void ContainerTypeWithContainersRefusesItsDelete()
 		{
-			int iCompanyId = Rows.Company(out string sCompany);
+			int iCompanyId = Company(out string sCompany);
 			int iTypeId = AddType(iCompanyId, "Type" + Guid.NewGuid());
 			int iId = AddContainer(iCompanyId, iTypeId, "Box", "1", "2");
 			Catalog.Service().UpdateContainerTypeAttributes(iTypeId, new[] { new[] { "k", "v" } });
@@ -156,7 +128,7 @@ namespace RFID.Tests
 		[Fact]
 		public void DeleteOfAnUnknownContainerFailsForTheWholeBatch()
 		{
-			int iCompanyId = Rows.Company(out string sCompany);
+			int iCompanyId = Company(out string sCompany);
 			int iId = AddContainer(iCompanyId, AddType(iCompanyId, "Type" + Guid.NewGuid()), "Box", "1", "2");
 
 			SoapException oFault = Assert.Throws<SoapException>(() => Catalog.Service().DeleteContainer(new[] { iId, -5 }));
@@ -168,7 +140,7 @@ namespace RFID.Tests
 		[Fact]
 		public void LookupsFailOnAnUnknownNumberOrBitLength()
 		{
-			Rows.Company(out string sCompany);
+			Company(out string sCompany);
 			Assert.Contains("Container 999 not found", Fault(() => Catalog.Service().GetContainer(sCompany, "999", 96)));
 			Assert.Contains("Bit length 32 is not 96 or 64", Fault(() => Catalog.Service().GetContainerNum(sCompany, "Box", 32)));
 		}
@@ -178,9 +150,9 @@ namespace RFID.Tests
 		/// </summary>
 		private static string Order(out string o_sOrderId, out string o_sLineId)
 		{
-			int iCompanyId = Rows.Company(out string sCompany);
+			int iCompanyId = Company(out string sCompany);
 			string sNumber = "O" + Guid.NewGuid();
-			OrderLine oLine = new OrderLine { OrderLineNumber = "1", CompanyId = iCompanyId, ProductId = Rows.Product(iCompanyId), Quantity = 3,
+			OrderLine oLine = new OrderLine { OrderLineNumber = "1", CompanyId = iCompanyId, ProductId = Product(iCompanyId), Quantity = 3,
 				ContainerDetails = new[] { "c1", "c2", "c3" }.Select(c => new ContainerDetail { ContainerID = c, ContainerType = 10, Status = 5 }).ToArray() };
 			OrderHeader oOrder = new OrderHeader { OrderNumber = sNumber, OrderDate = DateTime.Now, Lines = new[] { oLine },
 				ContainerDetails = new[] { new ContainerDetail { ContainerID = "p1", ContainerType = 5, Status = 5 } } };
@@ -195,14 +167,14 @@ namespace RFID.Tests
 		{
 			string sNumber = Order(out string sOrderId, out string sLineId);
 			Assert.Equal(new[] { new[] { "", "p1", "", "", "5" }, new[] { sLineId, "c1", "", "", "5" }, new[] { sLineId, "c2", "", "", "5" }, new[] { sLineId, "c3", "", "", "5" } },
-				Rows.Details(sNumber));
+				Details(sNumber));
 
 			DataRow oLine = Rows.Query("SELECT COMPANYID, PRODUCTID FROM RFIDORDERLINE WHERE ID = @0", sLineId).Rows[0];
 			OrderHeader oAgain = new OrderHeader { OrderNumber = sNumber, OrderStatus = 10, Lines = new[] { new OrderLine { CompanyId = (long)oLine[0], ProductId = (long)oLine[1],
 				ContainerDetails = new[] { new ContainerDetail { ContainerID = "c9" } } } } };
 			OrderHeader oBad = new OrderHeader { OrderNumber = "O" + Guid.NewGuid(), Lines = new[] { new OrderLine { ProductId = -1 } } };
 			Assert.Equal(new[] { true, false }, Catalog.Maintenance().SynchronizeOrders(new[] { oAgain, oBad }));
-			Assert.Equal(new[] { "c9" }, Rows.Details(sNumber).Select(d => d[1]));
+			Assert.Equal(new[] { "c9" }, Details(sNumber).Select(d => d[1]));
 			Assert.Equal(10L, Rows.Query("SELECT ORDERSTATUS FROM RFIDORDERHEADER WHERE ID = @0", sOrderId).Rows[0][0]);
 			Assert.Empty(Rows.Query("SELECT * FROM RFIDORDERHEADER WHERE ORDERNUMBER = @0", oBad.OrderNumber).Rows);
 		}
@@ -213,10 +185,10 @@ namespace RFID.Tests
 			string sNumber = Order(out string sOrderId, out string sLineId);
 			Catalog.Service().UpdateEPCContainerId(new[] { sOrderId, sLineId, "10" }, new[] { "E1", "E2" }, new[] { "H1", "H2" });
 			Catalog.Service().UpdateEPCContainerId(new[] { sOrderId, "-1", "5" }, new[] { "E0" }, new[] { "H0" });
-			Assert.Equal(new[] { "E0|H0|10", "E1|H1|10", "E2|H2|10", "||5" }, Rows.Details(sNumber).Select(d => d[2] + "|" + d[3] + "|" + d[4]));
+			Assert.Equal(new[] { "E0|H0|10", "E1|H1|10", "E2|H2|10", "||5" }, Details(sNumber).Select(d => d[2] + "|" + d[3] + "|" + d[4]));
 
 			Assert.Contains("not found", Fault(() => Catalog.Service().UpdateEPCContainerId(new[] { sOrderId, sLineId, "10" }, new[] { "E3", "E4" }, new[] { "H3", "H4" })));
-			Assert.Equal("", Rows.Details(sNumber)[3][2]);
+			Assert.Equal("", Details(sNumber)[3][2]);
 		}
 
 		[Fact]
@@ -226,16 +198,16 @@ namespace RFID.Tests
 			Catalog.Service().UpdateEPCContainerId(new[] { sOrderId, sLineId, "10" }, new[] { "E1", "E2", "E3" }, new[] { "H1", "H2", "H3" });
 
 			Catalog.Service().UpdateContainerStatus(new[] { "E1", "E3", "unknown" }, 20);
-			Assert.Equal(new[] { "5", "20", "10", "20" }, Rows.Details(sNumber).Select(d => d[4]));
+			Assert.Equal(new[] { "5", "20", "10", "20" }, Details(sNumber).Select(d => d[4]));
 
 			Catalog.Service().UpdateContainerStatusToPrint(30, sOrderId, sLineId, "c2");
-			Assert.Equal(new[] { "5", "20", "15", "20" }, Rows.Details(sNumber).Select(d => d[4]));
+			Assert.Equal(new[] { "5", "20", "15", "20" }, Details(sNumber).Select(d => d[4]));
 			Catalog.Service().UpdateContainerStatusToPrint(20, "-1", sLineId, "");
-			Assert.Equal(new[] { "5", "15", "15", "15" }, Rows.Details(sNumber).Select(d => d[4]));
+			Assert.Equal(new[] { "5", "15", "15", "15" }, Details(sNumber).Select(d => d[4]));
 			Catalog.Service().UpdateContainerStatusToPrint(10, sOrderId, "-1", "-1");
-			Assert.Equal(new[] { "15", "15", "15", "15" }, Rows.Details(sNumber).Select(d => d[4]));
+			Assert.Equal(new[] { "15", "15", "15", "15" }, Details(sNumber).Select(d => d[4]));
 
-			Assert.Equal(new[] { "5", "5", "5", "5" }, Rows.Details(sOther).Select(d => d[4]));
+			Assert.Equal(new[] { "5", "5", "5", "5" }, Details(sOther).Select(d => d[4]));
 			Assert.Contains("Print by 20 without the id of that level", Fault(() => Catalog.Service().UpdateContainerStatusToPrint(20, sOrderId, "-1", "")));
 		}
 	}
