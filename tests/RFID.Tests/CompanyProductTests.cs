@@ -11,17 +11,12 @@ namespace RFID.Tests
 	{
 		private static readonly Random m_oRandom = new Random();
 
-		private static string Unique(string i_sWhat)
-		{
-			return i_sWhat + Guid.NewGuid().ToString("N");
-		}
-
 		/// <summary>
 		/// A new company with a random prefix and prefix index, synchronised in; returns its id.
 		/// </summary>
 		private static int NewCompany(out string o_sName, out string o_sPrefix, out long o_lIndex)
 		{
-			o_sName = Unique("Company");
+			o_sName = Rows.Unique("Company");
 			o_sPrefix = m_oRandom.Next(100000000, 999999999).ToString();
 			o_lIndex = m_oRandom.Next(1, int.MaxValue);
 			CompanyFields oFields = new CompanyFields { CompanyPrefix = true, CompanyPrefixIndex = true, PartitionValue = true };
@@ -50,7 +45,7 @@ namespace RFID.Tests
 		[Fact]
 		public void SynchronizeCompaniesInsertsNewOnesAndUpdatesFlaggedFieldsByName()
 		{
-			string sFirst = Unique("First"), sSecond = Unique("Second");
+			string sFirst = Rows.Unique("First"), sSecond = Rows.Unique("Second");
 			CompanyFields oAll = new CompanyFields { Description = true, CompanyPrefix = true };
 			Assert.Equal(new[] { true, true }, Catalog.Maintenance().SynchronizeCompanies(oAll, new[] {
 				new Company { CompanyName = sFirst, Description = "one", CompanyPrefix = "111" },
@@ -96,7 +91,7 @@ namespace RFID.Tests
 		[Fact]
 		public void AnUnknownCompanyOrBitLengthIsADataSourceFault()
 		{
-			string sDetail = Fault(() => Catalog.Service().GetCompanyPrefix(Unique("Nobody")));
+			string sDetail = Fault(() => Catalog.Service().GetCompanyPrefix(Rows.Unique("Nobody")));
 			Assert.Contains("Error from Data Source", sDetail);
 			Assert.Contains("not found", sDetail);
 
@@ -109,7 +104,7 @@ namespace RFID.Tests
 		[Fact]
 		public void ProductIsAddedUpdatedSearchedFetchedAndDeleted()
 		{
-			string sCompany, sName = Unique("Product");
+			string sCompany, sName = Rows.Unique("Product");
 			int iCompanyId = NewCompany(out sCompany);
 			Catalog.Service().AddProduct(iCompanyId, sName, "code", "1001", "11");
 			int iId = ProductId(sName);
@@ -126,7 +121,7 @@ namespace RFID.Tests
 		[Fact]
 		public void ProductsWithSerialNumbersStoreThemAsNumbers()
 		{
-			string sCompany, sName = Unique("Product");
+			string sCompany, sName = Rows.Unique("Product");
 			int iCompanyId = NewCompany(out sCompany);
 			Catalog.Service().AddProduct(iCompanyId, sName, "code", "2001", "21", "100", "199", 1, 2, 3);
 			Assert.Equal(new[] { "100", "199", "100", "1", "2", "3" }, Catalog.Service().GetProduct(sCompany, "2001", 96).Skip(6));
@@ -138,7 +133,7 @@ namespace RFID.Tests
 		[Fact]
 		public void SynchronizeProductsMatchesByCompanyAndNameAndKeepsUnflaggedFields()
 		{
-			string sCompany, sName = Unique("Product");
+			string sCompany, sName = Rows.Unique("Product");
 			int iCompanyId = NewCompany(out sCompany);
 			ProductFields oFields = new ProductFields { ItemReferenceNum96 = true, SerialNumberStart = true };
 			Assert.Equal(new[] { true }, Catalog.Maintenance().SynchronizeProducts(oFields, new[] {
@@ -158,7 +153,7 @@ namespace RFID.Tests
 		[Fact]
 		public void ProductListsAreNamesAndNameIdPairsOrderedByName()
 		{
-			string sCompany, sA = Unique("A"), sB = Unique("B");
+			string sCompany, sA = Rows.Unique("A"), sB = Rows.Unique("B");
 			int iCompanyId = NewCompany(out sCompany);
 			Catalog.Service().AddProduct(iCompanyId, sB, "b", "4002", "42");
 			Catalog.Service().AddProduct(iCompanyId, sA, "a", "4001", "41");
@@ -174,7 +169,7 @@ namespace RFID.Tests
 		[Fact]
 		public void ProductAttributesAreAddedUpdatedFetchedAndDeleted()
 		{
-			string sCompany, sName = Unique("Product");
+			string sCompany, sName = Rows.Unique("Product");
 			int iCompanyId = NewCompany(out sCompany);
 			Catalog.Service().AddProduct(iCompanyId, sName, "code", "5001", "51");
 			int iId = ProductId(sName);
@@ -192,7 +187,7 @@ namespace RFID.Tests
 		[Fact]
 		public void LastSgtinSerialNumberIsOneBeforeTheNext()
 		{
-			string sCompany, sName = Unique("Product"), sPlain = Unique("Plain");
+			string sCompany, sName = Rows.Unique("Product"), sPlain = Rows.Unique("Plain");
 			int iCompanyId = NewCompany(out sCompany);
 			Catalog.Service().AddProduct(iCompanyId, sName, "code", "6001", "61", "100", "199", 1, 2, 3);
 			Catalog.Service().AddProduct(iCompanyId, sPlain, "code", "6002", "62");
@@ -213,7 +208,7 @@ namespace RFID.Tests
 			Assert.Contains("does not exist", oRefused.Detail.InnerText);
 			Assert.Equal("Failed", oRefused.Detail["ErrorCode"].InnerText);
 
-			string sCompany, sName = Unique("Product");
+			string sCompany, sName = Rows.Unique("Product");
 			int iCompanyId = NewCompany(out sCompany);
 			Catalog.Service().AddProduct(iCompanyId, sName, "code", "7001", "71");
 			int iId = ProductId(sName);

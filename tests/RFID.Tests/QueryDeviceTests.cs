@@ -1,12 +1,9 @@
 using System;
-using System.Configuration;
 using System.Data;
 using System.IO;
-using System.Reflection;
 using System.Security;
 using System.Web.Services.Protocols;
 using com.solralio.scm.rfid.data;
-using Mono.Data.Sqlite;
 using Xunit;
 using CatalogService = Selmerio.ExpansionPacks.EPC.WebServices.EpcCompanyCatalogLookupWebService;
 using EpcCompanyCatalogLookupWebService;
@@ -25,20 +22,20 @@ namespace RFID.Tests
 		{
 			string sName = Rows.Unique("reader & <door>");
 			int iInstance = AddInstance(sName);
-			Service().UpdateBackendInstParam(iInstance, "Url", "http://erp");
-			Service().UpdateBackendInstParam(iInstance, "User", "old");
-			Service().UpdateBackendInstParam(iInstance, "User", "me");
-			Service().AddRFIDReader(sName, "dock door", false, "Receiving", "Dock 1", iInstance);
+			Catalog.Service().UpdateBackendInstParam(iInstance, "Url", "http://erp");
+			Catalog.Service().UpdateBackendInstParam(iInstance, "User", "old");
+			Catalog.Service().UpdateBackendInstParam(iInstance, "User", "me");
+			Catalog.Service().AddRFIDReader(sName, "dock door", false, "Receiving", "Dock 1", iInstance);
 
 			ListRequest oRequest = Request(BackendDetails, ReaderIs(sName));
 			oRequest.m_sOrderBy = "RFIDReaderTO.BackendInstParamName";
-			DataTable oTable = Service().GetData(oRequest).Tables[0];
+			DataTable oTable = Catalog.Service().GetData(oRequest).Tables[0];
 			Assert.Equal(2, oTable.Rows.Count);
 			Assert.Equal("ERP " + sName, oTable.Rows[0]["INSTANCE"]);
 			Assert.Equal(sName, oTable.Rows[0]["INSTANCENAME"]);
 			Assert.Equal(new object[] { "Url", "http://erp", "User", "me" },
 				new object[] { oTable.Rows[0]["PARAMNAME"], oTable.Rows[0]["PARAMVALUE"], oTable.Rows[1]["PARAMNAME"], oTable.Rows[1]["PARAMVALUE"] });
-			Assert.Equal(2L, Service().GetCount(oRequest));
+			Assert.Equal(2L, Catalog.Service().GetCount(oRequest));
 		}
 
 		[Fact]
@@ -47,22 +44,22 @@ namespace RFID.Tests
 			string sName = Rows.Unique("instance");
 			int iInstance = AddInstance(sName);
 			long lOther = Rows.Insert("INSERT INTO BACKENDDEFINITION (BACKENDNAME) VALUES (@0)", "other " + sName);
-			Service().UpdateBackendInstParam(iInstance, "Url", "http://erp");
+			Catalog.Service().UpdateBackendInstParam(iInstance, "Url", "http://erp");
 			ListRequest oParams = Request("BackendInstParamTO.ParamName", "<c><n>BackendInstParamTO.InstanceId</n><op>eq</op><v>" + iInstance + "</v></c>");
-			Service().UpdateBackendInstance(iInstance, (int)lOther, 1, 2, false);
-			Assert.Equal(1L, Service().GetCount(oParams));
-			Service().UpdateBackendInstance(iInstance, (int)lOther, 1, 2, true);
-			Assert.Equal(0L, Service().GetCount(oParams));
-			Assert.Equal("other " + sName, Service().GetData(Request("BackendInstanceTO.BackendName", InstanceIs(sName))).Tables[0].Rows[0]["BACKENDNAME"]);
+			Catalog.Service().UpdateBackendInstance(iInstance, (int)lOther, 1, 2, false);
+			Assert.Equal(1L, Catalog.Service().GetCount(oParams));
+			Catalog.Service().UpdateBackendInstance(iInstance, (int)lOther, 1, 2, true);
+			Assert.Equal(0L, Catalog.Service().GetCount(oParams));
+			Assert.Equal("other " + sName, Catalog.Service().GetData(Request("BackendInstanceTO.BackendName", InstanceIs(sName))).Tables[0].Rows[0]["BACKENDNAME"]);
 
-			Service().UpdateBackendInstParam(iInstance, "Url", "http://erp2");
-			Service().AddRFIDReader(sName, "", false, "Shipping", "", iInstance);
-			SoapException oInUse = Assert.Throws<SoapException>(() => Service().DeleteBackendInstance(new int[] { iInstance }));
+			Catalog.Service().UpdateBackendInstParam(iInstance, "Url", "http://erp2");
+			Catalog.Service().AddRFIDReader(sName, "", false, "Shipping", "", iInstance);
+			SoapException oInUse = Assert.Throws<SoapException>(() => Catalog.Service().DeleteBackendInstance(new int[] { iInstance }));
 			Assert.Contains("FOREIGN KEY", oInUse.Detail.InnerText);
-			Service().DeleteRFIDReader(new int[] { ReaderId(sName) });
-			Service().DeleteBackendInstance(new int[] { iInstance });
-			Assert.Equal(0L, Service().GetCount(oParams));
-			SoapException oGone = Assert.Throws<SoapException>(() => Service().DeleteBackendInstance(new int[] { iInstance }));
+			Catalog.Service().DeleteRFIDReader(new int[] { ReaderId(sName) });
+			Catalog.Service().DeleteBackendInstance(new int[] { iInstance });
+			Assert.Equal(0L, Catalog.Service().GetCount(oParams));
+			SoapException oGone = Assert.Throws<SoapException>(() => Catalog.Service().DeleteBackendInstance(new int[] { iInstance }));
 			Assert.Contains("Backend instance " + iInstance + " not found", oGone.Detail.InnerText);
 			Assert.Equal("Failed", oGone.Detail["ErrorCode"].InnerText);
 		}
@@ -72,46 +69,46 @@ namespace RFID.Tests
 		{
 			string sName = Rows.Unique("reader");
 			int iInstance = AddInstance(sName);
-			Service().AddRFIDReader(sName, "dock door", true, "Receiving", "Dock 1", 0);
+			Catalog.Service().AddRFIDReader(sName, "dock door", true, "Receiving", "Dock 1", 0);
 			int iReader = ReaderId(sName);
-			Assert.Equal(new string[] { iReader.ToString(), sName, "dock door", "Receiving", "1", "Dock 1", "" }, Service().FetchRFIDReader(iReader));
+			Assert.Equal(new string[] { iReader.ToString(), sName, "dock door", "Receiving", "1", "Dock 1", "" }, Catalog.Service().FetchRFIDReader(iReader));
 
-			Service().UpdateRFIDReader(iReader, sName + "2", "gate", false, "Shipping", "Dock 2", iInstance);
-			Assert.Equal(new string[] { iReader.ToString(), sName + "2", "gate", "Shipping", "0", "Dock 2", iInstance.ToString() }, Service().FetchRFIDReader(iReader));
+			Catalog.Service().UpdateRFIDReader(iReader, sName + "2", "gate", false, "Shipping", "Dock 2", iInstance);
+			Assert.Equal(new string[] { iReader.ToString(), sName + "2", "gate", "Shipping", "0", "Dock 2", iInstance.ToString() }, Catalog.Service().FetchRFIDReader(iReader));
 
-			Service().DeleteRFIDReader(new int[] { iReader });
-			Assert.Contains("RFID reader " + iReader + " not found", Assert.Throws<SoapException>(() => Service().FetchRFIDReader(iReader)).Detail.InnerText);
-			Assert.Contains("RFID reader " + iReader + " not found", Assert.Throws<SoapException>(() => Service().UpdateRFIDReader(iReader, sName, "", false, "", "", 0)).Detail.InnerText);
+			Catalog.Service().DeleteRFIDReader(new int[] { iReader });
+			Assert.Contains("RFID reader " + iReader + " not found", Assert.Throws<SoapException>(() => Catalog.Service().FetchRFIDReader(iReader)).Detail.InnerText);
+			Assert.Contains("RFID reader " + iReader + " not found", Assert.Throws<SoapException>(() => Catalog.Service().UpdateRFIDReader(iReader, sName, "", false, "", "", 0)).Detail.InnerText);
 		}
 
 		[Fact]
 		public void APrinterIsAddedUpdatedAndDeleted()
 		{
 			string sName = Rows.Unique("printer");
-			Service().AddPrinter(sName, "zebra", "/labels/a");
+			Catalog.Service().AddPrinter(sName, "zebra", "/labels/a");
 			ListRequest oShare = Request("PrinterTO.Id, PrinterTO.ShareLocation", "<c><n>PrinterTO.PrinterName</n><op>eq</op><v>" + sName + "</v></c>");
-			DataRow oPrinter = Service().GetData(oShare).Tables[0].Rows[0];
+			DataRow oPrinter = Catalog.Service().GetData(oShare).Tables[0].Rows[0];
 			Assert.Equal("/labels/a", oPrinter["SHARELOCATION"]);
 			int iPrinter = Convert.ToInt32(oPrinter["ID"]);
 
-			Service().UpdatePrinter(iPrinter, sName, "zebra 2", "/labels/b");
-			Assert.Equal("/labels/b", Service().GetData(oShare).Tables[0].Rows[0]["SHARELOCATION"]);
-			Assert.Contains("UNIQUE", Assert.Throws<SoapException>(() => Service().AddPrinter(sName, "", "")).Detail.InnerText);
+			Catalog.Service().UpdatePrinter(iPrinter, sName, "zebra 2", "/labels/b");
+			Assert.Equal("/labels/b", Catalog.Service().GetData(oShare).Tables[0].Rows[0]["SHARELOCATION"]);
+			Assert.Contains("UNIQUE", Assert.Throws<SoapException>(() => Catalog.Service().AddPrinter(sName, "", "")).Detail.InnerText);
 
-			Assert.Contains("Printer -1 not found", Assert.Throws<SoapException>(() => Service().DeletePrinter(new int[] { iPrinter, -1 })).Detail.InnerText);
-			Assert.Equal(1L, Service().GetCount(oShare));
-			Service().DeletePrinter(new int[] { iPrinter });
-			Assert.Equal(0L, Service().GetCount(oShare));
-			Assert.Contains("Printer " + iPrinter + " not found", Assert.Throws<SoapException>(() => Service().DeletePrinter(new int[] { iPrinter })).Detail.InnerText);
-			Assert.Contains("Printer " + iPrinter + " not found", Assert.Throws<SoapException>(() => Service().UpdatePrinter(iPrinter, sName, "", "")).Detail.InnerText);
+			Assert.Contains("Printer -1 not found", Assert.Throws<SoapException>(() => Catalog.Service().DeletePrinter(new int[] { iPrinter, -1 })).Detail.InnerText);
+			Assert.Equal(1L, Catalog.Service().GetCount(oShare));
+			Catalog.Service().DeletePrinter(new int[] { iPrinter });
+			Assert.Equal(0L, Catalog.Service().GetCount(oShare));
+			Assert.Contains("Printer " + iPrinter + " not found", Assert.Throws<SoapException>(() => Catalog.Service().DeletePrinter(new int[] { iPrinter })).Detail.InnerText);
+			Assert.Contains("Printer " + iPrinter + " not found", Assert.Throws<SoapException>(() => Catalog.Service().UpdatePrinter(iPrinter, sName, "", "")).Detail.InnerText);
 		}
 
 		[Fact]
 		public void AReadIsStoredWithItsNumbersAsIntegers()
 		{
 			string sTag = Rows.Unique("urn:epc:tag:sgtin-96:1.0614141.812345.6789");
-			Service().AddRFIDRead(sTag, "Receiving", "3", "", 1, "0614141", "5", "6789", "48", "1", "812345", "reader", "HR");
-			DataRow oRead = Service().GetData(Request("RFIDReadTO.IndicatorDigit, RFIDReadTO.SsccFirstDigit, RFIDReadTO.HeaderNumber, RFIDReadTO.ActivityStatus, RFIDReadTO.ReaderName, RFIDReadTO.AddDate",
+			Catalog.Service().AddRFIDRead(sTag, "Receiving", "3", "", 1, "0614141", "5", "6789", "48", "1", "812345", "reader", "HR");
+			DataRow oRead = Catalog.Service().GetData(Request("RFIDReadTO.IndicatorDigit, RFIDReadTO.SsccFirstDigit, RFIDReadTO.HeaderNumber, RFIDReadTO.ActivityStatus, RFIDReadTO.ReaderName, RFIDReadTO.AddDate",
 				"<c><n>RFIDReadTO.EpcTag</n><op>eq</op><v>" + sTag + "</v></c>")).Tables[0].Rows[0];
 			Assert.Equal(3L, oRead["INDICATORDIGIT"]);
 			Assert.Equal(DBNull.Value, oRead["SSCCFIRSTDIGIT"]);
@@ -126,52 +123,52 @@ namespace RFID.Tests
 		{
 			string sName = Rows.Unique("reader");
 			foreach (string sSuffix in new string[] { "a", "b", "c" })
-				Service().AddRFIDReader(sName + sSuffix, "", false, "F" + sSuffix, "", 0);
+				Catalog.Service().AddRFIDReader(sName + sSuffix, "", false, "F" + sSuffix, "", 0);
 			ListRequest oRequest = Request("RFIDReaderTO.ReaderName, RFIDReaderTO.ReaderFunction",
 				"<l><op>or</op>" + ReaderIs(sName + "a") + ReaderIs(sName + "c") + ReaderIs(sName + "x") + "</l>");
 			oRequest.m_sOrderBy = "RFIDReaderTO.ReaderName desc";
-			DataTable oTable = Service().GetData(oRequest).Tables[0];
+			DataTable oTable = Catalog.Service().GetData(oRequest).Tables[0];
 			Assert.Equal(new object[] { "Fc", "Fa" }, new object[] { oTable.Rows[0]["READERFUNCTION"], oTable.Rows[1]["READERFUNCTION"] });
 
 			oRequest.m_sPageCount = "1";
-			Assert.Equal(sName + "c", Service().GetData(oRequest).Tables[0].Rows[0]["READERNAME"]);
-			Assert.Equal(1L, Service().GetCount(oRequest));
+			Assert.Equal(sName + "c", Catalog.Service().GetData(oRequest).Tables[0].Rows[0]["READERNAME"]);
+			Assert.Equal(1L, Catalog.Service().GetCount(oRequest));
 		}
 
 		[Fact]
 		public void GetDataJoinsLeftUnlessAskedForInnerAndRefusesUnknownFields()
 		{
 			string sName = Rows.Unique("reader");
-			Service().AddRFIDReader(sName, "", false, "Receiving", "", AddInstance(sName));
+			Catalog.Service().AddRFIDReader(sName, "", false, "Receiving", "", AddInstance(sName));
 			ListRequest oRequest = Request(BackendDetails, ReaderIs(sName));
-			DataRow oRow = Service().GetData(oRequest).Tables[0].Rows[0];
+			DataRow oRow = Catalog.Service().GetData(oRequest).Tables[0].Rows[0];
 			Assert.Equal("ERP " + sName, oRow["INSTANCE"]);
 			Assert.Equal(DBNull.Value, oRow["PARAMNAME"]);
 			oRequest.m_sJoinType = "inner";
-			Assert.Equal(0L, Service().GetCount(oRequest));
+			Assert.Equal(0L, Catalog.Service().GetCount(oRequest));
 
 			foreach (string sSelection in new string[] { "ReaderTO.ReaderName", "RFIDReaderTO.Name", "RFIDReaderTO.ReaderName, PrinterTO.PrinterName" })
-				Assert.Contains(" Error from Data Source ", Assert.Throws<SoapException>(() => Service().GetData(Request(sSelection, ""))).Detail.InnerText);
+				Assert.Contains(" Error from Data Source ", Assert.Throws<SoapException>(() => Catalog.Service().GetData(Request(sSelection, ""))).Detail.InnerText);
 		}
 
 		[Fact]
 		public void GetPrinterDataTurnsTheTemplateQueryIntoLabels()
 		{
 			string sName = Rows.Unique("label");
-			Service().AddRFIDRead(sName + "-1", "", "", "", 1, "", "", "", "", "", "", sName, "HR <1>");
-			Service().AddRFIDRead(sName + "-2", "", "", "", 1, "", "", "", "", "", "", sName, "HR 2");
+			Catalog.Service().AddRFIDRead(sName + "-1", "", "", "", 1, "", "", "", "", "", "", sName, "HR <1>");
+			Catalog.Service().AddRFIDRead(sName + "-2", "", "", "", 1, "", "", "", "", "", "", sName, "HR 2");
 			long lTemplate = Rows.Insert("INSERT INTO LABELTEMPLATE (NAME, SQLSTMT) VALUES (@0, @1)", sName,
 				"SELECT EPCTAG AS EPCCONTAINERID, HUMANREADABLETAG FROM RFIDREAD WHERE READERNAME = @ReaderName ORDER BY ID");
 			Rows.Insert("INSERT INTO LABELVARIABLE (LABELID, NAME, VAL) VALUES (@0, 'EPCCONTAINERID', '@EPCCONTAINERID'), (@0, 'TEXT', '@HUMANREADABLETAG'), (@0, 'SITE', 'Dock')", lTemplate);
 
-			DataRow oTemplate = Service().GetData(Request("LabelTemplateTO.Id, LabelTemplateTO.SqlStmt", "<c><n>LabelTemplateTO.Name</n><op>eq</op><v>" + sName + "</v></c>")).Tables[0].Rows[0];
-			string[] aLabels = Service().GetPrinterData(Convert.ToInt32(oTemplate["ID"]), (string)oTemplate["SQLSTMT"], new string[] { "OrderId", "ReaderName" }, new string[] { "-1", sName });
+			DataRow oTemplate = Catalog.Service().GetData(Request("LabelTemplateTO.Id, LabelTemplateTO.SqlStmt", "<c><n>LabelTemplateTO.Name</n><op>eq</op><v>" + sName + "</v></c>")).Tables[0].Rows[0];
+			string[] aLabels = Catalog.Service().GetPrinterData(Convert.ToInt32(oTemplate["ID"]), (string)oTemplate["SQLSTMT"], new string[] { "OrderId", "ReaderName" }, new string[] { "-1", sName });
 			Assert.Equal(new string[] {
 				"<variable name=\"EPCCONTAINERID\">" + sName + "-1</variable><variable name=\"TEXT\">HR &lt;1&gt;</variable><variable name=\"SITE\">Dock</variable>",
 				"<variable name=\"EPCCONTAINERID\">" + sName + "-2</variable><variable name=\"TEXT\">HR 2</variable><variable name=\"SITE\">Dock</variable>" }, aLabels);
 
 			// The workflow's own SQL (SSARFIDLabelPrintEventFilter.GetEpcContainerLabelVariable).
-			DataSet oVariable = Service().GetDataBySql("SELECT LABELVARIABLE.NAME FROM LABELVARIABLE,LABELTEMPLATE WHERE LABELTEMPLATE.NAME = '" + sName
+			DataSet oVariable = Catalog.Service().GetDataBySql("SELECT LABELVARIABLE.NAME FROM LABELVARIABLE,LABELTEMPLATE WHERE LABELTEMPLATE.NAME = '" + sName
 				+ "' AND LABELVARIABLE.LABELID = LABELTEMPLATE.ID AND LABELVARIABLE.VAL = '@EPCCONTAINERID'");
 			Assert.Equal("EPCCONTAINERID", oVariable.Tables[0].Rows[0]["NAME"]);
 		}
@@ -180,8 +177,8 @@ namespace RFID.Tests
 		public void GetDataSetHoldsEveryTableOfTheCatalog()
 		{
 			string sName = Rows.Unique("printer");
-			Service().AddPrinter(sName, "", "/labels");
-			DataSet oCatalog = Service().GetDataSet();
+			Catalog.Service().AddPrinter(sName, "", "/labels");
+			DataSet oCatalog = Catalog.Service().GetDataSet();
 			Assert.Equal("COMPANY", oCatalog.Tables[0].TableName);
 			Assert.True(oCatalog.Tables.Contains("CONTAINERDETAIL"));
 			Assert.Single(oCatalog.Tables["PRINTER"].Select("PRINTERNAME = '" + sName + "'"));
@@ -197,8 +194,8 @@ namespace RFID.Tests
 				+ "<PRINTER><PRINTERNAME>" + sName + "b</PRINTERNAME></PRINTER><PRINTER><PRINTERNAME>" + sName + "a</PRINTERNAME></PRINTER>"
 				+ "<SCANNER><NAME>x</NAME></SCANNER></CATALOG>");
 
-			Service().ImportFile(sFile, sLog);
-			Assert.Equal(2L, Service().GetCount(Request("PrinterTO.PrinterName", "<l><op>or</op><c><n>PrinterTO.PrinterName</n><op>eq</op><v>" + sName
+			Catalog.Service().ImportFile(sFile, sLog);
+			Assert.Equal(2L, Catalog.Service().GetCount(Request("PrinterTO.PrinterName", "<l><op>or</op><c><n>PrinterTO.PrinterName</n><op>eq</op><v>" + sName
 				+ "a</v></c><c><n>PrinterTO.PrinterName</n><op>eq</op><v>" + sName + "b</v></c></l>")));
 			string[] aLog = File.ReadAllLines(sLog);
 			Assert.Equal(4, aLog.Length);
@@ -208,8 +205,8 @@ namespace RFID.Tests
 			Assert.Contains("UNIQUE", aLog[2]);
 			Assert.Equal("SCANNER row 1: failed: SCANNER is not a table of the catalog", aLog[3]);
 
-			Assert.Equal(" File does not exist", Assert.Throws<SoapException>(() => Service().ImportFile(sFile + ".missing", sLog)).Detail.InnerText);
-			Assert.Contains("nowhere", Assert.Throws<SoapException>(() => Service().ImportFile("/nowhere/" + sName + ".xml", sLog)).Detail.InnerText);
+			Assert.Equal(" File does not exist", Assert.Throws<SoapException>(() => Catalog.Service().ImportFile(sFile + ".missing", sLog)).Detail.InnerText);
+			Assert.Contains("nowhere", Assert.Throws<SoapException>(() => Catalog.Service().ImportFile("/nowhere/" + sName + ".xml", sLog)).Detail.InnerText);
 			File.Delete(sFile);
 			File.Delete(sLog);
 		}
@@ -221,14 +218,14 @@ namespace RFID.Tests
 			// Ids restart when another test recreates the catalog; the archive keeps ids, so it starts empty here.
 			File.Delete(sArchive);
 			string sName = Rows.Unique("archive");
-			Service().AddRFIDRead(sName + "-old", "", "", "", 1, "", "", "", "", "", "", sName, "");
-			Service().AddRFIDRead(sName + "-new", "", "", "", 1, "", "", "", "", "", "", sName, "");
+			Catalog.Service().AddRFIDRead(sName + "-old", "", "", "", 1, "", "", "", "", "", "", sName, "");
+			Catalog.Service().AddRFIDRead(sName + "-new", "", "", "", 1, "", "", "", "", "", "", sName, "");
 			Rows.Insert("UPDATE RFIDREAD SET ADDDATE = datetime('now', '-10 days') WHERE EPCTAG = @0", sName + "-old");
 			long lOld = Order(sName + "-old", 20, "-10 days");
 			long lNew = Order(sName + "-new", 20, "-1 days");
 			long lOpen = Order(sName + "-open", 10, "-10 days");
 
-			Assert.True(Maintenance().ArchiveRFIDData(true, true, 5));
+			Assert.True(Catalog.Maintenance().ArchiveRFIDData(true, true, 5));
 			Assert.Equal(1L, Rows.Scalar(Catalog.Database, "SELECT COUNT(*) FROM RFIDREAD WHERE READERNAME = @0", sName));
 			Assert.Equal(1L, Rows.Scalar(sArchive, "SELECT COUNT(*) FROM RFIDREAD WHERE EPCTAG = @0", sName + "-old"));
 			foreach (string sTable in new string[] { "RFIDORDERLINE", "CONTAINERDETAIL" })
@@ -258,13 +255,13 @@ namespace RFID.Tests
 		private static int AddInstance(string i_sName)
 		{
 			long lBackend = Rows.Insert("INSERT INTO BACKENDDEFINITION (BACKENDNAME, INSTANCE) VALUES (@0, @1)", "backend " + i_sName, "ERP " + i_sName);
-			Service().AddBackendInstance((int)lBackend, i_sName, 1, 1);
-			return Convert.ToInt32(Service().GetData(Request("BackendInstanceTO.Id", InstanceIs(i_sName))).Tables[0].Rows[0]["ID"]);
+			Catalog.Service().AddBackendInstance((int)lBackend, i_sName, 1, 1);
+			return Convert.ToInt32(Catalog.Service().GetData(Request("BackendInstanceTO.Id", InstanceIs(i_sName))).Tables[0].Rows[0]["ID"]);
 		}
 
 		private static int ReaderId(string i_sName)
 		{
-			return Convert.ToInt32(Service().GetData(Request("RFIDReaderTO.Id", ReaderIs(i_sName))).Tables[0].Rows[0]["ID"]);
+			return Convert.ToInt32(Catalog.Service().GetData(Request("RFIDReaderTO.Id", ReaderIs(i_sName))).Tables[0].Rows[0]["ID"]);
 		}
 
 		private static string ReaderIs(string i_sName)
@@ -277,69 +274,12 @@ namespace RFID.Tests
 			return "<c><n>BackendInstanceTO.InstanceName</n><op>eq</op><v>" + SecurityElement.Escape(i_sName) + "</v></c>";
 		}
 
-		/// <summary>
-		/// Catalog.Service(), after putting back the client configuration system: the HttpContext
-		/// of an earlier Catalog call makes System.Web install its own, which cannot read the
-		/// tests' App.config, so a second Catalog.Service() in one process fails without this.
-		/// </summary>
-		private static CatalogService Service()
-		{
-			ClientConfiguration();
-			return Catalog.Service();
-		}
-
-		private static SSARFIDDataMaintenance Maintenance()
-		{
-			ClientConfiguration();
-			return Catalog.Maintenance();
-		}
-
-		private static void ClientConfiguration()
-		{
-			FieldInfo oField = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
-			if (oField.GetValue(null).GetType().Name != "ClientConfigurationSystem")
-				oField.SetValue(null, Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
-		}
-
 		private static ListRequest Request(string i_sSelection, string i_sFilterXml)
 		{
 			ListRequest oRequest = new ListRequest();
 			oRequest.m_sSelection = i_sSelection;
 			oRequest.m_sFilterXml = i_sFilterXml;
 			return oRequest;
-		}
-
-		/// <summary>
-		/// Rows that no web method writes (backend definitions, label templates, orders), written
-		/// straight into the test database.
-		/// </summary>
-		private static class Rows
-		{
-			public static string Unique(string i_sPrefix)
-			{
-				return i_sPrefix + " " + Guid.NewGuid().ToString("N");
-			}
-
-			/// <summary>
-			/// Runs a statement on the catalog; the last inserted id.
-			/// </summary>
-			public static long Insert(string i_sSql, params object[] i_aValues)
-			{
-				Assert.True(Service().IsValidWebService());
-				return (long)Scalar(Catalog.Database, i_sSql + "; SELECT last_insert_rowid()", i_aValues);
-			}
-
-			public static object Scalar(string i_sDatabase, string i_sSql, params object[] i_aValues)
-			{
-				using (SqliteConnection oConnection = new SqliteConnection("Data Source=" + i_sDatabase))
-				using (SqliteCommand oCommand = new SqliteCommand(i_sSql, oConnection))
-				{
-					oConnection.Open();
-					for (int i = 0; i < i_aValues.Length; i++)
-						oCommand.Parameters.AddWithValue("@" + i, i_aValues[i]);
-					return oCommand.ExecuteScalar();
-				}
-			}
 		}
 	}
 }

@@ -38,6 +38,26 @@ namespace RFID.Tests
 			return Id(i_sSql + "; SELECT last_insert_rowid()", i_aValues);
 		}
 
+		/// <summary>
+		/// The first column of the first row of a query on a database file.
+		/// </summary>
+		public static object Scalar(string i_sDatabase, string i_sSql, params object[] i_aValues)
+		{
+			using (SqliteConnection oConnection = new SqliteConnection("Data Source=" + i_sDatabase))
+			using (SqliteCommand oCommand = new SqliteCommand(i_sSql, oConnection))
+			{
+				oConnection.Open();
+				for (int i = 0; i < i_aValues.Length; i++)
+					oCommand.Parameters.AddWithValue("@" + i, i_aValues[i]);
+				return oCommand.ExecuteScalar();
+			}
+		}
+
+		public static string Unique(string i_sPrefix)
+		{
+			return i_sPrefix + " " + Guid.NewGuid().ToString("N");
+		}
+
 		public static int Company(string i_sName)
 		{
 			return Insert("INSERT INTO COMPANY (COMPANYNAME) VALUES (@0)", i_sName);
