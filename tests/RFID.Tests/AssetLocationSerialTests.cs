@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Web.Services.Protocols;
 using Xunit;
 
 namespace RFID.Tests
@@ -28,8 +27,7 @@ namespace RFID.Tests
 
 		public AssetLocationSerialTests()
 		{
-			m_sCompany = "Company " + m_sUnique;
-			m_iCompanyId = Rows.Company(m_sCompany);
+			m_iCompanyId = Rows.Company(out m_sCompany);
 		}
 
 		[Fact]
@@ -87,7 +85,7 @@ namespace RFID.Tests
 			Assert.Equal(new[] { "Gate " + m_sUnique, "2025-02-28", "701", "801" }, Catalog.Service().FetchLocationReference(iReference).Skip(3));
 
 			Catalog.Service().DeleteLocationReference(new[] { iReference });
-			Assert.Contains("Location reference not found", Fault(() => Catalog.Service().FetchLocationReference(iReference)).Detail.InnerText);
+			Assert.Contains("Location reference " + iReference + " not found", Catalog.Fault(() => Catalog.Service().FetchLocationReference(iReference)));
 		}
 
 		[Fact]
@@ -135,16 +133,14 @@ namespace RFID.Tests
 			Catalog.Service().AddLocationReferenceTypeAttributes(iType, new[] { new[] { "zone", "A" } });
 			int iReference = AddLocationReference(iType, "Door " + m_sUnique, "730", "830");
 
-			Assert.Contains("FOREIGN KEY", Fault(() => Catalog.Service().DeleteLocationReferenceTypeAttributes(new[] { iType })).Detail.InnerText);
+			Assert.Contains("FOREIGN KEY", Catalog.Fault(() => Catalog.Service().DeleteLocationReferenceTypeAttributes(new[] { iType })));
 			Assert.Equal(1, Catalog.Service().FetchLocationReferenceTypeAttributes(iType).Tables[0].Rows.Count);
 
-			SoapException oUnknown = Fault(() => Catalog.Service().DeleteLocationReference(new[] { iReference, -1 }));
-			Assert.Contains("Location reference -1 not found", oUnknown.Detail.InnerText);
-			Assert.Equal("Failed", oUnknown.Detail["ErrorCode"].InnerText);
+			Assert.Contains("Location reference -1 not found", Catalog.DeleteFault(() => Catalog.Service().DeleteLocationReference(new[] { iReference, -1 })));
 			Assert.Equal("Door " + m_sUnique, Catalog.Service().FetchLocationReference(iReference)[3]);
 
 			Catalog.Service().PutLastSglnSerialNumber(m_sCompany, "Door " + m_sUnique, 1);
-			Assert.Equal("Please delete all the rows from dependent tables before deleting it", Fault(() => Catalog.Service().DeleteLocationReference(new[] { iReference })).Detail.InnerText);
+			Assert.Equal("Please delete all the rows from dependent tables before deleting it", Catalog.Fault(() => Catalog.Service().DeleteLocationReference(new[] { iReference })));
 		}
 
 		[Fact]
@@ -179,30 +175,25 @@ namespace RFID.Tests
 			Catalog.Service().PutLastStringSerialNumber("graiSerialNumber", new[] { new[] { "assetTypeId", iType.ToString() } }, "77");
 			Assert.Equal(77, Catalog.Service().GetLastGraiSerialNumber(m_sCompany, "Pallet " + m_sUnique));
 
-			Assert.Contains("Table NOSUCHTABLE not found", Fault(() => Catalog.Service().PutLastSerialNumberLong("NOSUCHTABLE", new[] { new[] { "ID", "1" } }, 1)).Detail.InnerText);
-			Assert.Contains("is not a field of GIDSERIALNUMBER", Fault(() => Catalog.Service().PutLastStringSerialNumber("GIDSERIALNUMBER", new[] { new[] { "EPCMANAGER = 1 OR 1", "1" } }, "1")).Detail.InnerText);
+			Assert.Contains("Table NOSUCHTABLE not found", Catalog.Fault(() => Catalog.Service().PutLastSerialNumberLong("NOSUCHTABLE", new[] { new[] { "ID", "1" } }, 1)));
+			Assert.Contains("is not a field of GIDSERIALNUMBER", Catalog.Fault(() => Catalog.Service().PutLastStringSerialNumber("GIDSERIALNUMBER", new[] { new[] { "EPCMANAGER = 1 OR 1", "1" } }, "1")));
 		}
 
 		[Fact]
 		public void LookupsRefuseOtherBitLengthsAndUnknownRecords()
 		{
 			AssetType(m_iCompanyId, "Pallet " + m_sUnique, 1, 2);
-			Assert.Contains("Bit length 32 is neither 96 nor 64", Fault(() => Catalog.Service().GetAssetTypeNumber(m_sCompany, "Pallet " + m_sUnique, 32)).Detail.InnerText);
-			Assert.Contains("Asset type not found", Fault(() => Catalog.Service().GetLastGraiSerialNumber(m_sCompany, "Crate " + m_sUnique)).Detail.InnerText);
-			Assert.Contains("Asset not found", Fault(() => Catalog.Service().GetAsset(m_sCompany, 404, 96)).Detail.InnerText);
-			Assert.Contains("Asset -1 not found", Fault(() => Catalog.Service().UpdateAsset(-1, m_iCompanyId, 1, "x", 1, 1)).Detail.InnerText);
-			Assert.Contains("Location reference not found", Fault(() => Catalog.Service().GetLocationReferenceNum(m_sCompany, "Door " + m_sUnique, 96)).Detail.InnerText);
+			Assert.Contains("Bit length 32 is not 96 or 64", Catalog.Fault(() => Catalog.Service().GetAssetTypeNumber(m_sCompany, "Pallet " + m_sUnique, 32)));
+			Assert.Contains("Asset type Crate " + m_sUnique + " not found", Catalog.Fault(() => Catalog.Service().GetLastGraiSerialNumber(m_sCompany, "Crate " + m_sUnique)));
+			Assert.Contains("Asset 404 not found", Catalog.Fault(() => Catalog.Service().GetAsset(m_sCompany, 404, 96)));
+			Assert.Contains("Asset -1 not found", Catalog.Fault(() => Catalog.Service().UpdateAsset(-1, m_iCompanyId, 1, "x", 1, 1)));
+			Assert.Contains("Location reference Door " + m_sUnique + " not found", Catalog.Fault(() => Catalog.Service().GetLocationReferenceNum(m_sCompany, "Door " + m_sUnique, 96)));
 		}
 
 		private int AddLocationReference(int i_iType, string i_sName, string i_sNum96, string i_sNum64)
 		{
 			Catalog.Service().AddLocationReference(m_iCompanyId, i_iType, i_sName, "2024-01-31", i_sNum96, i_sNum64);
-			return int.Parse(Assert.Single(Catalog.Service().FetchComboLocationReference(i_iType), o => o[0] == i_sName)[1]);
-		}
-
-		private static SoapException Fault(Action i_oCall)
-		{
-			return Assert.Throws<SoapException>(i_oCall);
+			return Catalog.Id(Catalog.Service().FetchComboLocationReference(i_iType), i_sName);
 		}
 	}
 }

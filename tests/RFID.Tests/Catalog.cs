@@ -1,8 +1,11 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Web;
+using System.Web.Services.Protocols;
+using System.Xml;
 using CatalogService = Selmerio.ExpansionPacks.EPC.WebServices.EpcCompanyCatalogLookupWebService;
 using EpcCompanyCatalogLookupWebService;
 using Xunit;
@@ -44,6 +47,33 @@ namespace RFID.Tests
 			SSARFIDDataMaintenance oService = new SSARFIDDataMaintenance();
 			Request("SSARFIDDataMaintenance.asmx");
 			return oService;
+		}
+
+		/// <summary>
+		/// The detail text of the SOAP fault that the call raises.
+		/// </summary>
+		public static string Fault(Action i_oCall)
+		{
+			return Assert.Throws<SoapException>(i_oCall).Detail.InnerText;
+		}
+
+		/// <summary>
+		/// The detail text of the SOAP fault that a delete of an unknown id raises, whose ErrorCode
+		/// is "Failed".
+		/// </summary>
+		public static string DeleteFault(Action i_oCall)
+		{
+			XmlNode oDetail = Assert.Throws<SoapException>(i_oCall).Detail;
+			Assert.Equal("Failed", oDetail["ErrorCode"].InnerText);
+			return oDetail.InnerText;
+		}
+
+		/// <summary>
+		/// The id of the record of that name in a combo list of { name, id } pairs.
+		/// </summary>
+		public static int Id(string[][] i_aPairs, string i_sName)
+		{
+			return int.Parse(Assert.Single(i_aPairs, p => p[0] == i_sName)[1]);
 		}
 
 		/// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Web.Services.Protocols;
 using com.solralio.scm.rfid.data;
 using Xunit;
 
@@ -25,21 +24,9 @@ namespace RFID.Tests
 			return Catalog.Service().GetCompanyId(o_sName);
 		}
 
-		private static int NewCompany(out string o_sName)
-		{
-			string sPrefix;
-			long lIndex;
-			return NewCompany(out o_sName, out sPrefix, out lIndex);
-		}
-
 		private static int ProductId(string i_sName)
 		{
-			return Convert.ToInt32(Catalog.Service().SearchProduct("PRODUCTNAME", i_sName).Tables[0].Rows[0]["ID"]);
-		}
-
-		private static string Fault(Action i_oCall)
-		{
-			return Assert.Throws<SoapException>(i_oCall).Detail.InnerText;
+			return Catalog.Id(Catalog.Service().FetchComboProduct(), i_sName);
 		}
 
 		[Fact]
@@ -83,7 +70,7 @@ namespace RFID.Tests
 		public void UpdateCompanySerialReferenceSetsTheNextReference()
 		{
 			string sName;
-			int iId = NewCompany(out sName);
+			int iId = Rows.Company(out sName);
 			Catalog.Service().UpdateCompanySerialReference(iId, "42");
 			Assert.Equal("42", Catalog.Service().FetchCompany(iId)[13]);
 		}
@@ -91,21 +78,21 @@ namespace RFID.Tests
 		[Fact]
 		public void AnUnknownCompanyOrBitLengthIsADataSourceFault()
 		{
-			string sDetail = Fault(() => Catalog.Service().GetCompanyPrefix(Rows.Unique("Nobody")));
+			string sDetail = Catalog.Fault(() => Catalog.Service().GetCompanyPrefix(Rows.Unique("Nobody")));
 			Assert.Contains("Error from Data Source", sDetail);
 			Assert.Contains("not found", sDetail);
 
 			string sName, sPrefix;
 			long lIndex;
 			NewCompany(out sName, out sPrefix, out lIndex);
-			Assert.Contains("Error from Data Source", Fault(() => Catalog.Service().GetCompany(sPrefix, 32)));
+			Assert.Contains("Bit length 32 is not 96 or 64", Catalog.Fault(() => Catalog.Service().GetCompany(sPrefix, 32)));
 		}
 
 		[Fact]
 		public void ProductIsAddedUpdatedSearchedFetchedAndDeleted()
 		{
 			string sCompany, sName = Rows.Unique("Product");
-			int iCompanyId = NewCompany(out sCompany);
+			int iCompanyId = Rows.Company(out sCompany);
 			Catalog.Service().AddProduct(iCompanyId, sName, "code", "1001", "11");
 			int iId = ProductId(sName);
 			Assert.Contains(Catalog.Service().SearchProduct().Tables[0].Rows.Cast<DataRow>(), r => Convert.ToInt32(r["ID"]) == iId);
@@ -122,7 +109,7 @@ namespace RFID.Tests
 		public void ProductsWithSerialNumbersStoreThemAsNumbers()
 		{
 			string sCompany, sName = Rows.Unique("Product");
-			int iCompanyId = NewCompany(out sCompany);
+			int iCompanyId = Rows.Company(out sCompany);
 			Catalog.Service().AddProduct(iCompanyId, sName, "code", "2001", "21", "100", "199", 1, 2, 3);
 			Assert.Equal(new[] { "100", "199", "100", "1", "2", "3" }, Catalog.Service().GetProduct(sCompany, "2001", 96).Skip(6));
 
@@ -134,7 +121,7 @@ namespace RFID.Tests
 		public void SynchronizeProductsMatchesByCompanyAndNameAndKeepsUnflaggedFields()
 		{
 			string sCompany, sName = Rows.Unique("Product");
-			int iCompanyId = NewCompany(out sCompany);
+			int iCompanyId = Rows.Company(out sCompany);
 			ProductFields oFields = new ProductFields { ItemReferenceNum96 = true, SerialNumberStart = true };
 			Assert.Equal(new[] { true }, Catalog.Maintenance().SynchronizeProducts(oFields, new[] {
 				new Product { CompanyId = iCompanyId, ProductName = sName, ItemReferenceNum96 = "3001", SerialNumberStart = 10 } }));
@@ -154,7 +141,7 @@ namespace RFID.Tests
 		public void ProductListsAreNamesAndNameIdPairsOrderedByName()
 		{
 			string sCompany, sA = Rows.Unique("A"), sB = Rows.Unique("B");
-			int iCompanyId = NewCompany(out sCompany);
+			int iCompanyId = Rows.Company(out sCompany);
 			Catalog.Service().AddProduct(iCompanyId, sB, "b", "4002", "42");
 			Catalog.Service().AddProduct(iCompanyId, sA, "a", "4001", "41");
 			int iA = ProductId(sA), iB = ProductId(sB);
@@ -170,13 +157,13 @@ namespace RFID.Tests
 		public void ProductAttributesAreAddedUpdatedFetchedAndDeleted()
 		{
 			string sCompany, sName = Rows.Unique("Product");
-			int iCompanyId = NewCompany(out sCompany);
+			int iCompanyId = Rows.Company(out sCompany);
 			Catalog.Service().AddProduct(iCompanyId, sName, "code", "5001", "51");
 			int iId = ProductId(sName);
 
 			Catalog.Service().AddProductAttributes(iId, new[] { new[] { "size", "L" }, new[] { "colour", "red" } });
 			Catalog.Service().UpdateProductAttributes(iId, new[] { new[] { "colour", "blue" }, new[] { "weight", "5" } });
-			Assert.Equal(new[] { "colour=blue", "size=L", "weight=5" }, Catalog.Service().GetProductAttributes(sCompany, "5001", 96));
+			Assert.Equal(new[] { "size=L", "colour=blue", "weight=5" }, Catalog.Service().GetProductAttributes(sCompany, "5001", 96));
 
 			DataRowCollection oRows = Catalog.Service().FetchProductAttributes(iId).Tables[0].Rows;
 			Assert.Equal(3, oRows.Count);
@@ -188,7 +175,7 @@ namespace RFID.Tests
 		public void LastSgtinSerialNumberIsOneBeforeTheNext()
 		{
 			string sCompany, sName = Rows.Unique("Product"), sPlain = Rows.Unique("Plain");
-			int iCompanyId = NewCompany(out sCompany);
+			int iCompanyId = Rows.Company(out sCompany);
 			Catalog.Service().AddProduct(iCompanyId, sName, "code", "6001", "61", "100", "199", 1, 2, 3);
 			Catalog.Service().AddProduct(iCompanyId, sPlain, "code", "6002", "62");
 
@@ -202,19 +189,18 @@ namespace RFID.Tests
 		}
 
 		[Fact]
-		public void DeleteProductRefusesUnknownIdsAndProductsWithAttributes()
+		public void DeleteProductRefusesUnknownIdsAndProductsWithAttributesForTheWholeBatch()
 		{
-			SoapException oRefused = Assert.Throws<SoapException>(() => Catalog.Service().DeleteProduct(new[] { -1 }));
-			Assert.Contains("does not exist", oRefused.Detail.InnerText);
-			Assert.Equal("Failed", oRefused.Detail["ErrorCode"].InnerText);
-
-			string sCompany, sName = Rows.Unique("Product");
-			int iCompanyId = NewCompany(out sCompany);
+			string sCompany, sName = Rows.Unique("Product"), sPlain = Rows.Unique("Plain");
+			int iCompanyId = Rows.Company(out sCompany);
 			Catalog.Service().AddProduct(iCompanyId, sName, "code", "7001", "71");
-			int iId = ProductId(sName);
+			Catalog.Service().AddProduct(iCompanyId, sPlain, "code", "7002", "72");
+			int iId = ProductId(sName), iPlain = ProductId(sPlain);
 			Catalog.Service().AddProductAttributes(iId, new[] { new[] { "size", "L" } });
-			Assert.Equal("Please delete all the rows from dependent tables before deleting it", Fault(() => Catalog.Service().DeleteProduct(new[] { iId })));
-			Assert.Equal(sName, Catalog.Service().GetProduct(sCompany, "7001", 96)[3]);
+
+			Assert.Contains("Product -1 not found", Catalog.DeleteFault(() => Catalog.Service().DeleteProduct(new[] { iPlain, -1 })));
+			Assert.Equal("Please delete all the rows from dependent tables before deleting it", Catalog.Fault(() => Catalog.Service().DeleteProduct(new[] { iPlain, iId })));
+			Assert.Equal(new[] { sName, sPlain }, new[] { "7001", "7002" }.Select(n => Catalog.Service().GetProduct(sCompany, n, 96)[3]));
 		}
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Web.Services.Protocols;
 using com.solralio.scm.rfid.data;
 using Xunit;
 
@@ -9,15 +8,6 @@ namespace RFID.Tests
 {
 	public class ContainerOrderTests
 	{
-		/// <summary>
-		/// A new company; its name is given back.
-		/// </summary>
-		private static int Company(out string o_sName)
-		{
-			o_sName = "Co" + Guid.NewGuid();
-			return Rows.Company(o_sName);
-		}
-
 		private static int Product(int i_iCompanyId)
 		{
 			return Rows.Insert("INSERT INTO PRODUCT (COMPANYID, PRODUCTNAME) VALUES (@0, 'P')", i_iCompanyId);
@@ -33,27 +23,22 @@ namespace RFID.Tests
 				.Rows.Cast<DataRow>().Select(r => r.ItemArray.Select(v => Convert.ToString(v)).ToArray()).ToArray();
 		}
 
-		private static string Fault(Action i_oCall)
-		{
-			return Assert.Throws<SoapException>(i_oCall).Detail.InnerText;
-		}
-
 		private static int AddType(int i_iCompanyId, string i_sName)
 		{
 			Catalog.Service().AddContainerType(i_iCompanyId, i_sName, "desc");
-			return int.Parse(Catalog.Service().FetchComboContainerType(i_iCompanyId).Single(p => p[0] == i_sName)[1]);
+			return Catalog.Id(Catalog.Service().FetchComboContainerType(i_iCompanyId), i_sName);
 		}
 
 		private static int AddContainer(int i_iCompanyId, int i_iTypeId, string i_sName, string i_sNum96, string i_sNum64)
 		{
 			Catalog.Service().AddContainer(i_iCompanyId, i_iTypeId, i_sName, i_sNum96, i_sNum64);
-			return int.Parse(Catalog.Service().FetchComboContainer(i_iCompanyId, i_iTypeId).Single(p => p[0] == i_sName)[1]);
+			return Catalog.Id(Catalog.Service().FetchComboContainer(i_iCompanyId, i_iTypeId), i_sName);
 		}
 
 		[Fact]
 		public void ContainerTypeIsAddedSearchedFetchedAndUpdated()
 		{
-			int iCompanyId = Company(out string sCompany);
+			int iCompanyId = Rows.Company(out string sCompany);
 			string sName = "Type" + Guid.NewGuid();
 			int iId = AddType(iCompanyId, sName);
 
@@ -73,7 +58,7 @@ namespace RFID.Tests
 		[Fact]
 		public void ContainerIsAddedLookedUpSearchedAndUpdated()
 		{
-			int iCompanyId = Company(out string sCompany);
+			int iCompanyId = Rows.Company(out string sCompany);
 			int iTypeId = AddType(iCompanyId, "Type" + Guid.NewGuid());
 			int iId = AddContainer(iCompanyId, iTypeId, "Box", "1001", "");
 			string[] aBox = { iId.ToString(), iCompanyId.ToString(), iTypeId.ToString(), "Box", "1001", "" };
@@ -97,7 +82,7 @@ namespace RFID.Tests
 		[Fact]
 		public void ContainerAttributesAreAddedUpdatedFetchedAndDeleted()
 		{
-			int iCompanyId = Company(out string sCompany);
+			int iCompanyId = Rows.Company(out string sCompany);
 			int iId = AddContainer(iCompanyId, AddType(iCompanyId, "Type" + Guid.NewGuid()), "Box", "5", "6");
 
 			Catalog.Service().AddContainerAttributes(iId, new[] { new[] { "colour", "red" } });
@@ -112,37 +97,35 @@ namespace RFID.Tests
 		[Fact]
 		public void ContainerTypeWithContainersRefusesItsDelete()
 		{
-			int iCompanyId = Company(out string sCompany);
+			int iCompanyId = Rows.Company(out string sCompany);
 			int iTypeId = AddType(iCompanyId, "Type" + Guid.NewGuid());
 			int iId = AddContainer(iCompanyId, iTypeId, "Box", "1", "2");
 			Catalog.Service().UpdateContainerTypeAttributes(iTypeId, new[] { new[] { "k", "v" } });
 
-			Assert.Equal("Please delete all the Containers under this Container Type before deleting it", Fault(() => Catalog.Service().DeleteContainerType(new[] { iTypeId })));
+			Assert.Equal("Please delete all the Containers under this Container Type before deleting it", Catalog.Fault(() => Catalog.Service().DeleteContainerType(new[] { iTypeId })));
 			Assert.Single(Rows.Query("SELECT * FROM CONTAINERTYPEATTRIBUTE WHERE CONTAINERTYPEID = @0", iTypeId).Rows);
 
 			Catalog.Service().DeleteContainer(new[] { iId });
 			Catalog.Service().DeleteContainerType(new[] { iTypeId });
-			Assert.Contains("Container type " + iTypeId + " not found", Fault(() => Catalog.Service().FetchContainerType(iTypeId)));
+			Assert.Contains("Container type " + iTypeId + " not found", Catalog.Fault(() => Catalog.Service().FetchContainerType(iTypeId)));
 		}
 
 		[Fact]
 		public void DeleteOfAnUnknownContainerFailsForTheWholeBatch()
 		{
-			int iCompanyId = Company(out string sCompany);
+			int iCompanyId = Rows.Company(out string sCompany);
 			int iId = AddContainer(iCompanyId, AddType(iCompanyId, "Type" + Guid.NewGuid()), "Box", "1", "2");
 
-			SoapException oFault = Assert.Throws<SoapException>(() => Catalog.Service().DeleteContainer(new[] { iId, -5 }));
-			Assert.Contains("Container -5 not found", oFault.Detail.InnerText);
-			Assert.Equal("Failed", oFault.Detail["ErrorCode"].InnerText);
+			Assert.Contains("Container -5 not found", Catalog.DeleteFault(() => Catalog.Service().DeleteContainer(new[] { iId, -5 })));
 			Assert.Equal("Box", Catalog.Service().FetchContainer(iId)[3]);
 		}
 
 		[Fact]
 		public void LookupsFailOnAnUnknownNumberOrBitLength()
 		{
-			Company(out string sCompany);
-			Assert.Contains("Container 999 not found", Fault(() => Catalog.Service().GetContainer(sCompany, "999", 96)));
-			Assert.Contains("Bit length 32 is not 96 or 64", Fault(() => Catalog.Service().GetContainerNum(sCompany, "Box", 32)));
+			Rows.Company(out string sCompany);
+			Assert.Contains("Container 999 not found", Catalog.Fault(() => Catalog.Service().GetContainer(sCompany, "999", 96)));
+			Assert.Contains("Bit length 32 is not 96 or 64", Catalog.Fault(() => Catalog.Service().GetContainerNum(sCompany, "Box", 32)));
 		}
 
 		/// <summary>
@@ -150,7 +133,7 @@ namespace RFID.Tests
 		/// </summary>
 		private static string Order(out string o_sOrderId, out string o_sLineId)
 		{
-			int iCompanyId = Company(out string sCompany);
+			int iCompanyId = Rows.Company(out string sCompany);
 			string sNumber = "O" + Guid.NewGuid();
 			OrderLine oLine = new OrderLine { OrderLineNumber = "1", CompanyId = iCompanyId, ProductId = Product(iCompanyId), Quantity = 3,
 				ContainerDetails = new[] { "c1", "c2", "c3" }.Select(c => new ContainerDetail { ContainerID = c, ContainerType = 10, Status = 5 }).ToArray() };
@@ -187,7 +170,7 @@ namespace RFID.Tests
 			Catalog.Service().UpdateEPCContainerId(new[] { sOrderId, "-1", "5" }, new[] { "E0" }, new[] { "H0" });
 			Assert.Equal(new[] { "E0|H0|10", "E1|H1|10", "E2|H2|10", "||5" }, Details(sNumber).Select(d => d[2] + "|" + d[3] + "|" + d[4]));
 
-			Assert.Contains("not found", Fault(() => Catalog.Service().UpdateEPCContainerId(new[] { sOrderId, sLineId, "10" }, new[] { "E3", "E4" }, new[] { "H3", "H4" })));
+			Assert.Contains("not found", Catalog.Fault(() => Catalog.Service().UpdateEPCContainerId(new[] { sOrderId, sLineId, "10" }, new[] { "E3", "E4" }, new[] { "H3", "H4" })));
 			Assert.Equal("", Details(sNumber)[3][2]);
 		}
 
@@ -208,7 +191,7 @@ namespace RFID.Tests
 			Assert.Equal(new[] { "15", "15", "15", "15" }, Details(sNumber).Select(d => d[4]));
 
 			Assert.Equal(new[] { "5", "5", "5", "5" }, Details(sOther).Select(d => d[4]));
-			Assert.Contains("Print by 20 without the id of that level", Fault(() => Catalog.Service().UpdateContainerStatusToPrint(20, sOrderId, "-1", "")));
+			Assert.Contains("Print by 20 without the id of that level", Catalog.Fault(() => Catalog.Service().UpdateContainerStatusToPrint(20, sOrderId, "-1", "")));
 		}
 	}
 }

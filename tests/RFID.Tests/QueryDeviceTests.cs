@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Security;
-using System.Web.Services.Protocols;
 using com.solralio.scm.rfid.data;
 using Xunit;
 using CatalogService = Selmerio.ExpansionPacks.EPC.WebServices.EpcCompanyCatalogLookupWebService;
@@ -54,14 +53,11 @@ namespace RFID.Tests
 
 			Catalog.Service().UpdateBackendInstParam(iInstance, "Url", "http://erp2");
 			Catalog.Service().AddRFIDReader(sName, "", false, "Shipping", "", iInstance);
-			SoapException oInUse = Assert.Throws<SoapException>(() => Catalog.Service().DeleteBackendInstance(new int[] { iInstance }));
-			Assert.Contains("FOREIGN KEY", oInUse.Detail.InnerText);
+			Assert.Contains("FOREIGN KEY", Catalog.Fault(() => Catalog.Service().DeleteBackendInstance(new int[] { iInstance })));
 			Catalog.Service().DeleteRFIDReader(new int[] { ReaderId(sName) });
 			Catalog.Service().DeleteBackendInstance(new int[] { iInstance });
 			Assert.Equal(0L, Catalog.Service().GetCount(oParams));
-			SoapException oGone = Assert.Throws<SoapException>(() => Catalog.Service().DeleteBackendInstance(new int[] { iInstance }));
-			Assert.Contains("Backend instance " + iInstance + " not found", oGone.Detail.InnerText);
-			Assert.Equal("Failed", oGone.Detail["ErrorCode"].InnerText);
+			Assert.Contains("Backend instance " + iInstance + " not found", Catalog.DeleteFault(() => Catalog.Service().DeleteBackendInstance(new int[] { iInstance })));
 		}
 
 		[Fact]
@@ -77,8 +73,8 @@ namespace RFID.Tests
 			Assert.Equal(new string[] { iReader.ToString(), sName + "2", "gate", "Shipping", "0", "Dock 2", iInstance.ToString() }, Catalog.Service().FetchRFIDReader(iReader));
 
 			Catalog.Service().DeleteRFIDReader(new int[] { iReader });
-			Assert.Contains("RFID reader " + iReader + " not found", Assert.Throws<SoapException>(() => Catalog.Service().FetchRFIDReader(iReader)).Detail.InnerText);
-			Assert.Contains("RFID reader " + iReader + " not found", Assert.Throws<SoapException>(() => Catalog.Service().UpdateRFIDReader(iReader, sName, "", false, "", "", 0)).Detail.InnerText);
+			Assert.Contains("RFID reader " + iReader + " not found", Catalog.Fault(() => Catalog.Service().FetchRFIDReader(iReader)));
+			Assert.Contains("RFID reader " + iReader + " not found", Catalog.Fault(() => Catalog.Service().UpdateRFIDReader(iReader, sName, "", false, "", "", 0)));
 		}
 
 		[Fact]
@@ -93,14 +89,13 @@ namespace RFID.Tests
 
 			Catalog.Service().UpdatePrinter(iPrinter, sName, "zebra 2", "/labels/b");
 			Assert.Equal("/labels/b", Catalog.Service().GetData(oShare).Tables[0].Rows[0]["SHARELOCATION"]);
-			Assert.Contains("UNIQUE", Assert.Throws<SoapException>(() => Catalog.Service().AddPrinter(sName, "", "")).Detail.InnerText);
+			Assert.Contains("UNIQUE", Catalog.Fault(() => Catalog.Service().AddPrinter(sName, "", "")));
 
-			Assert.Contains("Printer -1 not found", Assert.Throws<SoapException>(() => Catalog.Service().DeletePrinter(new int[] { iPrinter, -1 })).Detail.InnerText);
+			Assert.Contains("Printer -1 not found", Catalog.Fault(() => Catalog.Service().DeletePrinter(new int[] { iPrinter, -1 })));
 			Assert.Equal(1L, Catalog.Service().GetCount(oShare));
 			Catalog.Service().DeletePrinter(new int[] { iPrinter });
 			Assert.Equal(0L, Catalog.Service().GetCount(oShare));
-			Assert.Contains("Printer " + iPrinter + " not found", Assert.Throws<SoapException>(() => Catalog.Service().DeletePrinter(new int[] { iPrinter })).Detail.InnerText);
-			Assert.Contains("Printer " + iPrinter + " not found", Assert.Throws<SoapException>(() => Catalog.Service().UpdatePrinter(iPrinter, sName, "", "")).Detail.InnerText);
+			Assert.Contains("Printer " + iPrinter + " not found", Catalog.Fault(() => Catalog.Service().UpdatePrinter(iPrinter, sName, "", "")));
 		}
 
 		[Fact]
@@ -148,7 +143,7 @@ namespace RFID.Tests
 			Assert.Equal(0L, Catalog.Service().GetCount(oRequest));
 
 			foreach (string sSelection in new string[] { "ReaderTO.ReaderName", "RFIDReaderTO.Name", "RFIDReaderTO.ReaderName, PrinterTO.PrinterName" })
-				Assert.Contains(" Error from Data Source ", Assert.Throws<SoapException>(() => Catalog.Service().GetData(Request(sSelection, ""))).Detail.InnerText);
+				Assert.Contains(" Error from Data Source ", Catalog.Fault(() => Catalog.Service().GetData(Request(sSelection, ""))));
 		}
 
 		[Fact]
@@ -205,8 +200,8 @@ namespace RFID.Tests
 			Assert.Contains("UNIQUE", aLog[2]);
 			Assert.Equal("SCANNER row 1: failed: SCANNER is not a table of the catalog", aLog[3]);
 
-			Assert.Equal(" File does not exist", Assert.Throws<SoapException>(() => Catalog.Service().ImportFile(sFile + ".missing", sLog)).Detail.InnerText);
-			Assert.Contains("nowhere", Assert.Throws<SoapException>(() => Catalog.Service().ImportFile("/nowhere/" + sName + ".xml", sLog)).Detail.InnerText);
+			Assert.Equal(" File does not exist", Catalog.Fault(() => Catalog.Service().ImportFile(sFile + ".missing", sLog)));
+			Assert.Contains("nowhere", Catalog.Fault(() => Catalog.Service().ImportFile("/nowhere/" + sName + ".xml", sLog)));
 			File.Delete(sFile);
 			File.Delete(sLog);
 		}

@@ -13,16 +13,7 @@ namespace RFID.Tests
 		public static DataTable Query(string i_sSql, params object[] i_aValues)
 		{
 			Catalog.Service().IsValidWebService();
-			using (SqliteConnection oConnection = new SqliteConnection("Data Source=" + Catalog.Database))
-			using (SqliteCommand oCommand = new SqliteCommand(i_sSql, oConnection))
-			{
-				oConnection.Open();
-				for (int i = 0; i < i_aValues.Length; i++)
-					oCommand.Parameters.AddWithValue("@" + i, i_aValues[i]);
-				DataTable oTable = new DataTable();
-				oTable.Load(oCommand.ExecuteReader());
-				return oTable;
-			}
+			return Read(Catalog.Database, i_sSql, i_aValues);
 		}
 
 		public static int Id(string i_sSql, params object[] i_aValues)
@@ -43,13 +34,20 @@ namespace RFID.Tests
 		/// </summary>
 		public static object Scalar(string i_sDatabase, string i_sSql, params object[] i_aValues)
 		{
+			return Read(i_sDatabase, i_sSql, i_aValues).Rows[0][0];
+		}
+
+		private static DataTable Read(string i_sDatabase, string i_sSql, object[] i_aValues)
+		{
 			using (SqliteConnection oConnection = new SqliteConnection("Data Source=" + i_sDatabase))
 			using (SqliteCommand oCommand = new SqliteCommand(i_sSql, oConnection))
 			{
 				oConnection.Open();
 				for (int i = 0; i < i_aValues.Length; i++)
 					oCommand.Parameters.AddWithValue("@" + i, i_aValues[i]);
-				return oCommand.ExecuteScalar();
+				DataTable oTable = new DataTable();
+				oTable.Load(oCommand.ExecuteReader());
+				return oTable;
 			}
 		}
 
@@ -58,9 +56,13 @@ namespace RFID.Tests
 			return i_sPrefix + " " + Guid.NewGuid().ToString("N");
 		}
 
-		public static int Company(string i_sName)
+		/// <summary>
+		/// A new company of a unique name, given back; its id.
+		/// </summary>
+		public static int Company(out string o_sName)
 		{
-			return Insert("INSERT INTO COMPANY (COMPANYNAME) VALUES (@0)", i_sName);
+			o_sName = Unique("Company");
+			return Insert("INSERT INTO COMPANY (COMPANYNAME) VALUES (@0)", o_sName);
 		}
 	}
 }

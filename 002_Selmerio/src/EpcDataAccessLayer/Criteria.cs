@@ -176,10 +176,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		private string Field(string i_sTable, string i_sField)
 		{
-			string sColumn = i_sField.Trim().ToUpperInvariant();
-			if (!((ArrayList)m_oSchema[i_sTable]).Contains(sColumn))
-				throw new DataException(i_sField + " is not a field of " + i_sTable);
-			return i_sTable + "." + sColumn;
+			return i_sTable + "." + EpcDataAccessLayer.SchemaColumn(m_oSchema, i_sTable, i_sField.Trim());
 		}
 
 		/// <summary>

@@ -22,7 +22,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public string GetAssetType(string companyName, string assetTypeName, int bitLength)
 		{
-			return Convert.ToString(Value("Asset type", "SELECT t." + BitLengthColumn("ASSETTYPE", bitLength) + " FROM ASSETTYPE t JOIN COMPANY c ON c.ID = t.COMPANYID WHERE c.COMPANYNAME = @0 AND t.ASSETTYPENAME = @1", companyName, assetTypeName), CultureInfo.InvariantCulture);
+			return Convert.ToString(CompanyValue("Asset type", BitLengthColumn("ASSETTYPE96", "ASSETTYPE64", bitLength), "ASSETTYPE", "ASSETTYPENAME", companyName, assetTypeName), CultureInfo.InvariantCulture);
 		}
 
 		public string[][] FetchComboAsset()
@@ -46,7 +46,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public long GetIndividualAssetReference(string companyName, string assetName, int bitLength)
 		{
-			return Convert.ToInt64(Value("Asset", "SELECT a." + BitLengthColumn("INDIVIDUALASSETREF", bitLength) + " FROM ASSET a JOIN COMPANY c ON c.ID = a.COMPANYID WHERE c.COMPANYNAME = @0 AND a.ASSETNAME = @1", companyName, assetName), CultureInfo.InvariantCulture);
+			return Convert.ToInt64(CompanyValue("Asset", BitLengthColumn("INDIVIDUALASSETREF96", "INDIVIDUALASSETREF64", bitLength), "ASSET", "ASSETNAME", companyName, assetName), CultureInfo.InvariantCulture);
 		}
 
 		public string[] FetchAssetTypes()
@@ -75,7 +75,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public string[] FetchAsset(int assetId)
 		{
-			return Record("Asset", "SELECT " + AssetColumns + " FROM ASSET a WHERE a.ID = @0", assetId);
+			return Record("Asset", "ASSET", "ID", assetId);
 		}
 
 		/// <summary>
@@ -84,7 +84,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public string[] FetchAsset(string companyName, long individualAssetReference, int encodingBitLength)
 		{
-			return Record("Asset", "SELECT " + AssetColumns + " FROM ASSET a JOIN COMPANY c ON c.ID = a.COMPANYID WHERE c.COMPANYNAME = @0 AND a." + BitLengthColumn("INDIVIDUALASSETREF", encodingBitLength) + " = @1", companyName, individualAssetReference);
+			return FetchAsset(Convert.ToInt32(CompanyValue("Asset", "ID", "ASSET", BitLengthColumn("INDIVIDUALASSETREF96", "INDIVIDUALASSETREF64", encodingBitLength), companyName, individualAssetReference)));
 		}
 
 		public void AddAsset(int companyId, int assetTypeId, string assetName, long individualAssetReference96, long individualAssetReference64)
@@ -97,21 +97,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void UpdateAsset(int assetId, int companyId, int assetTypeId, string assetName, long individualAssetReference96, long individualAssetReference64)
 		{
-			if (Execute("UPDATE ASSET SET COMPANYID = @1, ASSETTYPEID = @2, ASSETNAME = @3, INDIVIDUALASSETREF96 = @4, INDIVIDUALASSETREF64 = @5, EDITDATE = datetime('now') WHERE ID = @0", assetId, companyId, assetTypeId, assetName, individualAssetReference96, individualAssetReference64) == 0)
-				throw new DataException("Asset " + assetId + " not found");
-		}
-
-		private const string AssetColumns = "a.ID, a.COMPANYID, a.ASSETTYPEID, a.ASSETNAME, a.INDIVIDUALASSETREF96, a.INDIVIDUALASSETREF64, a.ISRETURNABLE";
-
-		/// <summary>
-		/// The column of a 96/64-bit pair that the bit length picks, e.g. ASSETTYPE96 for
-		/// ("ASSETTYPE", 96); a DataException for any bit length but 96 and 64.
-		/// </summary>
-		private static string BitLengthColumn(string i_sColumn, int i_iBitLength)
-		{
-			if (i_iBitLength != 96 && i_iBitLength != 64)
-				throw new DataException("Bit length " + i_iBitLength + " is neither 96 nor 64");
-			return i_sColumn + i_iBitLength;
+			Update("Asset", "UPDATE ASSET SET COMPANYID = @1, ASSETTYPEID = @2, ASSETNAME = @3, INDIVIDUALASSETREF96 = @4, INDIVIDUALASSETREF64 = @5, EDITDATE = datetime('now') WHERE ID = @0", assetId, companyId, assetTypeId, assetName, individualAssetReference96, individualAssetReference64);
 		}
 	}
 }

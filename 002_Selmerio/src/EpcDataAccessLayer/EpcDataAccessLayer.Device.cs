@@ -1,8 +1,4 @@
 using System;
-using System.Data;
-using System.Globalization;
-using Mono.Data.Sqlite;
-using com.solralio.scm.rfid.common;
 
 namespace com.solralio.scm.rfid.data
 {
@@ -20,9 +16,8 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void UpdatePrinter(int i_iId, string i_sPrinterName, string i_sDescription, string i_sShareLocation)
 		{
-			if (Execute("UPDATE PRINTER SET PRINTERNAME = @1, DESCRIPTION = @2, SHARELOCATION = @3, EDITDATE = datetime('now') WHERE ID = @0",
-				i_iId, i_sPrinterName, i_sDescription, i_sShareLocation) == 0)
-				throw new DataException("Printer " + i_iId + " not found");
+			Update("Printer", "UPDATE PRINTER SET PRINTERNAME = @1, DESCRIPTION = @2, SHARELOCATION = @3, EDITDATE = datetime('now') WHERE ID = @0",
+				i_iId, i_sPrinterName, i_sDescription, i_sShareLocation);
 		}
 
 		/// <summary>
@@ -30,7 +25,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void DeletePrinter(int[] i_iId)
 		{
-			DeleteDeviceRecords("Printer", "PRINTER", i_iId, null);
+			Delete("Printer", "PRINTER", i_iId);
 		}
 		#endregion
 
@@ -54,9 +49,8 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void UpdateBackendInstance(int i_iInstanceId, int i_iBackendId, int i_iHostType, int i_iOrderType, bool i_bBackendChanged)
 		{
-			if (Execute("UPDATE BACKENDINSTANCE SET BACKENDID = @1, HOSTTYPE = @2, ORDERTYPE = @3, EDITDATE = datetime('now') WHERE ID = @0",
-				i_iInstanceId, i_iBackendId, i_iHostType, i_iOrderType) == 0)
-				throw new DataException("Backend instance " + i_iInstanceId + " not found");
+			Update("Backend instance", "UPDATE BACKENDINSTANCE SET BACKENDID = @1, HOSTTYPE = @2, ORDERTYPE = @3, EDITDATE = datetime('now') WHERE ID = @0",
+				i_iInstanceId, i_iBackendId, i_iHostType, i_iOrderType);
 			if (i_bBackendChanged)
 				Execute("DELETE FROM BACKENDINSTPARAM WHERE INSTANCEID = @0", i_iInstanceId);
 		}
@@ -67,7 +61,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void DeleteBackendInstance(int[] i_iInstanceId)
 		{
-			DeleteDeviceRecords("Backend instance", "BACKENDINSTANCE", i_iInstanceId, "DELETE FROM BACKENDINSTPARAM WHERE INSTANCEID = @0");
+			Delete("Backend instance", "BACKENDINSTANCE", i_iInstanceId, "BACKENDINSTPARAM", "INSTANCEID");
 		}
 
 		/// <summary>
@@ -76,10 +70,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void UpdateBackendInstParam(int i_iInstanceId, string i_sParamName, string i_sParamValue)
 		{
-			if (Execute("UPDATE BACKENDINSTPARAM SET PARAMVALUE = @2, EDITDATE = datetime('now') WHERE INSTANCEID = @0 AND PARAMNAME = @1",
-				i_iInstanceId, i_sParamName, i_sParamValue) == 0)
-				Execute("INSERT INTO BACKENDINSTPARAM (INSTANCEID, PARAMNAME, PARAMVALUE, ADDDATE) VALUES (@0, @1, @2, datetime('now'))",
-					i_iInstanceId, i_sParamName, i_sParamValue);
+			Put("BACKENDINSTPARAM", "PARAMVALUE", i_sParamValue, new string[] { "INSTANCEID", "PARAMNAME" }, i_iInstanceId, i_sParamName);
 		}
 		#endregion
 
@@ -100,9 +91,8 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void UpdateRFIDReader(int i_sReaderID, string i_sReaderName, string i_sDescription, bool i_bGrpReader, string i_sReaderFunction, string i_sReaderLocation, int i_iInstanceId)
 		{
-			if (Execute("UPDATE RFIDREADER SET READERNAME = @1, DESCRIPTION = @2, GROUPREADER = @3, READERFUNCTION = @4, READERLOCATION = @5, BACKENDINSTANCE = @6, EDITDATE = datetime('now') WHERE ID = @0",
-				i_sReaderID, i_sReaderName, i_sDescription, i_bGrpReader ? 1 : 0, i_sReaderFunction, i_sReaderLocation, i_iInstanceId > 0 ? (object)i_iInstanceId : null) == 0)
-				throw new DataException("RFID reader " + i_sReaderID + " not found");
+			Update("RFID reader", "UPDATE RFIDREADER SET READERNAME = @1, DESCRIPTION = @2, GROUPREADER = @3, READERFUNCTION = @4, READERLOCATION = @5, BACKENDINSTANCE = @6, EDITDATE = datetime('now') WHERE ID = @0",
+				i_sReaderID, i_sReaderName, i_sDescription, i_bGrpReader ? 1 : 0, i_sReaderFunction, i_sReaderLocation, i_iInstanceId > 0 ? (object)i_iInstanceId : null);
 		}
 
 		/// <summary>
@@ -110,7 +100,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void DeleteRFIDReader(int[] i_aiReaders)
 		{
-			DeleteDeviceRecords("RFID reader", "RFIDREADER", i_aiReaders, null);
+			Delete("RFID reader", "RFIDREADER", i_aiReaders);
 		}
 
 		/// <summary>
@@ -119,7 +109,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public string[] FetchRFIDReader(int i_iID)
 		{
-			return Record("RFID reader " + i_iID, "SELECT ID, READERNAME, DESCRIPTION, READERFUNCTION, GROUPREADER, READERLOCATION, BACKENDINSTANCE FROM RFIDREADER WHERE ID = @0", i_iID);
+			return Record("RFID reader", "RFIDREADER", "ID", i_iID);
 		}
 
 		/// <summary>
@@ -130,38 +120,8 @@ namespace com.solralio.scm.rfid.data
 		{
 			Execute("INSERT INTO RFIDREAD (EPCTAG, ACTIVITYTYPE, INDICATORDIGIT, SSCCFIRSTDIGIT, ACTIVITYSTATUS, EPCMANAGERNUMBER, PARTITIONNUMBER, SERIALNUMBER, HEADERNUMBER, FILTERVALUE, ITEMREFERENCE, READERNAME, HUMANREADABLETAG, ADDDATE)"
 				+ " VALUES (@0, @1, @2, @3, @4, @5, @6, @7, @8, @9, @10, @11, @12, datetime('now'))",
-				i_sEpcTag, i_sActivityType, ReadNumber(i_sIndicatorDigit), ReadNumber(i_sSsccFirstDigit), i_iActivityStatus, i_sEpcManagerNo, i_sPartitionNo,
-				i_sSerialNo, ReadNumber(i_sHeaderNo), ReadNumber(i_sFilterValue), i_sItemReference, i_sReaderName, i_sHumanReadableTag);
-		}
-		#endregion
-
-		#region Helpers
-		/// <summary>
-		/// Deletes the table's rows of the ids in one transaction, each after the statement given
-		/// for its dependent rows (or none); DeleteException naming the first id that does not
-		/// exist.
-		/// </summary>
-		private void DeleteDeviceRecords(string i_sWhat, string i_sTable, int[] i_aIds, string i_sDependents)
-		{
-			using (SqliteTransaction oTransaction = m_oConnection.BeginTransaction())
-			{
-				foreach (int iId in i_aIds)
-				{
-					if (i_sDependents != null)
-						Execute(i_sDependents, iId);
-					if (Execute("DELETE FROM " + i_sTable + " WHERE ID = @0", iId) == 0)
-						throw new DeleteException(i_sWhat + " " + iId + " not found");
-				}
-				oTransaction.Commit();
-			}
-		}
-
-		/// <summary>
-		/// An integer read from a string, or null for "".
-		/// </summary>
-		private static object ReadNumber(string i_sValue)
-		{
-			return string.IsNullOrEmpty(i_sValue) ? null : (object)long.Parse(i_sValue, CultureInfo.InvariantCulture);
+				i_sEpcTag, i_sActivityType, Number(i_sIndicatorDigit), Number(i_sSsccFirstDigit), i_iActivityStatus, i_sEpcManagerNo, i_sPartitionNo,
+				i_sSerialNo, Number(i_sHeaderNo), Number(i_sFilterValue), i_sItemReference, i_sReaderName, i_sHumanReadableTag);
 		}
 		#endregion
 	}

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Globalization;
-using Mono.Data.Sqlite;
-using com.solralio.scm.rfid.common;
 
 namespace com.solralio.scm.rfid.data
 {
@@ -24,7 +22,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public string[] FetchLocationReferenceType(string companyName, string locationReferenceNum, int encodingBitLength)
 		{
-			return Record("Location reference type", "SELECT ID, COMPANYID, LOCATIONREFERENCETYPENAME, LOCATIONREFERENCETYPEDESC FROM LOCATIONREFERENCETYPE WHERE ID = @0", LocationReferenceValue("LOCATIONREFERENCETYPEID", companyName, locationReferenceNum, encodingBitLength));
+			return Record("Location reference type", "LOCATIONREFERENCETYPE", "ID", LocationReferenceValue("LOCATIONREFERENCETYPEID", companyName, locationReferenceNum, encodingBitLength));
 		}
 
 		/// <summary>
@@ -32,7 +30,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public DataSet FetchLocationReferenceTypeAttributes(int locationReferenceTypeId)
 		{
-			return Query("SELECT * FROM LOCREFERENCETYPEATTRIBUTE WHERE LOCREFTYPEID = @0 ORDER BY LOCREFTYPEATTRID", locationReferenceTypeId);
+			return AttributeRows("LOCREFERENCETYPEATTRIBUTE", "LOCREFTYPEID", locationReferenceTypeId);
 		}
 
 		/// <summary>
@@ -41,7 +39,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public string[] FetchLocationReferenceTypeAttributes(string companyName, string locationReferenceNum, int encodingBitLength)
 		{
-			return LocationAttributeStrings("LOCREFERENCETYPEATTRIBUTE", "LOCREFTYPEID", LocationReferenceValue("LOCATIONREFERENCETYPEID", companyName, locationReferenceNum, encodingBitLength));
+			return AttributeStrings("LOCREFERENCETYPEATTRIBUTE", "LOCREFTYPEID", LocationReferenceValue("LOCATIONREFERENCETYPEID", companyName, locationReferenceNum, encodingBitLength));
 		}
 
 		/// <summary>
@@ -49,7 +47,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void AddLocationReferenceTypeAttributes(int locationReferenceTypeId, string[][] locationReferenceTypeAttributes)
 		{
-			AddLocationAttributes("LOCREFERENCETYPEATTRIBUTE", "LOCREFTYPEID", locationReferenceTypeId, locationReferenceTypeAttributes);
+			AddAttributes("LOCREFERENCETYPEATTRIBUTE", "LOCREFTYPEID", locationReferenceTypeId, locationReferenceTypeAttributes);
 		}
 
 		/// <summary>
@@ -58,7 +56,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void UpdateLocationReferenceTypeAttributes(int locationReferenceTypeId, string[][] locationReferenceTypeAttributes)
 		{
-			UpdateLocationAttributes("LOCREFERENCETYPEATTRIBUTE", "LOCREFTYPEID", locationReferenceTypeId, locationReferenceTypeAttributes);
+			SetAttributes("LOCREFERENCETYPEATTRIBUTE", "LOCREFTYPEID", locationReferenceTypeId, locationReferenceTypeAttributes);
 		}
 
 		/// <summary>
@@ -69,7 +67,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void DeleteLocationReferenceTypeAttributes(int[] locationReferenceTypeId)
 		{
-			DeleteLocationRecords("Location reference type", "LOCATIONREFERENCETYPE", "LOCREFERENCETYPEATTRIBUTE", "LOCREFTYPEID", locationReferenceTypeId);
+			Delete("Location reference type", "LOCATIONREFERENCETYPE", locationReferenceTypeId, "LOCREFERENCETYPEATTRIBUTE", "LOCREFTYPEID");
 		}
 
 		public void AddLocationReference(int companyId, int locationReferenceTypeId, string locationReferenceName, string effectiveDate, string locationReferenceNum96, string locationReferenceNum64)
@@ -83,8 +81,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void UpdateLocationReference(int referenceId, int companyId, int locationReferenceTypeId, string locationReferenceName, string effectiveDate, string locationReferenceNum96, string locationReferenceNum64)
 		{
-			if (Execute("UPDATE LOCATIONREFERENCE SET COMPANYID = @1, LOCATIONREFERENCETYPEID = @2, LOCATIONREFERENCENAME = @3, EFFECTIVEDATE = @4, LOCATIONREFERENCENUM96 = @5, LOCATIONREFERENCENUM64 = @6, EDITDATE = datetime('now') WHERE ID = @0", referenceId, companyId, locationReferenceTypeId, locationReferenceName, effectiveDate, locationReferenceNum96, locationReferenceNum64) == 0)
-				throw new DataException("Location reference " + referenceId + " not found");
+			Update("Location reference", "UPDATE LOCATIONREFERENCE SET COMPANYID = @1, LOCATIONREFERENCETYPEID = @2, LOCATIONREFERENCENAME = @3, EFFECTIVEDATE = @4, LOCATIONREFERENCENUM96 = @5, LOCATIONREFERENCENUM64 = @6, EDITDATE = datetime('now') WHERE ID = @0", referenceId, companyId, locationReferenceTypeId, locationReferenceName, effectiveDate, locationReferenceNum96, locationReferenceNum64);
 		}
 
 		/// <summary>
@@ -94,7 +91,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void DeleteLocationReference(int[] referenceId)
 		{
-			DeleteLocationRecords("Location reference", "LOCATIONREFERENCE", "LOCATIONREFERENCEATTRIBUTE", "LOCREFID", referenceId);
+			Delete("Location reference", "LOCATIONREFERENCE", referenceId, "LOCATIONREFERENCEATTRIBUTE", "LOCREFID");
 		}
 
 		/// <summary>
@@ -103,7 +100,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public string[] FetchLocationReference(int referenceId)
 		{
-			return Record("Location reference", "SELECT " + LocationReferenceColumns + " FROM LOCATIONREFERENCE WHERE ID = @0", referenceId);
+			return Record("Location reference", "LOCATIONREFERENCE", "ID", referenceId);
 		}
 
 		/// <summary>
@@ -141,7 +138,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public DataSet FetchLocationReferenceAttributes(int referenceId)
 		{
-			return Query("SELECT * FROM LOCATIONREFERENCEATTRIBUTE WHERE LOCREFID = @0 ORDER BY LOCREFATTRID", referenceId);
+			return AttributeRows("LOCATIONREFERENCEATTRIBUTE", "LOCREFID", referenceId);
 		}
 
 		/// <summary>
@@ -150,7 +147,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public string[] FetchLocationReferenceAttributes(string companyName, string locationReferenceNum, int encodingBitLength)
 		{
-			return LocationAttributeStrings("LOCATIONREFERENCEATTRIBUTE", "LOCREFID", LocationReferenceValue("ID", companyName, locationReferenceNum, encodingBitLength));
+			return AttributeStrings("LOCATIONREFERENCEATTRIBUTE", "LOCREFID", LocationReferenceValue("ID", companyName, locationReferenceNum, encodingBitLength));
 		}
 
 		/// <summary>
@@ -158,7 +155,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void AddLocationReferenceAttributes(int referenceId, string[][] locationReferenceAttributes)
 		{
-			AddLocationAttributes("LOCATIONREFERENCEATTRIBUTE", "LOCREFID", referenceId, locationReferenceAttributes);
+			AddAttributes("LOCATIONREFERENCEATTRIBUTE", "LOCREFID", referenceId, locationReferenceAttributes);
 		}
 
 		/// <summary>
@@ -167,7 +164,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void UpdateLocationReferenceAttributes(int referenceId, string[][] locationReferenceAttributes)
 		{
-			UpdateLocationAttributes("LOCATIONREFERENCEATTRIBUTE", "LOCREFID", referenceId, locationReferenceAttributes);
+			SetAttributes("LOCATIONREFERENCEATTRIBUTE", "LOCREFID", referenceId, locationReferenceAttributes);
 		}
 
 		/// <summary>
@@ -176,7 +173,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void DeleteLocationReferenceAttributes(int[] locationReferenceAttributesId)
 		{
-			DeleteLocationRecords("Location reference attribute", "LOCATIONREFERENCEATTRIBUTE", null, null, locationReferenceAttributesId);
+			Delete("Location reference attribute", "LOCATIONREFERENCEATTRIBUTE", locationReferenceAttributesId);
 		}
 
 		/// <summary>
@@ -185,7 +182,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public string GetLocationReferenceNum(string companyName, string locationReferenceName, int bitLength)
 		{
-			return Convert.ToString(Value("Location reference", "SELECT r." + BitLengthColumn("LOCATIONREFERENCENUM", bitLength) + " FROM LOCATIONREFERENCE r JOIN COMPANY c ON c.ID = r.COMPANYID WHERE c.COMPANYNAME = @0 AND r.LOCATIONREFERENCENAME = @1", companyName, locationReferenceName), CultureInfo.InvariantCulture);
+			return Convert.ToString(CompanyValue("Location reference", BitLengthColumn("LOCATIONREFERENCENUM96", "LOCATIONREFERENCENUM64", bitLength), "LOCATIONREFERENCE", "LOCATIONREFERENCENAME", companyName, locationReferenceName), CultureInfo.InvariantCulture);
 		}
 
 		public string[] FetchLocationReferenceTypes()
@@ -208,56 +205,13 @@ namespace com.solralio.scm.rfid.data
 			return Column("SELECT LOCATIONREFERENCENAME FROM LOCATIONREFERENCE WHERE COMPANYID = @0 ORDER BY LOCATIONREFERENCENAME", companyId);
 		}
 
-		private const string LocationReferenceColumns = "ID, COMPANYID, LOCATIONREFERENCETYPEID, LOCATIONREFERENCENAME, EFFECTIVEDATE, LOCATIONREFERENCENUM96, LOCATIONREFERENCENUM64";
-
 		/// <summary>
 		/// A column of the company's location reference whose number of that bit length is the
-		/// one given; a DataException "Location reference not found" when there is none.
+		/// one given; a DataException when there is none.
 		/// </summary>
 		private object LocationReferenceValue(string i_sColumn, string i_sCompanyName, string i_sLocationReferenceNum, int i_iBitLength)
 		{
-			return Value("Location reference", "SELECT r." + i_sColumn + " FROM LOCATIONREFERENCE r JOIN COMPANY c ON c.ID = r.COMPANYID WHERE c.COMPANYNAME = @0 AND r." + BitLengthColumn("LOCATIONREFERENCENUM", i_iBitLength) + " = @1", i_sCompanyName, i_sLocationReferenceNum);
-		}
-
-		/// <summary>
-		/// The owner's attributes in an attribute table, as "key=value" in the order they were added.
-		/// </summary>
-		private string[] LocationAttributeStrings(string i_sTable, string i_sOwnerColumn, object i_oOwnerId)
-		{
-			return Column("SELECT IFNULL(ATTRIBUTEKEY, '') || '=' || IFNULL(ATTRIBUTEVALUE, '') FROM " + i_sTable + " WHERE " + i_sOwnerColumn + " = @0 ORDER BY rowid", i_oOwnerId);
-		}
-
-		private void AddLocationAttributes(string i_sTable, string i_sOwnerColumn, int i_iOwnerId, string[][] i_aAttributes)
-		{
-			foreach (string[] aAttribute in i_aAttributes)
-				Execute("INSERT INTO " + i_sTable + " (" + i_sOwnerColumn + ", ATTRIBUTEKEY, ATTRIBUTEVALUE, ADDDATE) VALUES (@0, @1, @2, datetime('now'))", i_iOwnerId, aAttribute[0], aAttribute[1]);
-		}
-
-		private void UpdateLocationAttributes(string i_sTable, string i_sOwnerColumn, int i_iOwnerId, string[][] i_aAttributes)
-		{
-			foreach (string[] aAttribute in i_aAttributes)
-				if (Execute("UPDATE " + i_sTable + " SET ATTRIBUTEVALUE = @2, EDITDATE = datetime('now') WHERE " + i_sOwnerColumn + " = @0 AND ATTRIBUTEKEY = @1", i_iOwnerId, aAttribute[0], aAttribute[1]) == 0)
-					AddLocationAttributes(i_sTable, i_sOwnerColumn, i_iOwnerId, new string[][] { aAttribute });
-		}
-
-		/// <summary>
-		/// Deletes the rows of these ids (the table's INTEGER PRIMARY KEY) in one transaction,
-		/// each after its rows in the attribute table when one is given. An unknown id is a
-		/// DeleteException that names it; a row that others reference fails on its foreign key.
-		/// </summary>
-		private void DeleteLocationRecords(string i_sWhat, string i_sTable, string i_sAttributeTable, string i_sOwnerColumn, int[] i_aIds)
-		{
-			using (SqliteTransaction oTransaction = m_oConnection.BeginTransaction())
-			{
-				foreach (int iId in i_aIds)
-				{
-					if (i_sAttributeTable != null)
-						Execute("DELETE FROM " + i_sAttributeTable + " WHERE " + i_sOwnerColumn + " = @0", iId);
-					if (Execute("DELETE FROM " + i_sTable + " WHERE rowid = @0", iId) == 0)
-						throw new DeleteException(i_sWhat + " " + iId + " not found");
-				}
-				oTransaction.Commit();
-			}
+			return CompanyValue("Location reference", i_sColumn, "LOCATIONREFERENCE", BitLengthColumn("LOCATIONREFERENCENUM96", "LOCATIONREFERENCENUM64", i_iBitLength), i_sCompanyName, i_sLocationReferenceNum);
 		}
 	}
 }

@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using System.Globalization;
-using com.solralio.scm.rfid.common;
 
 namespace com.solralio.scm.rfid.data
 {
@@ -14,21 +12,12 @@ namespace com.solralio.scm.rfid.data
 			"SERIALNUMBERSTART", "SERIALNUMBERNEXT", "SERIALNUMBEREND", "PALLETINDDIGIT", "CASEINDDIGIT", "EACHINDDIGIT" };
 
 		/// <summary>
-		/// The product of a company (by name) whose item reference number (ITEMREFERENCENUM96 or
-		/// ...64 by bit length) is the given one; the column values are @0 and @1.
+		/// The id of the company's (by name) product whose item reference number (ITEMREFERENCENUM96
+		/// or ...64 by bit length) is the given one.
 		/// </summary>
-		private static string ProductByNumber(int i_iBitLength)
+		private object ProductId(string i_sCompanyName, string i_sItemReferenceNumber, int i_iBitLength)
 		{
-			return " FROM PRODUCT P JOIN COMPANY C ON C.ID = P.COMPANYID WHERE C.COMPANYNAME = @0 AND P."
-				+ EncodingColumn("ITEMREFERENCENUM96", "ITEMREFERENCENUM64", i_iBitLength) + " = @1";
-		}
-
-		/// <summary>
-		/// A serial number given as a string, stored as an integer; null or "" is NULL.
-		/// </summary>
-		private static object ProductSerial(string i_sSerialNumber)
-		{
-			return string.IsNullOrEmpty(i_sSerialNumber) ? null : (object)long.Parse(i_sSerialNumber, CultureInfo.InvariantCulture);
+			return CompanyValue("Product", "ID", "PRODUCT", BitLengthColumn("ITEMREFERENCENUM96", "ITEMREFERENCENUM64", i_iBitLength), i_sCompanyName, i_sItemReferenceNumber);
 		}
 
 		public void AddProduct(int companyId, string productName, string productCode, string itemReferenceNum96, string itemReferenceNum64)
@@ -45,15 +34,14 @@ namespace com.solralio.scm.rfid.data
 		{
 			Store("PRODUCT", m_aProductColumns,
 				new bool[] { i_bCompanyId, i_bProductName, i_bProductCode, i_bItemReferenceNum96, i_bItemReferenceNum64, i_bSerialNoStart, i_bSerialNoNext, i_bSerialNoEnd, true, true, true },
-				new object[] { companyId, productName, productCode, itemReferenceNum96, itemReferenceNum64, ProductSerial(i_sSerialNoStart), ProductSerial(i_sSerialNoNext), ProductSerial(i_sSerialNoEnd), i_iPalletIndDigit, i_iCaseIndDigit, i_iEachIndDigit },
+				new object[] { companyId, productName, productCode, itemReferenceNum96, itemReferenceNum64, Number(i_sSerialNoStart), Number(i_sSerialNoNext), Number(i_sSerialNoEnd), i_iPalletIndDigit, i_iCaseIndDigit, i_iEachIndDigit },
 				null);
 		}
 
 		public void UpdateProduct(int productId, int companyId, string productName, string productCode, string itemReferenceNum96, string itemReferenceNum64)
 		{
-			if (Execute("UPDATE PRODUCT SET COMPANYID = @1, PRODUCTNAME = @2, PRODUCTCODE = @3, ITEMREFERENCENUM96 = @4, ITEMREFERENCENUM64 = @5, EDITDATE = datetime('now') WHERE ID = @0",
-				productId, companyId, productName, productCode, itemReferenceNum96, itemReferenceNum64) == 0)
-				throw new DataException("Product " + productId + " not found");
+			Update("Product", "UPDATE PRODUCT SET COMPANYID = @1, PRODUCTNAME = @2, PRODUCTCODE = @3, ITEMREFERENCENUM96 = @4, ITEMREFERENCENUM64 = @5, EDITDATE = datetime('now') WHERE ID = @0",
+				productId, companyId, productName, productCode, itemReferenceNum96, itemReferenceNum64);
 		}
 
 		/// <summary>
@@ -64,21 +52,18 @@ namespace com.solralio.scm.rfid.data
 		{
 			if (Store("PRODUCT", m_aProductColumns,
 				new bool[] { i_bCompanyId, i_bProductName, i_bProductCode, i_bItemReferenceNum96, i_bItemReferenceNum64, i_bSerialNoStart, i_bSerialNoNext, i_bSerialNoEnd, true, true, true },
-				new object[] { companyId, productName, productCode, itemReferenceNum96, itemReferenceNum64, ProductSerial(i_sSerialNoStart), ProductSerial(i_sSerialNoNext), ProductSerial(i_sSerialNoEnd), i_iPalletIndDigit, i_iCaseIndDigit, i_iEachIndDigit },
+				new object[] { companyId, productName, productCode, itemReferenceNum96, itemReferenceNum64, Number(i_sSerialNoStart), Number(i_sSerialNoNext), Number(i_sSerialNoEnd), i_iPalletIndDigit, i_iCaseIndDigit, i_iEachIndDigit },
 				"ID = @0", productId) == 0)
 				throw new DataException("Product " + productId + " not found");
 		}
 
 		/// <summary>
-		/// Deletes the products one by one: an id that does not exist is a DeleteException (the
-		/// ones before it stay deleted), a product that attributes or order lines reference an
-		/// InvalidConstraintException.
+		/// Deletes the products, all or none: an id that does not exist is a DeleteException, a
+		/// product that attributes or order lines reference an InvalidConstraintException.
 		/// </summary>
 		public void DeleteProduct(int[] productId)
 		{
-			foreach (int iProductId in productId)
-				if (Execute("DELETE FROM PRODUCT WHERE ID = @0", iProductId) == 0)
-					throw new DeleteException("Product " + iProductId + " does not exist");
+			Delete("Product", "PRODUCT", productId);
 		}
 
 		/// <summary>
@@ -88,9 +73,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public string[] FetchProduct(string companyName, string itemReferenceNumber, int encodingBitLength)
 		{
-			return Record("Product " + itemReferenceNumber + " of " + companyName,
-				"SELECT P.ID, P.COMPANYID, P.PRODUCTCODE, P.PRODUCTNAME, P.ITEMREFERENCENUM96, P.ITEMREFERENCENUM64, P.SERIALNUMBERSTART, P.SERIALNUMBEREND, P.SERIALNUMBERNEXT, P.PALLETINDDIGIT, P.CASEINDDIGIT, P.EACHINDDIGIT"
-				+ ProductByNumber(encodingBitLength), companyName, itemReferenceNumber);
+			return Record("Product", "PRODUCT", "ID", ProductId(companyName, itemReferenceNumber, encodingBitLength));
 		}
 
 		public DataSet SearchProduct()
@@ -105,9 +88,7 @@ namespace com.solralio.scm.rfid.data
 
 		public string GetItemReferenceNum(string companyName, string productName, int bitLength)
 		{
-			return (string)Value("Item reference number of product " + productName + " of " + companyName,
-				"SELECT P." + EncodingColumn("ITEMREFERENCENUM96", "ITEMREFERENCENUM64", bitLength)
-				+ " FROM PRODUCT P JOIN COMPANY C ON C.ID = P.COMPANYID WHERE C.COMPANYNAME = @0 AND P.PRODUCTNAME = @1", companyName, productName);
+			return (string)CompanyValue("Product", BitLengthColumn("ITEMREFERENCENUM96", "ITEMREFERENCENUM64", bitLength), "PRODUCT", "PRODUCTNAME", companyName, productName);
 		}
 
 		/// <summary>
@@ -115,8 +96,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void UpdateProductSerialNumber(long i_lProductId, long i_lSerialNumber)
 		{
-			if (Execute("UPDATE PRODUCT SET SERIALNUMBERNEXT = @1, EDITDATE = datetime('now') WHERE ID = @0", i_lProductId, i_lSerialNumber) == 0)
-				throw new DataException("Product " + i_lProductId + " not found");
+			Update("Product", "UPDATE PRODUCT SET SERIALNUMBERNEXT = @1, EDITDATE = datetime('now') WHERE ID = @0", i_lProductId, i_lSerialNumber);
 		}
 
 		/// <summary>
@@ -136,37 +116,26 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public DataSet FetchProductAttributes(int productId)
 		{
-			return Query("SELECT * FROM PRODUCTATTRIBUTE WHERE PRODUCTID = @0", productId);
+			return AttributeRows("PRODUCTATTRIBUTE", "PRODUCTID", productId);
 		}
 
 		/// <summary>
-		/// The attributes of the product found as in FetchProduct, as "key=value" strings ordered
-		/// by key.
+		/// The attributes of the product found as in FetchProduct, as "key=value" strings in the
+		/// order they were added.
 		/// </summary>
 		public string[] FetchProductAttributes(string companyName, string itemReferenceNumber, int encodingBitLength)
 		{
-			object oProductId = Value("Product " + itemReferenceNumber + " of " + companyName, "SELECT P.ID" + ProductByNumber(encodingBitLength), companyName, itemReferenceNumber);
-			return Column("SELECT ATTRIBUTEKEY || '=' || IFNULL(ATTRIBUTEVALUE, '') FROM PRODUCTATTRIBUTE WHERE PRODUCTID = @0 ORDER BY ATTRIBUTEKEY", oProductId);
+			return AttributeStrings("PRODUCTATTRIBUTE", "PRODUCTID", ProductId(companyName, itemReferenceNumber, encodingBitLength));
 		}
 
-		/// <summary>
-		/// Adds one attribute per inner array { key, value }.
-		/// </summary>
 		public void AddProductAttributes(int productId, string[][] productAttributes)
 		{
-			foreach (string[] aAttribute in productAttributes)
-				Execute("INSERT INTO PRODUCTATTRIBUTE (PRODUCTID, ATTRIBUTEKEY, ATTRIBUTEVALUE, ADDDATE) VALUES (@0, @1, @2, datetime('now'))", productId, aAttribute[0], aAttribute[1]);
+			AddAttributes("PRODUCTATTRIBUTE", "PRODUCTID", productId, productAttributes);
 		}
 
-		/// <summary>
-		/// Sets the value of the product's attribute with the key of each inner array { key,
-		/// value }, adding the attribute when the product has none with that key.
-		/// </summary>
 		public void UpdateProductAttributes(int productId, string[][] productAttributes)
 		{
-			foreach (string[] aAttribute in productAttributes)
-				if (Execute("UPDATE PRODUCTATTRIBUTE SET ATTRIBUTEVALUE = @2, EDITDATE = datetime('now') WHERE PRODUCTID = @0 AND ATTRIBUTEKEY = @1", productId, aAttribute[0], aAttribute[1]) == 0)
-					AddProductAttributes(productId, new string[][] { aAttribute });
+			SetAttributes("PRODUCTATTRIBUTE", "PRODUCTID", productId, productAttributes);
 		}
 
 		/// <summary>
@@ -176,9 +145,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public long GetLastSgtinSerialNumber(string companyName, string productName)
 		{
-			return Convert.ToInt64(Value("Product " + productName + " of " + companyName,
-				"SELECT COALESCE(P.SERIALNUMBERNEXT, P.SERIALNUMBERSTART, 1) - 1 FROM PRODUCT P JOIN COMPANY C ON C.ID = P.COMPANYID WHERE C.COMPANYNAME = @0 AND P.PRODUCTNAME = @1",
-				companyName, productName));
+			return Convert.ToInt64(CompanyValue("Product", "COALESCE(SERIALNUMBERNEXT, SERIALNUMBERSTART, 1) - 1", "PRODUCT", "PRODUCTNAME", companyName, productName));
 		}
 
 		/// <summary>
@@ -186,9 +153,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void PutLastSgtinSerialNumber(string companyName, string productName, long serialNumber)
 		{
-			if (Execute("UPDATE PRODUCT SET SERIALNUMBERNEXT = @2 + 1, EDITDATE = datetime('now') WHERE COMPANYID = (SELECT ID FROM COMPANY WHERE COMPANYNAME = @0) AND PRODUCTNAME = @1",
-				companyName, productName, serialNumber) == 0)
-				throw new DataException("Product " + productName + " of " + companyName + " not found");
+			UpdateProductSerialNumber((long)CompanyValue("Product", "ID", "PRODUCT", "PRODUCTNAME", companyName, productName), serialNumber + 1);
 		}
 
 		/// <summary>
@@ -224,14 +189,12 @@ namespace com.solralio.scm.rfid.data
 		}
 
 		/// <summary>
-		/// Deletes the product attributes with these PRODUCTATTRIBUTESIDs; an id that does not
-		/// exist is a DeleteException (the ones before it stay deleted).
+		/// Deletes the product attributes with these PRODUCTATTRIBUTESIDs, all or none; an id that
+		/// does not exist is a DeleteException.
 		/// </summary>
 		public void DeleteProductAttributes(int[] productAttributesId)
 		{
-			foreach (int iAttributeId in productAttributesId)
-				if (Execute("DELETE FROM PRODUCTATTRIBUTE WHERE PRODUCTATTRIBUTESID = @0", iAttributeId) == 0)
-					throw new DeleteException("Product attribute " + iAttributeId + " does not exist");
+			Delete("Product attribute", "PRODUCTATTRIBUTE", productAttributesId);
 		}
 	}
 }

@@ -16,7 +16,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public long GetCount(ListRequest i_oRequest)
 		{
-			Criteria oCriteria = new Criteria(i_oRequest, QuerySchema());
+			Criteria oCriteria = new Criteria(i_oRequest, Schema());
 			return (long)Scalar("SELECT COUNT(*) FROM (" + oCriteria.Sql + ")", oCriteria.Values);
 		}
 
@@ -25,7 +25,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public DataSet GetData(ListRequest i_oRequest)
 		{
-			Criteria oCriteria = new Criteria(i_oRequest, QuerySchema());
+			Criteria oCriteria = new Criteria(i_oRequest, Schema());
 			return Query(oCriteria.Sql, oCriteria.Values);
 		}
 
@@ -101,7 +101,7 @@ namespace com.solralio.scm.rfid.data
 		{
 			DataSet oFile = new DataSet();
 			oFile.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, filePath));
-			Hashtable oSchema = QuerySchema();
+			Hashtable oSchema = Schema();
 			using (StreamWriter oLog = new StreamWriter(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, logFilePath), false))
 			{
 				foreach (DataTable oTable in oFile.Tables)
@@ -118,9 +118,7 @@ namespace com.solralio.scm.rfid.data
 							ArrayList aValues = new ArrayList();
 							foreach (DataColumn oColumn in oTable.Columns)
 							{
-								string sColumn = oColumn.ColumnName.ToUpperInvariant();
-								if (!((ArrayList)oSchema[sTable]).Contains(sColumn))
-									throw new DataException(oColumn.ColumnName + " is not a field of " + sTable);
+								string sColumn = SchemaColumn(oSchema, sTable, oColumn.ColumnName);
 								if (oTable.Rows[i].IsNull(oColumn))
 									continue;
 								aColumns.Add(sColumn);
@@ -161,21 +159,6 @@ namespace com.solralio.scm.rfid.data
 				oCatalog.Tables.Add(oTable);
 			}
 			return oCatalog;
-		}
-
-		/// <summary>
-		/// The schema's tables, each with the ArrayList of its column names.
-		/// </summary>
-		private Hashtable QuerySchema()
-		{
-			Hashtable oSchema = new Hashtable();
-			foreach (DataRow oRow in Query("SELECT m.name, p.name FROM sqlite_master m, pragma_table_info(m.name) p WHERE m.type = 'table' AND m.name NOT LIKE 'sqlite%'").Tables[0].Rows)
-			{
-				if (!oSchema.Contains(oRow[0]))
-					oSchema.Add(oRow[0], new ArrayList());
-				((ArrayList)oSchema[oRow[0]]).Add(((string)oRow[1]).ToUpperInvariant());
-			}
-			return oSchema;
 		}
 	}
 }

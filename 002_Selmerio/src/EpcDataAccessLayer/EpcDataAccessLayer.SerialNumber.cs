@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Globalization;
 
@@ -12,7 +13,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public long GetLastGraiSerialNumber(string companyName, string assetTypeName)
 		{
-			return CounterValue("SELECT LASTSERIALNUMBER FROM GRAISERIALNUMBER WHERE ASSETTYPEID = @0", AssetTypeId(companyName, assetTypeName));
+			return CounterValue("SELECT LASTSERIALNUMBER FROM GRAISERIALNUMBER WHERE ASSETTYPEID = @0", CompanyValue("Asset type", "ID", "ASSETTYPE", "ASSETTYPENAME", companyName, assetTypeName));
 		}
 
 		/// <summary>
@@ -21,7 +22,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void PutLastGraiSerialNumber(string companyName, string assetTypeName, long serialNumber)
 		{
-			PutLastSerialNumberLong("GRAISERIALNUMBER", new string[][] { new string[] { "ASSETTYPEID", AssetTypeId(companyName, assetTypeName) } }, serialNumber);
+			Put("GRAISERIALNUMBER", "LASTSERIALNUMBER", serialNumber, new string[] { "ASSETTYPEID" }, CompanyValue("Asset type", "ID", "ASSETTYPE", "ASSETTYPENAME", companyName, assetTypeName));
 		}
 
 		/// <summary>
@@ -30,7 +31,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public long GetLastSglnSerialNumber(string companyName, string locationReferenceName)
 		{
-			return CounterValue("SELECT LASTSERIALNUMBER FROM SGLNSERIALNUMBER WHERE LOCATIONREFERENCEID = @0", LocationReferenceId(companyName, locationReferenceName));
+			return CounterValue("SELECT LASTSERIALNUMBER FROM SGLNSERIALNUMBER WHERE LOCATIONREFERENCEID = @0", CompanyValue("Location reference", "ID", "LOCATIONREFERENCE", "LOCATIONREFERENCENAME", companyName, locationReferenceName));
 		}
 
 		/// <summary>
@@ -39,7 +40,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void PutLastSglnSerialNumber(string companyName, string locationReferenceName, long serialNumber)
 		{
-			PutLastSerialNumberLong("SGLNSERIALNUMBER", new string[][] { new string[] { "LOCATIONREFERENCEID", LocationReferenceId(companyName, locationReferenceName) } }, serialNumber);
+			Put("SGLNSERIALNUMBER", "LASTSERIALNUMBER", serialNumber, new string[] { "LOCATIONREFERENCEID" }, CompanyValue("Location reference", "ID", "LOCATIONREFERENCE", "LOCATIONREFERENCENAME", companyName, locationReferenceName));
 		}
 
 		/// <summary>
@@ -57,7 +58,7 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public void PutLastGidSerialNumber(int epcManager, int objectClass, long serialNumber)
 		{
-			PutLastSerialNumberLong("GIDSERIALNUMBER", new string[][] { new string[] { "EPCMANAGER", epcManager.ToString(CultureInfo.InvariantCulture) }, new string[] { "OBJECTCLASS", objectClass.ToString(CultureInfo.InvariantCulture) } }, serialNumber);
+			Put("GIDSERIALNUMBER", "LASTSERIALNUMBER", serialNumber, new string[] { "EPCMANAGER", "OBJECTCLASS" }, epcManager, objectClass);
 		}
 
 		/// <summary>
@@ -80,43 +81,28 @@ namespace com.solralio.scm.rfid.data
 			PutCounter(i_schemaTableName, i_aParameters, i_lserialNumber);
 		}
 
+		/// <summary>
+		/// PutLastSerialNumberLong with a serial number of any type.
+		/// </summary>
 		private void PutCounter(string i_sTable, string[][] i_aKeys, object i_oSerialNumber)
 		{
-			string sTable = (string)Value("Table " + i_sTable, "SELECT name FROM sqlite_master WHERE type = 'table' AND name = @0 COLLATE NOCASE", i_sTable);
-			DataTable oColumns = Query("PRAGMA table_info(" + sTable + ")").Tables[0];
+			Hashtable oSchema = Schema();
+			string sTable = i_sTable.ToUpperInvariant();
+			if (!oSchema.Contains(sTable))
+				throw new DataException("Table " + i_sTable + " not found");
 			string[] aColumns = new string[i_aKeys.Length];
-			string[] aParameters = new string[i_aKeys.Length];
-			string[] aConditions = new string[i_aKeys.Length];
-			object[] aValues = new object[i_aKeys.Length + 1];
-			aValues[0] = i_oSerialNumber;
+			object[] aKeys = new object[i_aKeys.Length];
 			for (int i = 0; i < i_aKeys.Length; i++)
 			{
-				foreach (DataRow oColumn in oColumns.Rows)
-					if (string.Compare((string)oColumn["name"], i_aKeys[i][0], true, CultureInfo.InvariantCulture) == 0)
-						aColumns[i] = (string)oColumn["name"];
-				if (aColumns[i] == null)
-					throw new DataException(i_aKeys[i][0] + " is not a field of " + sTable);
-				aParameters[i] = "@" + (i + 1);
-				aConditions[i] = aColumns[i] + " = " + aParameters[i];
-				aValues[i + 1] = i_aKeys[i][1];
+				aColumns[i] = SchemaColumn(oSchema, sTable, i_aKeys[i][0]);
+				aKeys[i] = i_aKeys[i][1];
 			}
-			if (Execute("UPDATE " + sTable + " SET LASTSERIALNUMBER = @0, EDITDATE = datetime('now') WHERE " + string.Join(" AND ", aConditions), aValues) == 0)
-				Execute("INSERT INTO " + sTable + " (" + string.Join(", ", aColumns) + ", LASTSERIALNUMBER, ADDDATE) VALUES (" + string.Join(", ", aParameters) + ", @0, datetime('now'))", aValues);
+			Put(sTable, "LASTSERIALNUMBER", i_oSerialNumber, aColumns, aKeys);
 		}
 
 		private long CounterValue(string i_sSql, params object[] i_aValues)
 		{
 			return Convert.ToInt64(Scalar(i_sSql, i_aValues) ?? 0L, CultureInfo.InvariantCulture);
-		}
-
-		private string AssetTypeId(string i_sCompanyName, string i_sAssetTypeName)
-		{
-			return Convert.ToString(Value("Asset type", "SELECT t.ID FROM ASSETTYPE t JOIN COMPANY c ON c.ID = t.COMPANYID WHERE c.COMPANYNAME = @0 AND t.ASSETTYPENAME = @1", i_sCompanyName, i_sAssetTypeName), CultureInfo.InvariantCulture);
-		}
-
-		private string LocationReferenceId(string i_sCompanyName, string i_sLocationReferenceName)
-		{
-			return Convert.ToString(Value("Location reference", "SELECT r.ID FROM LOCATIONREFERENCE r JOIN COMPANY c ON c.ID = r.COMPANYID WHERE c.COMPANYNAME = @0 AND r.LOCATIONREFERENCENAME = @1", i_sCompanyName, i_sLocationReferenceName), CultureInfo.InvariantCulture);
 		}
 	}
 }

@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
-using System.Data;
 using System.Globalization;
 using System.IO;
-using Mono.Data.Sqlite;
 using com.solralio.scm.rfid.data;
 
 namespace SolraLio.RFID.Archiving
@@ -45,27 +43,11 @@ namespace SolraLio.RFID.Archiving
 					+ Move("RFIDORDERHEADER", "ID IN (" + OldClosedOrders + ")");
 			if (sSql == "")
 				return;
-			try
+			using (EpcDataAccessLayer oLayer = new EpcDataAccessLayer())
 			{
-				using (SqliteConnection oConnection = EpcDataAccessLayer.Open((string)i_oDatabaseSettings["database"]))
-				{
-					using (SqliteCommand oCommand = new SqliteCommand("PRAGMA foreign_keys = OFF; ATTACH DATABASE @0 AS ARCHIVE", oConnection))
-					{
-						oCommand.Parameters.AddWithValue("@0", sArchive);
-						oCommand.ExecuteNonQuery();
-					}
-					using (SqliteTransaction oTransaction = oConnection.BeginTransaction())
-					using (SqliteCommand oCommand = new SqliteCommand(sSql, oConnection, oTransaction))
-					{
-						oCommand.Parameters.AddWithValue("@0", DateTime.UtcNow.AddDays(-i_lAgeDays).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
-						oCommand.ExecuteNonQuery();
-						oTransaction.Commit();
-					}
-				}
-			}
-			catch (SqliteException oException)
-			{
-				throw new DataException(oException.Message, oException);
+				oLayer.InitializeConnection(i_oDatabaseSettings);
+				oLayer.Execute("PRAGMA foreign_keys = OFF; ATTACH DATABASE @0 AS ARCHIVE", sArchive);
+				oLayer.AllOrNothing(delegate { oLayer.Execute(sSql, DateTime.UtcNow.AddDays(-i_lAgeDays).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)); });
 			}
 		}
 
