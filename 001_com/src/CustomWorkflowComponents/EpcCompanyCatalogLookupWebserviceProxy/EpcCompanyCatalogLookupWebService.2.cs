@@ -10,9 +10,6 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
     using System.Data;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="EpcCompanyCatalogLookupWebServiceSoap", Namespace="urn:selmerio.expansionpacks.epc")]
     public partial class EpcCompanyCatalogLookupWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <summary>

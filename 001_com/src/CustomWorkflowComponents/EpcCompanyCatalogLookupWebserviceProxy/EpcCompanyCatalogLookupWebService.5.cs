@@ -10,7 +10,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
     public partial class EpcCompanyCatalogLookupWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/GetAssetTypeAttributesGiai", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/GetAssetTypeAttributesGiai", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string[] GetAssetTypeAttributesGiai(string companyName, long individualAssetReference, int encodingBitLength) {
             // The string must equal the name of this attributed method. The protocol finds the
             // SOAP action, the namespaces and the parameter serialization by looking up that name
@@ -48,7 +48,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/GetAssetTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/GetAssetTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string[] GetAssetTypeAttributes(string companyName, string assetType, int encodingBitLength) {
             // The asset type travels as a string here, while GetAssetTypeAttributesGiai sends a
             // long reference. The two are separate operations with their own SOAP actions, not
@@ -75,7 +75,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/DeleteAssetTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/DeleteAssetTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void DeleteAssetTypeAttributes(int[] assetTypeAttributesId) {
             // All ids go in one request, so a single call covers any number of rows. What an empty
             // or null array does is decided by the service, not by this client.
@@ -99,7 +99,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/FetchAssetTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/FetchAssetTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataSet FetchAssetTypeAttributes(int assetTypeId) {
             // Fetch methods look rows up by numeric id. The Get methods instead take a company
             // name, a reference and an encoding bit length.
@@ -127,7 +127,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/AddAssetTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/AddAssetTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void AddAssetTypeAttributes(int assetTypeId, [System.Xml.Serialization.XmlArrayItemAttribute(NestingLevel=1)] string[][] assetTypeAttributes) {
             // NestingLevel=1 makes the item attribute describe the elements of each inner string
             // array, not the outer array. The Begin overload's parameter has no such attribute
@@ -152,7 +152,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/UpdateAssetTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/UpdateAssetTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void UpdateAssetTypeAttributes(int assetTypeId, [System.Xml.Serialization.XmlArrayItemAttribute(NestingLevel=1)] string[][] assetTypeAttributes) {
             // Update sends the same id and row shape as AddAssetTypeAttributes. Only the operation
             // name tells the service which action to take, so the two strings must not be swapped.
@@ -174,7 +174,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/GetContainerTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/GetContainerTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string[] GetContainerTypeAttributes(string companyName, string containerNum, int encodingBitLength) {
             // The container number is sent as a string, together with the company name and bit
             // length, in the order declared above.
@@ -200,7 +200,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/DeleteContainerTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/DeleteContainerTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void DeleteContainerTypeAttributes(int[] containerTypeAttributesId) {
             // Ids are sent in one request, as in DeleteAssetTypeAttributes.
             this.Invoke("DeleteContainerTypeAttributes", new object[] {
@@ -219,7 +219,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/FetchContainerTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/FetchContainerTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataSet FetchContainerTypeAttributes(int containerTypeId) {
             // The container type id selects the rows. The reply is deserialized into a new DataSet
             // on each call.
@@ -241,7 +241,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/AddContainerTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/AddContainerTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void AddContainerTypeAttributes(int containerTypeId, [System.Xml.Serialization.XmlArrayItemAttribute(NestingLevel=1)] string[][] containerTypeAttributes) {
             // Rows are serialized under the NestingLevel rule on this parameter. The Begin
             // overload relies on this method's metadata.
@@ -263,7 +263,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/UpdateContainerTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/UpdateContainerTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void UpdateContainerTypeAttributes(int containerTypeId, [System.Xml.Serialization.XmlArrayItemAttribute(NestingLevel=1)] string[][] containerTypeAttributes) {
             // Same id and row shape as AddContainerTypeAttributes; only the operation name
             // differs.
@@ -285,7 +285,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/GetLocationReferenceAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/GetLocationReferenceAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string[] GetLocationReferenceAttributes(string companyName, string locationReferenceNum, int encodingBitLength) {
             // The location reference is sent as a string, like the container number in
             // GetContainerTypeAttributes.
@@ -311,7 +311,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/DeleteLocationReferenceAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/DeleteLocationReferenceAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void DeleteLocationReferenceAttributes(int[] locationReferenceAttributesId) {
             // All ids travel in one request.
             this.Invoke("DeleteLocationReferenceAttributes", new object[] {
@@ -330,7 +330,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/FetchLocationReferenceAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/FetchLocationReferenceAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataSet FetchLocationReferenceAttributes(int referenceId) {
             // The reference id alone selects the rows.
             object[] results = this.Invoke("FetchLocationReferenceAttributes", new object[] {
@@ -351,7 +351,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/AddLocationReferenceAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/AddLocationReferenceAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void AddLocationReferenceAttributes(int referenceId, [System.Xml.Serialization.XmlArrayItemAttribute(NestingLevel=1)] string[][] locationReferenceAttributes) {
             // The inner string arrays use the NestingLevel=1 item rule declared on this parameter.
             this.Invoke("AddLocationReferenceAttributes", new object[] {
@@ -372,7 +372,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/UpdateLocationReferenceAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/UpdateLocationReferenceAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void UpdateLocationReferenceAttributes(int referenceId, [System.Xml.Serialization.XmlArrayItemAttribute(NestingLevel=1)] string[][] locationReferenceAttributes) {
             // Same id and rows as AddLocationReferenceAttributes; only the operation name differs.
             this.Invoke("UpdateLocationReferenceAttributes", new object[] {
@@ -393,7 +393,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/GetLocationReferenceTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/GetLocationReferenceTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string[] GetLocationReferenceTypeAttributes(string companyName, string locationReferenceNum, int encodingBitLength) {
             // The arguments match GetLocationReferenceAttributes exactly; only the operation name
             // and SOAP action differ. Swapping the two strings would call the other operation
@@ -420,7 +420,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/DeleteLocationReferenceTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/DeleteLocationReferenceTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void DeleteLocationReferenceTypeAttributes(int[] locationReferenceTypeId) {
             // The whole array is sent in a single request, like the other Delete methods.
             this.Invoke("DeleteLocationReferenceTypeAttributes", new object[] {
@@ -439,7 +439,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/FetchLocationReferenceTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/FetchLocationReferenceTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataSet FetchLocationReferenceTypeAttributes(int locationReferenceTypeId) {
             // The type id alone selects the rows. A new DataSet is returned on every call.
             object[] results = this.Invoke("FetchLocationReferenceTypeAttributes", new object[] {
@@ -460,7 +460,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/AddLocationReferenceTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/AddLocationReferenceTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void AddLocationReferenceTypeAttributes(int locationReferenceTypeId, [System.Xml.Serialization.XmlArrayItemAttribute(NestingLevel=1)] string[][] locationReferenceTypeAttributes) {
             // The inner arrays follow the NestingLevel=1 item rule on this parameter.
             this.Invoke("AddLocationReferenceTypeAttributes", new object[] {
@@ -481,7 +481,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/UpdateLocationReferenceTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/UpdateLocationReferenceTypeAttributes", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void UpdateLocationReferenceTypeAttributes(int locationReferenceTypeId, [System.Xml.Serialization.XmlArrayItemAttribute(NestingLevel=1)] string[][] locationReferenceTypeAttributes) {
             // Same id and rows as AddLocationReferenceTypeAttributes; only the operation name
             // differs.
@@ -503,7 +503,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/ImportFile", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/ImportFile", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void ImportFile(string filePath, string logFilePath) {
             // Only the two path strings are sent. This client reads no file content, so both paths
             // must name locations the service itself can open.
@@ -529,7 +529,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/GetCount", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/GetCount", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public long GetCount(ListRequest i_oRequest) {
             // GetCount and GetData are separate round trips and this class keeps no state between
             // them. A count taken before a page is fetched can therefore differ from the rows
@@ -558,7 +558,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/GetData", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:selmerio.expansionpacks.epc/GetData", RequestNamespace="urn:selmerio.expansionpacks.epc", ResponseNamespace="urn:selmerio.expansionpacks.epc", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataSet GetData(ListRequest i_oRequest) {
             // Each call returns a new DataSet for the request given. Paging state lives in the
             // request, not in this class.

@@ -9,9 +9,6 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
     
     
     /// <remarks/>
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="EpcCompanyCatalogLookupWebServiceSoap", Namespace="urn:selmerio.expansionpacks.epc")]
     public partial class EpcCompanyCatalogLookupWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>

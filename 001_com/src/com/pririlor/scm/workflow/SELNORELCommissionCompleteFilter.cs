@@ -4,7 +4,7 @@ using Selmerio.Core.Instrumentation.Publishers;
 using Selmerio.Event;
 using Selmerio.ExpansionPacks.EPC.Encoding;
 using Selmerio.ExpansionPacks.EPC;
-using com.pririlor.scm.workflow.CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy;
+using CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy;
 
 namespace com.pririlor.scm.workflow
 {
@@ -113,7 +113,7 @@ namespace com.pririlor.scm.workflow
                     sCompanyPrefixIndex = oFieldValues.Get("CompanyPrefixIndex");
                     // The 64-bit encodings carry a company prefix index, not the prefix, so it is
                     // resolved through the catalog service.
-                    sCompanyPrefix = SELNORELGeneral.GetPrefixFromIndex(sCompanyPrefixIndex, m_sURL);
+                    sCompanyPrefix = SSARFIDGeneral.GetPrefixFromIndex(sCompanyPrefixIndex, m_sURL);
                     sItemReference = oFieldValues.Get("ItemReference");
                     break;
                 case "SGTIN96":
@@ -124,7 +124,7 @@ namespace com.pririlor.scm.workflow
                 case "SSCC64":
                     sSerialNumber = oFieldValues.Get("ContainerNumber");
                     sCompanyPrefixIndex = oFieldValues.Get("CompanyPrefixIndex");
-                    sCompanyPrefix = SELNORELGeneral.GetPrefixFromIndex(sCompanyPrefixIndex, m_sURL);
+                    sCompanyPrefix = SSARFIDGeneral.GetPrefixFromIndex(sCompanyPrefixIndex, m_sURL);
                     break;
                 case "SSCC96":
                     sSerialNumber = oFieldValues.Get("ContainerNumber");
@@ -139,13 +139,13 @@ namespace com.pririlor.scm.workflow
             {
                 case "SGTIN64":
                 case "SGTIN96":
-                    sHumanReadableArray = SELNORELGeneral.GetHumanReadableTags(sEarlierSGTINArray, sSerialNumber, sEncodingType,
+                    sHumanReadableArray = SSARFIDGeneral.GetHumanReadableTags(sEarlierSGTINArray, sSerialNumber, sEncodingType,
                                                 sCompanyPrefix, sItemReference);
                     break;
                 case "SSCC64":
                 case "SSCC96":
                     // SSCC has no item reference, so the container number fills that argument.
-                    sHumanReadableArray = SELNORELGeneral.GetHumanReadableTags(sEarlierSGTINArray, sSerialNumber, sEncodingType,
+                    sHumanReadableArray = SSARFIDGeneral.GetHumanReadableTags(sEarlierSGTINArray, sSerialNumber, sEncodingType,
                                                 sCompanyPrefix, sSerialNumber);
                     break;
             }

@@ -15,7 +15,7 @@ using Selmerio.Reality.Rfid.Ale;
 using Selmerio.Core.Instrumentation;
 using Selmerio.Core.Instrumentation.Publishers;
 using com.pririlor.scm.workflow.BackendIntegrationWebService;
-using SELNORELExternalInterfaces;
+using SSARFIDExternalInterfaces;
 
 namespace com.pririlor.scm.workflow
 {
@@ -28,7 +28,7 @@ namespace com.pririlor.scm.workflow
 	[EventControlInitParameter("VirtualHost"   ,  typeof(string), true , 6, "GARTATOLookupService", "Virtual Directory Alias", "Alias used to gain access to the web service")]
 	[EventControlInitParameter("SSAALEXSLTLocation"   ,  typeof(string), true , 7, "RENVETO XSLT Location", "RENVETO XSLT Location", "RENVETO XSLT Location")]
 	[EventControlInitParameter("EPCPort"       ,  typeof(int)   , true , 5, "80", "EPC Data Web Service Port", "Port where the GARTATOLookupService listens")]
-	public class SELNORELGenericProducer : AbstractRemotingChannelProducer, SELNORELExternalInterfaces.ISELNORELRemote
+	public class SELNORELGenericProducer : AbstractRemotingChannelProducer, SSARFIDExternalInterfaces.ISSARFIDRemote
 	{
 		#region <MemberVariables>
 		private string m_sHostName;
@@ -58,7 +58,7 @@ namespace com.pririlor.scm.workflow
 	    public override bool IsEventConsumerAllowed( IEventConsumer eventConsumer) 
 		{
 			if ((eventConsumer is IAleReportsEventConsumer) ||
-				(eventConsumer is ISELNORELPrintEventConsumer))
+				(eventConsumer is ISSARFIDPrintEventConsumer))
 				return true;
 			else
 				return false;	
@@ -170,15 +170,15 @@ namespace com.pririlor.scm.workflow
 
 		private void ProcessPrintEvents(XmlDocument i_oDoc) 
 		{
-			SELNORELLabelPrintEvent oEvent = SELNORELLabelPrintEvent.FromXml(i_oDoc, m_sURL);
+			SSARFIDLabelPrintEvent oEvent = SSARFIDLabelPrintEvent.FromXml(i_oDoc, m_sURL);
 			
 			Type oType = null;
 			for (int i = 0; i < EventConsumers.Length; i++)
 			{
-				oType = EventConsumers[i].GetType().GetInterface("ISELNORELPrintEventConsumer", true);
+				oType = EventConsumers[i].GetType().GetInterface("ISSARFIDPrintEventConsumer", true);
 				if (oType != null)
 				{
-					ISELNORELPrintEventConsumer eventObj = (ISELNORELPrintEventConsumer)EventConsumers[i];
+					ISSARFIDPrintEventConsumer eventObj = (ISSARFIDPrintEventConsumer)EventConsumers[i];
 					eventObj.ProcessLabelPrintEvent(this, oEvent);
 				}
 			}
@@ -197,13 +197,13 @@ namespace com.pririlor.scm.workflow
 				sCustomMessage = "<ProcessManager>";
 	            for (int i = 0; i < EventConsumers.Length; i++)
 	            {
-	                oType = EventConsumers[i].GetType().GetInterface("ISELNORELCustomAleReportEventConsumer", true);
+	                oType = EventConsumers[i].GetType().GetInterface("ISSARFIDCustomAleReportEventConsumer", true);
 	                if (oType != null)
 	                {
-	                    ISELNORELCustomAleReportEventConsumer eventObj = (ISELNORELCustomAleReportEventConsumer)EventConsumers[i];
+	                    ISSARFIDCustomAleReportEventConsumer eventObj = (ISSARFIDCustomAleReportEventConsumer)EventConsumers[i];
 						// A new event for each consumer, so each response is appended once and
 						// stays separate.
-						SELNORELCustomAleReportEvent oEvent = new SELNORELCustomAleReportEvent(aleReportsEvent.Reports);
+						SSARFIDCustomAleReportEvent oEvent = new SSARFIDCustomAleReportEvent(aleReportsEvent.Reports);
 	                    eventObj.ProcessCustomAleReportEvent(this, ref oEvent);
 						sCustomMessage = sCustomMessage + oEvent.ErrorMessage;
 						oEvent.ErrorMessage = "";

@@ -4,7 +4,7 @@ using Selmerio.Event;
 using Selmerio.Core.Instrumentation.Publishers;
 using Selmerio.Event.Script.Producer;
 using Selmerio.Reality.Rfid.Ale;
-using com.pririlor.scm.workflow.CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy;
+using CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy;
 using System.Collections;
 
 namespace com.pririlor.scm.workflow
@@ -14,7 +14,7 @@ namespace com.pririlor.scm.workflow
     /// catalog service and cached in memory, where the function value becomes the ReaderContext
     /// script argument.
     /// </summary>
-    public class SELNORELReadContextEventFilter : ScriptableEventProducer, ISELNORELCustomAleReportEventConsumer, IAleReportsEventConsumer
+    public class SELNORELReadContextEventFilter : ScriptableEventProducer, ISSARFIDCustomAleReportEventConsumer, IAleReportsEventConsumer
     {
         public SELNORELReadContextEventFilter()
         { }
@@ -66,7 +66,7 @@ namespace com.pririlor.scm.workflow
         { }
 
 
-        public void ProcessCustomAleReportEvent(object sender, ref SELNORELCustomAleReportEvent io_oEvent)
+        public void ProcessCustomAleReportEvent(object sender, ref SSARFIDCustomAleReportEvent io_oEvent)
         {
             System.Type oInterface = null;
             IEventConsumer[] PassingConsumers;
@@ -76,10 +76,10 @@ namespace com.pririlor.scm.workflow
 
             for (int i = 0; i < PassingConsumers.Length; i++)
             {
-                oInterface = PassingConsumers[i].GetType().GetInterface("ISELNORELCustomAleReportEventConsumer", true);
+                oInterface = PassingConsumers[i].GetType().GetInterface("ISSARFIDCustomAleReportEventConsumer", true);
                 if (oInterface != null)
                 {
-                    ISELNORELCustomAleReportEventConsumer oEventConsumer = (ISELNORELCustomAleReportEventConsumer)PassingConsumers[i];
+                    ISSARFIDCustomAleReportEventConsumer oEventConsumer = (ISSARFIDCustomAleReportEventConsumer)PassingConsumers[i];
                     oEventConsumer.ProcessCustomAleReportEvent(this, ref io_oEvent);
                 }
             }
@@ -103,7 +103,7 @@ namespace com.pririlor.scm.workflow
 
         public override bool IsEventConsumerAllowed(IEventConsumer eventConsumer)
         {
-            if (eventConsumer is IAleReportsEventConsumer || eventConsumer is ISELNORELCustomAleReportEventConsumer)
+            if (eventConsumer is IAleReportsEventConsumer || eventConsumer is ISSARFIDCustomAleReportEventConsumer)
                 return true;
             else
                 return false;
@@ -129,7 +129,7 @@ namespace com.pririlor.scm.workflow
             if (m_oReaderHash.ContainsKey(i_sReader))
             {
                 System.DateTime oCacheTime = ((ReaderContext)m_oReaderHash[i_sReader]).oCacheTime;
-                if (SELNORELGeneral.CheckWithinCachePeriod(oCacheTime, m_lCacheDurn))
+                if (SSARFIDGeneral.CheckWithinCachePeriod(oCacheTime, m_lCacheDurn))
                     sContext = ((ReaderContext)m_oReaderHash[i_sReader]).sContext;
                 else
                 {

@@ -25,7 +25,7 @@ namespace com.pririlor.scm.workflow
 	/// details resolve, and forwards the event to consumers whose "RecvSuccess" script accepts the
 	/// overall outcome.
 	/// </summary>
-	public class SELNORELReceiptEventFilter    : ScriptableEventProducer  , ISELNORELCustomAleReportEventConsumer, IAleReportsEventConsumer
+	public class SELNORELReceiptEventFilter    : ScriptableEventProducer  , ISSARFIDCustomAleReportEventConsumer, IAleReportsEventConsumer
 					{
 
         #region <MemberVariables>
@@ -111,10 +111,10 @@ namespace com.pririlor.scm.workflow
 		/// the event's ErrorMessage before it goes on, so consumers further down see this filter's
 		/// response as well.
 		/// </summary>
-		public void ProcessCustomAleReportEvent(object sender, ref  SELNORELCustomAleReportEvent io_oEvent)
+		public void ProcessCustomAleReportEvent(object sender, ref  SSARFIDCustomAleReportEvent io_oEvent)
 		{
 			Selmerio.Reality.Rfid.Ale.AleReportsEvent oAleReportsEvent = new AleReportsEvent(io_oEvent.Reports);
-			SELNORELGeneral.ResponseDetails[] aResponse = null;
+			SSARFIDGeneral.ResponseDetails[] aResponse = null;
 			IEventConsumer[] aEventConsumers =  null;
 			Type oType = null;
 			StringBuilder oMessage = new StringBuilder();
@@ -123,7 +123,7 @@ namespace com.pririlor.scm.workflow
 
 			oMessage.Append("<ConsumerResponse name=\"SELNORELReceiptEventFilter\">");
 			for (int i = 0; i < aResponse.Length; i++)
-				oMessage.Append(SELNORELGeneral.GetResponseXml(aResponse[i]));
+				oMessage.Append(SSARFIDGeneral.GetResponseXml(aResponse[i]));
 			oMessage.Append("</ConsumerResponse>");
 			// Appends rather than replaces, so responses from earlier filters in the chain are
 			// kept.
@@ -131,10 +131,10 @@ namespace com.pririlor.scm.workflow
 
 			for (int i = 0; i < aEventConsumers.Length; i++)
 			{
-				oType = aEventConsumers[i].GetType().GetInterface("ISELNORELCustomAleReportEventConsumer", true);
+				oType = aEventConsumers[i].GetType().GetInterface("ISSARFIDCustomAleReportEventConsumer", true);
 				if (oType != null)
 				{
-					ISELNORELCustomAleReportEventConsumer eventObj = (ISELNORELCustomAleReportEventConsumer)aEventConsumers[i];
+					ISSARFIDCustomAleReportEventConsumer eventObj = (ISSARFIDCustomAleReportEventConsumer)aEventConsumers[i];
 					eventObj.ProcessCustomAleReportEvent(this, ref io_oEvent);
 				}
 			}
@@ -147,7 +147,7 @@ namespace com.pririlor.scm.workflow
 		/// </summary>
 		public void ProcessAleReports(object sender, AleReportsEvent aleReportsEvent)
 		{
-			SELNORELGeneral.ResponseDetails[] aResponse = null;
+			SSARFIDGeneral.ResponseDetails[] aResponse = null;
 			IEventConsumer[] aEventConsumers =  null;
 			Type oType = null;
 			
@@ -173,7 +173,7 @@ namespace com.pririlor.scm.workflow
 						// Options is keyed by EPC, so a tag read twice in one report would add the
 						// same key twice.
 						for (int j=0; j< aResponse.Length; j++)
-							oAleCommandEvent.Command.Options.Add(aResponse[j].sEpcTag, SELNORELGeneral.GetResponseXml(aResponse[j]));
+							oAleCommandEvent.Command.Options.Add(aResponse[j].sEpcTag, SSARFIDGeneral.GetResponseXml(aResponse[j]));
 
 						IAleCommandEventConsumer eventObj = (IAleCommandEventConsumer)aEventConsumers[i];
 						eventObj.Process(this, oAleCommandEvent);
@@ -230,7 +230,7 @@ namespace com.pririlor.scm.workflow
         /// Returns the consumers whose script passes for RecvSuccess set to Success, Failure or
         /// Partial. Partial is used when any two consecutive results differ.
         /// </summary>
-        private IEventConsumer[] ProcessReceiving(AleReportsEvent i_oEvent, ref SELNORELGeneral.ResponseDetails[] i_aResponse)
+        private IEventConsumer[] ProcessReceiving(AleReportsEvent i_oEvent, ref SSARFIDGeneral.ResponseDetails[] i_aResponse)
 		{
 			int iInd =0;
 			string[] aTagValues = null;
@@ -268,17 +268,17 @@ namespace com.pririlor.scm.workflow
 
 				// Sized to every tag, but tags whose site lookup returns null never fill a slot,
 				// so the entries after iInd stay default.
-				i_aResponse = new SELNORELGeneral.ResponseDetails[aTagValues.Length];
+				i_aResponse = new SSARFIDGeneral.ResponseDetails[aTagValues.Length];
 
 				Selmerio.Reality.Rfid.Ale.AleReportsEvent.TagObject[] oTagObjects = i_oEvent.GetTagObjects();
 
 				for (int iTag = 0; iTag < aTagValues.Length; iTag++)
 				{
-					aTmpCompTags = SELNORELGeneral.GetEPCTagComponents(aTagValues[iTag], m_sEPCURL);
+					aTmpCompTags = SSARFIDGeneral.GetEPCTagComponents(aTagValues[iTag], m_sEPCURL);
 					
 					// Called for every tag with the same site, so after the first call the result
 					// comes from m_oReaderHash, within the cache duration.
-					aSiteDetails = SELNORELGeneral.GetBackendDetails(sSite, m_sEPCURL, m_lCacheDurn, ref m_oReaderHash);
+					aSiteDetails = SSARFIDGeneral.GetBackendDetails(sSite, m_sEPCURL, m_lCacheDurn, ref m_oReaderHash);
 
 					if (aSiteDetails != null)
 					{

@@ -17,7 +17,7 @@ namespace com.pririlor.scm.workflow
     /// the event to the consumers whose ShipSuccess script matches the overall result: Success,
     /// Failure or Partial.
     /// </summary>
-    public class SELNORELShipmentEventFilter : ScriptableEventProducer, ISELNORELCustomAleReportEventConsumer, IAleReportsEventConsumer
+    public class SELNORELShipmentEventFilter : ScriptableEventProducer, ISSARFIDCustomAleReportEventConsumer, IAleReportsEventConsumer
     {
         public SELNORELShipmentEventFilter()
         {
@@ -97,9 +97,9 @@ namespace com.pririlor.scm.workflow
         /// ConsumerResponse XML block, and the same event is passed by ref so later filters add
         /// their own blocks to it.
         /// </summary>
-        public void ProcessCustomAleReportEvent(object sender, ref SELNORELCustomAleReportEvent io_oEvent)
+        public void ProcessCustomAleReportEvent(object sender, ref SSARFIDCustomAleReportEvent io_oEvent)
         {
-            SELNORELGeneral.ResponseDetails[] aResponse = null;
+            SSARFIDGeneral.ResponseDetails[] aResponse = null;
             AleReportsEvent AleReportEvent = new AleReportsEvent(io_oEvent.Reports);
             IEventConsumer[] PassingConsumers;
             System.Type oInterface = null;
@@ -111,7 +111,7 @@ namespace com.pririlor.scm.workflow
             // aResponse has one slot per tag, and slots for tags whose reader lookup gave nothing
             // keep their default values but are still written out.
             for (int i = 0; i < aResponse.Length; i++)
-                oMessage.Append(SELNORELGeneral.GetResponseXml(aResponse[i]));
+                oMessage.Append(SSARFIDGeneral.GetResponseXml(aResponse[i]));
             oMessage.Append("</ConsumerResponse>");
 
             io_oEvent.ErrorMessage = io_oEvent.ErrorMessage + oMessage.ToString();
@@ -120,10 +120,10 @@ namespace com.pririlor.scm.workflow
             {
                 // Consumers that do not take the custom event are skipped, and they get nothing on
                 // this path.
-                oInterface = PassingConsumers[i].GetType().GetInterface("ISELNORELCustomAleReportEventConsumer", true);
+                oInterface = PassingConsumers[i].GetType().GetInterface("ISSARFIDCustomAleReportEventConsumer", true);
                 if (oInterface != null)
                 {
-                    ISELNORELCustomAleReportEventConsumer oEventConsumer = (ISELNORELCustomAleReportEventConsumer)PassingConsumers[i];
+                    ISSARFIDCustomAleReportEventConsumer oEventConsumer = (ISSARFIDCustomAleReportEventConsumer)PassingConsumers[i];
                     oEventConsumer.ProcessCustomAleReportEvent(this, ref io_oEvent);
                 }
             }
@@ -136,7 +136,7 @@ namespace com.pririlor.scm.workflow
         /// </summary>
         public void ProcessAleReports(object sender, AleReportsEvent i_oAleReportEvent)
         {
-            SELNORELGeneral.ResponseDetails[] aResponse = null;
+            SSARFIDGeneral.ResponseDetails[] aResponse = null;
             IEventConsumer[] PassingConsumers;
             System.Type oInterface = null;
 
@@ -162,7 +162,7 @@ namespace com.pririlor.scm.workflow
                         // Options is keyed by the raw hex tag, so the same tag read twice in one
                         // report makes Add throw.
                         for (int t = 0; t < aResponse.Length; t++)
-                            CommandEvent.Command.Options.Add(aResponse[t].sEpcTag, SELNORELGeneral.GetResponseXml(aResponse[t]));
+                            CommandEvent.Command.Options.Add(aResponse[t].sEpcTag, SSARFIDGeneral.GetResponseXml(aResponse[t]));
 
                         IAleCommandEventConsumer oEventConsumer = (IAleCommandEventConsumer)PassingConsumers[i];
                         oEventConsumer.Process(this, CommandEvent);
@@ -230,7 +230,7 @@ namespace com.pririlor.scm.workflow
         /// Fills i_aResponse with one entry per tag, in report order, and returns the consumers
         /// whose ShipSuccess condition accepts the overall status.
         /// </summary>
-        private IEventConsumer[] ProcessShipping(AleReportsEvent i_oEvent, ref SELNORELGeneral.ResponseDetails[] i_aResponse)
+        private IEventConsumer[] ProcessShipping(AleReportsEvent i_oEvent, ref SSARFIDGeneral.ResponseDetails[] i_aResponse)
         {
             int i = 0;
             string[] sTagValues;
@@ -261,7 +261,7 @@ namespace com.pririlor.scm.workflow
 
                 // Sized to the tag count before the loop, while i only moves forward for tags that
                 // got reader details, so any skipped tags leave empty slots at the end.
-                i_aResponse = new SELNORELGeneral.ResponseDetails[sTagValues.Length];
+                i_aResponse = new SSARFIDGeneral.ResponseDetails[sTagValues.Length];
 
                 foreach (string sTag in sTagValues)
                 {
@@ -271,12 +271,12 @@ namespace com.pririlor.scm.workflow
                     sEPCTag = Selmerio.Core.Epc.Encoding.EpcConvert.ToEpcEncodedUrnFromHex(sTag);
                     // The fixed indexes used below (0, 1, 2, 4, 7 to 11) need this array to hold
                     // at least 12 components, otherwise the call throws IndexOutOfRange.
-                    sEPCTagComponents = SELNORELGeneral.GetEPCTagComponents(sTag, m_sEPCURL);
+                    sEPCTagComponents = SSARFIDGeneral.GetEPCTagComponents(sTag, m_sEPCURL);
 
                     //For each epc tag get device name from the LR and determine the PR. Capture the PR, EPC and current LR and provide
                     //them as input to the shipping web service
 
-                    aReaderDetails = SELNORELGeneral.GetBackendDetails(sLR, m_sEPCURL, m_lCacheDurn, ref m_oReaderHash);
+                    aReaderDetails = SSARFIDGeneral.GetBackendDetails(sLR, m_sEPCURL, m_lCacheDurn, ref m_oReaderHash);
 
                     if (aReaderDetails != null)
                     {

@@ -1,7 +1,5 @@
-using Selmerio.Security;
 using Selmerio.Reality.Rfid.Ale;
 using Selmerio.Reality.Rfid;
-using Selmerio.Reality.Rfid.Enums;
 using Selmerio.Event;
 using Selmerio.EdgeServices.Ale;
 

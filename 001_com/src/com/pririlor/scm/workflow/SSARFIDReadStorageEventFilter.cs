@@ -3,16 +3,11 @@ using System.Data;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
-using Selmerio.Security;
 using Selmerio.Reality.Rfid.Ale;
 using Selmerio.Reality.Rfid.Ale.Filter;
 using Selmerio.Reality.Rfid;
-using Selmerio.Reality.Rfid.Enums;
 using Selmerio.Event;
 using Selmerio.Event.Producer;
-using Selmerio.ExpansionPacks.Epc;
-using Selmerio.ExpansionPacks.Epc.Core;
-using Selmerio.ExpansionPacks.Epc.Tags;
 using Selmerio.EdgeServices.Ale;
 using CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy;
 

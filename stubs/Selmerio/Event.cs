@@ -1,0 +1,82 @@
+// Stand-in for the RFID edge platform's event controls: the interfaces, configuration and
+// init-parameter attributes that the workflow plug-ins are written against.
+using System;
+using System.Collections.Specialized;
+
+namespace Selmerio.Event
+{
+	/// <summary>
+	/// A control of a workflow: the host creates it, calls Init with its init parameters and
+	/// calls Shutdown when the workflow stops.
+	/// </summary>
+	public interface IEventControl
+	{
+		void Init(EventControlConfig config);
+		void Shutdown();
+	}
+
+	/// <summary>
+	/// A control that takes events; the kinds it takes are the consumer interfaces it implements.
+	/// </summary>
+	public interface IEventConsumer : IEventControl
+	{
+	}
+
+	public class EventControlConfig
+	{
+		private NameValueCollection m_oInitParameters;
+
+		public EventControlConfig(NameValueCollection i_oInitParameters)
+		{
+			m_oInitParameters = i_oInitParameters;
+		}
+
+		/// <summary>
+		/// The values given in the workflow file; null for a name it does not give.
+		/// </summary>
+		public NameValueCollection InitParameters
+		{
+			get { return m_oInitParameters; }
+		}
+	}
+
+	/// <summary>
+	/// Declares an init parameter of a control, for the workflow's author.
+	/// </summary>
+	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Method, AllowMultiple = true)]
+	public class EventControlInitParameterAttribute : Attribute
+	{
+		public EventControlInitParameterAttribute(string name, Type type, bool required, int order, string defaultValue, string displayName, string description)
+		{
+		}
+	}
+
+	/// <summary>
+	/// Declares a registration arg that a consumer of this control gives when joined to it.
+	/// </summary>
+	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Method, AllowMultiple = true)]
+	public class EventProducerRegistrationArgAttribute : Attribute
+	{
+		public EventProducerRegistrationArgAttribute(string name, Type type, bool required, int order, string defaultValue, string displayName, string description)
+		{
+		}
+	}
+}
+
+namespace Selmerio.Event.Producer
+{
+	/// <summary>
+	/// A control that hands events to the consumers joined to it.
+	/// </summary>
+	public interface IEventProducer : IEventControl
+	{
+		IEventConsumer[] EventConsumers { get; }
+
+		/// <summary>
+		/// Joins a consumer, with the registration args the workflow gives for it.
+		/// </summary>
+		void AddEventConsumer(IEventConsumer eventConsumer, NameValueCollection args);
+		void RemoveEventConsumer(IEventConsumer eventConsumer);
+		bool IsEventConsumerAllowed(IEventConsumer eventConsumer);
+	}
+}
