@@ -1,0 +1,212 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Xml;
+using com.pririlor.scm.workflow;
+using MelnoVex;
+using Mono.Data.Sqlite;
+using Selmerio.Event;
+using Selmerio.Reality.Rfid.Ale;
+using WorkflowHost;
+using Xunit;
+
+namespace RFID.Tests
+{
+	/// <summary>
+	/// MelnoVex's class, created in this process with the tests' App.config (as the site is with
+	/// its Web.config), handing the README's sample XML (001_com/workflow) by remoting to the
+	/// producer of the running workflow host, over the running catalog service and its database.
+	/// </summary>
+	public class MelnoVexTests
+	{
+		private static readonly string Root = FindRoot(AppDomain.CurrentDomain.BaseDirectory);
+		private static readonly string Samples = Path.Combine(Root, "001_com", "workflow");
+		private static readonly string Database = Path.Combine(Root, "002_Selmerio", "src", "EpcCompanyCatalogLookupWebService", "App_Data", "catalog.db");
+		private static readonly string Labels = Path.Combine(Root, ".run", "labels");
+
+		private readonly global::MelnoVex.MelnoVex m_oMelnoVex;
+		private readonly long m_lLastRead;
+		private readonly string[] m_aLabelsBefore;
+
+		/// <summary>
+		/// A first request creates the catalog's database; then the sample rows are put back.
+		/// Catalog puts back the tests' App.config, which MelnoVex reads (see there).
+		/// </summary>
+		public MelnoVexTests()
+		{
+			Assert.NotNull(Catalog.Database);
+			SSARFIDGeneral.GetPrefixFromIndex("5", "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("PORT") ?? "8080") + "/SSAEPCLookupService/EpcCompanyCatalogLookupWebService.asmx");
+			Site(File.ReadAllText(Path.Combine(Samples, "sample-data.sql")));
+			m_lLastRead = Convert.ToInt64(Site("SELECT IFNULL(MAX(ID), 0) FROM RFIDREAD").Rows[0][0]);
+			Directory.CreateDirectory(Labels);
+			m_aLabelsBefore = Directory.GetFiles(Labels);
+			m_oMelnoVex = new global::MelnoVex.MelnoVex();
+		}
+
+		[Fact]
+		public void AleReportsAreStoredAsOneReadPerTagAndReader()
+		{
+			m_oMelnoVex.ProcessAleReport(Sample("ale-reports.xml"));
+
+			Assert.Equal(new[] { "3074257BF7194E4000001A85 Storage Dock1 806141411234586789", "3114257BF4499602D2000000 Storage Dock1 106141412345678908" }, NewReads());
+		}
+
+		[Fact]
+		public void AleReportsWithParametersGoToTheProducerOfTheSectionNamed()
+		{
+			m_oMelnoVex.ProcessAleReportWithParameters(Sample("ale-reports.xml"), "remotingSettings2");
+
+			Assert.Equal(2, NewReads().Length);
+		}
+
+		[Fact]
+		public void LabelValuesGivenInlineAreWrittenToThePrintersShare()
+		{
+			m_oMelnoVex.PrintEPCLabel(Sample("label-contents.xml"));
+
+			Assert.Equal("<labels _FORMAT=\"CaseLabel\" _PRINTERNAME=\"Printer1\"><label><variable name=\"EPC\">3074257BF7194E4000001A85</variable>"
+				+ "<variable name=\"GTIN\">806141411234586789</variable></label></labels>", NewLabelFile().DocumentElement.OuterXml);
+			Assert.Equal(new[] { "9004 10", "9005 10" }, Lines(Site("SELECT ID, STATUS FROM CONTAINERDETAIL WHERE ORDERID = 9002 ORDER BY ID")));
+		}
+
+		[Fact]
+		public void LabelValuesFromTheTemplatesSqlAreWrittenAndTheirContainersMarkedPrinted()
+		{
+			m_oMelnoVex.PrintEPCLabel(Sample("label-keys.xml"));
+
+			Assert.EndsWith("_9002.xml", Assert.Single(Directory.GetFiles(Labels).Except(m_aLabelsBefore)));
+			Assert.Equal("<labels _FORMAT=\"CaseLabel\" _PRINTERNAME=\"Printer1\">"
+				+ "<label><variable name=\"EPC\">3074257BF7194E4000001A87</variable><variable name=\"GTIN\">806141411234586791</variable></label>"
+				+ "<label><variable name=\"EPC\">3074257BF7194E4000001A88</variable><variable name=\"GTIN\">806141411234586792</variable></label></labels>",
+				NewLabelFile().DocumentElement.OuterXml);
+			Assert.Equal(new[] { "9004 15", "9005 15" }, Lines(Site("SELECT ID, STATUS FROM CONTAINERDETAIL WHERE ORDERID = 9002 ORDER BY ID")));
+		}
+
+		[Fact]
+		public void LabelPrintWithParametersGoesToTheProducerOfTheSectionNamed()
+		{
+			m_oMelnoVex.PrintEPCLabelWithParameters(Sample("label-contents.xml"), "remotingSettings2");
+
+			Assert.Equal(2, NewLabelFile().SelectNodes("/labels/label/variable").Count);
+		}
+
+		[Fact]
+		public void AReportOfAReaderTheCatalogLacksIsAnErrorAndStoresNothing()
+		{
+			Assert.ThrowsAny<Exception>(() => m_oMelnoVex.ProcessAleReport(Sample("ale-reports.xml").Replace("Dock1", "Dock9")));
+			Assert.Empty(NewReads());
+		}
+
+		[Fact]
+		public void ALabelForAPrinterTheCatalogLacksIsAnErrorAndWritesNoFile()
+		{
+			Assert.ThrowsAny<Exception>(() => m_oMelnoVex.PrintEPCLabel(Sample("label-contents.xml").Replace("Printer1", "Printer9")));
+			Assert.Empty(Directory.GetFiles(Labels).Except(m_aLabelsBefore));
+		}
+
+		/// <summary>
+		/// The producer hex-encodes each tag's extension values and the workflow's XSLT hands them
+		/// on, so that AleReportsEvent.FromXml gives them back as their ASCII bytes. A producer of
+		/// this process, published on a port of its own, with a consumer that keeps what it gets.
+		/// </summary>
+		[Fact]
+		public void TheReadersTagsAndEachTagsExtensionDataReachTheConsumers()
+		{
+			string sWorkflow = Path.GetTempFileName();
+			File.WriteAllText(sWorkflow, "<workflow><control name='Remote' type='com.pririlor.scm.workflow.SELNORELGenericProducer, com.pririlor.scm.workflow'>"
+				+ "<param name='Port'>8091</param><param name='ServiceName'>MelnoVexTests</param><param name='HostName'>127.0.0.1</param><param name='EPCPort'>8080</param>"
+				+ "<param name='VirtualHost'>SSAEPCLookupService</param><param name='SSAALEXSLTLocation'>" + Path.Combine(Samples, "AleReports.xslt") + "</param>"
+				+ "<consumer name='Reports' /></control><control name='Reports' type='RFID.Tests.MelnoVexTests+Reports, RFID.Tests' /></workflow>");
+			Workflow oWorkflow = Workflow.Load(sWorkflow);
+			try
+			{
+				new RemoteClient("127.0.0.1", "8091", "tcp", "MelnoVexTests").processCommand(1, Sample("ale-reports.xml"));
+			}
+			finally
+			{
+				oWorkflow.Shutdown();
+			}
+
+			AleReportsEvent oEvent = ((Reports)oWorkflow["Reports"]).Event;
+			Assert.Equal(new[] { "Dock1" }, oEvent.Reports.LogicalReaders);
+			Assert.Equal(new[] { "3074257BF7194E4000001A85", "3114257BF4499602D2000000" }, oEvent.GetTagValues());
+			AleReportsEvent.TagObject[] aTags = oEvent.GetTagObjects();
+			Assert.Equal(new[] { "PONumber PO-9001", "POLine 1", "SKU 812345", "QTY 12" },
+				aTags[0].ExtendedDataNames.Select(s => s + " " + Encoding.ASCII.GetString(aTags[0].GetExtendedData(s).Data)));
+			Assert.Empty(aTags[1].ExtendedDataNames);
+		}
+
+		/// <summary>
+		/// Keeps the last reports it gets.
+		/// </summary>
+		public class Reports : IAleReportsEventConsumer
+		{
+			public AleReportsEvent Event;
+
+			public void Init(EventControlConfig config)
+			{
+			}
+
+			public void Shutdown()
+			{
+			}
+
+			public void ProcessAleReports(object sender, AleReportsEvent aleReportsEvent)
+			{
+				Event = aleReportsEvent;
+			}
+		}
+
+		private static string Sample(string i_sName)
+		{
+			return File.ReadAllText(Path.Combine(Samples, i_sName));
+		}
+
+		/// <summary>
+		/// The reads stored since the test began: tag, function, reader, full value.
+		/// </summary>
+		private string[] NewReads()
+		{
+			return Lines(Site("SELECT EPCTAG, ACTIVITYTYPE, READERNAME, HUMANREADABLETAG FROM RFIDREAD WHERE ID > @0 ORDER BY ID", m_lLastRead));
+		}
+
+		/// <summary>
+		/// The one label file written since the test began.
+		/// </summary>
+		private XmlDocument NewLabelFile()
+		{
+			XmlDocument oDoc = new XmlDocument();
+			oDoc.Load(Assert.Single(Directory.GetFiles(Labels).Except(m_aLabelsBefore)));
+			return oDoc;
+		}
+
+		private static string FindRoot(string i_sFolder)
+		{
+			return File.Exists(Path.Combine(i_sFolder, "RFID.slnx")) ? i_sFolder : FindRoot(Path.GetDirectoryName(i_sFolder.TrimEnd('/')));
+		}
+
+		/// <summary>
+		/// Runs SQL on the running catalog service's database.
+		/// </summary>
+		private static DataTable Site(string i_sSql, params object[] i_aValues)
+		{
+			using (SqliteConnection oConnection = new SqliteConnection("Data Source=" + Database))
+			using (SqliteCommand oCommand = new SqliteCommand(i_sSql, oConnection))
+			{
+				oConnection.Open();
+				for (int i = 0; i < i_aValues.Length; i++)
+					oCommand.Parameters.AddWithValue("@" + i, i_aValues[i]);
+				DataTable oTable = new DataTable();
+				oTable.Load(oCommand.ExecuteReader());
+				return oTable;
+			}
+		}
+
+		private static string[] Lines(DataTable i_oTable)
+		{
+			return i_oTable.Rows.Cast<DataRow>().Select(oRow => string.Join(" ", oRow.ItemArray)).ToArray();
+		}
+	}
+}
