@@ -17,11 +17,11 @@ namespace RFID.Tests
 	/// </summary>
 	public class WorkflowTests
 	{
-		private static readonly string Root = FindRoot(AppDomain.CurrentDomain.BaseDirectory);
-		private static readonly string Samples = Path.Combine(Root, "001_com", "workflow");
+		internal static readonly string Root = FindRoot(AppDomain.CurrentDomain.BaseDirectory);
+		internal static readonly string Samples = Path.Combine(Root, "001_com", "workflow");
 		private static readonly string Database = Path.Combine(Root, "002_Selmerio", "src", "EpcCompanyCatalogLookupWebService", "App_Data", "catalog.db");
-		private static readonly string Port = Environment.GetEnvironmentVariable("PORT") ?? "8080";
-		private static readonly string Url = "http://127.0.0.1:" + Port + "/SSAEPCLookupService/EpcCompanyCatalogLookupWebService.asmx";
+		internal static readonly string Port = Environment.GetEnvironmentVariable("PORT") ?? "8080";
+		internal static readonly string Url = "http://127.0.0.1:" + Port + "/SSAEPCLookupService/EpcCompanyCatalogLookupWebService.asmx";
 
 		private readonly Workflow m_oWorkflow;
 		private readonly StringWriter m_oLog = new StringWriter();
@@ -119,7 +119,7 @@ namespace RFID.Tests
 		/// <summary>
 		/// Runs SQL on the running catalog service's database.
 		/// </summary>
-		private static DataTable Site(string i_sSql, params object[] i_aValues)
+		internal static DataTable Site(string i_sSql, params object[] i_aValues)
 		{
 			using (SqliteConnection oConnection = new SqliteConnection("Data Source=" + Database))
 			using (SqliteCommand oCommand = new SqliteCommand(i_sSql, oConnection))

@@ -341,8 +341,9 @@ namespace com.pririlor.scm.workflow
 															saCustDetails,
 															saSupDetails);
 						// Indexed by iInd, the count of processed tags, not by iTag, so the
-						// responses are packed together in the order they were processed.
-						i_aResponse[iInd].sEpcTag = aTagValues[iInd];
+						// responses are packed together in the order they were processed; the
+						// values are those of tag iTag.
+						i_aResponse[iInd].sEpcTag = aTagValues[iTag];
 						i_aResponse[iInd].bResult = GetReturnValue(sRet);
 						i_aResponse[iInd].sMessage = GetReturnMessage(sRet);
 						i_aResponse[iInd].sContext = "Receiving";
