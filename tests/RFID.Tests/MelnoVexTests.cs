@@ -159,7 +159,7 @@ namespace RFID.Tests
 			}
 		}
 
-		private static string Sample(string i_sName)
+		internal static string Sample(string i_sName)
 		{
 			return File.ReadAllText(Path.Combine(Samples, i_sName));
 		}

@@ -1,10 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Xml;
 using com.pririlor.scm.workflow;
 using Selmerio.Core.Instrumentation;
-using Selmerio.Reality.Rfid.Ale;
 using WorkflowHost;
 using Xunit;
 
@@ -12,8 +10,9 @@ namespace RFID.Tests
 {
 	/// <summary>
 	/// The receipt and shipment filters as the host joins them from receiving-shipping.workflow.xml,
-	/// given the README's sample reports (001_com/workflow) over the running catalog service and
-	/// backend stand-in, whose record of the calls is its App_Data/received.txt.
+	/// given the README's sample reports (001_com/workflow, in the host's input form), and as
+	/// MelnoVex reaches them in the running host, over the running catalog service and backend
+	/// stand-in, whose record of the calls is its App_Data/received.txt.
 	/// </summary>
 	public class ReceivingShippingTests
 	{
@@ -25,8 +24,12 @@ namespace RFID.Tests
 		private readonly StringWriter m_oLog = new StringWriter();
 		private readonly int m_iReceived;
 
+		/// <summary>
+		/// Catalog puts back the tests' App.config, which MelnoVex reads.
+		/// </summary>
 		public ReceivingShippingTests()
 		{
+			Assert.NotNull(Catalog.Database);
 			SSARFIDGeneral.GetPrefixFromIndex("5", WorkflowTests.Url);
 			WorkflowTests.Site(File.ReadAllText(Path.Combine(WorkflowTests.Samples, "sample-data.sql")));
 			m_iReceived = File.Exists(Received) ? File.ReadAllLines(Received).Length : 0;
@@ -59,19 +62,15 @@ namespace RFID.Tests
 		}
 
 		/// <summary>
-		/// The custom path (ProcessAleReportWithResponse) hands the reader context filter one event
-		/// by ref, which comes back holding the receipt filter's response.
+		/// MelnoVex's class hands the reports by remoting to the running workflow host, whose
+		/// read context filter hands one event by ref to the receipt filter.
 		/// </summary>
 		[Fact]
-		public void TheCustomPathReturnsOneResponsePerTagWithTheBackendsError()
+		public void AleReportsWithResponseReturnOneResponsePerTagWithTheBackendsError()
 		{
-			XmlDocument oDoc = new XmlDocument();
-			oDoc.Load(Path.Combine(WorkflowTests.Samples, "receive.xml"));
-			SSARFIDCustomAleReportEvent oEvent = new SSARFIDCustomAleReportEvent(AleReportsEvent.FromXml(oDoc).Reports);
+			string sResponse = new global::MelnoVex.MelnoVex().ProcessAleReportWithResponse(MelnoVexTests.Sample("ale-receive.xml"));
 
-			((ISSARFIDCustomAleReportEventConsumer)Load()["ReadContext"]).ProcessCustomAleReportEvent(this, ref oEvent);
-
-			Assert.Equal("<ConsumerResponse name=\"SELNORELReceiptEventFilter\">" + Accepted + Refused + "</ConsumerResponse>", oEvent.ErrorMessage);
+			Assert.Equal("<ProcessManager><ConsumerResponse name=\"SELNORELReceiptEventFilter\">" + Accepted + Refused + "</ConsumerResponse></ProcessManager>", sResponse);
 			Assert.Equal(2, NewlyReceived().Length);
 		}
 
