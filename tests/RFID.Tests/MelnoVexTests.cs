@@ -1,12 +1,10 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Xml;
 using com.pririlor.scm.workflow;
 using MelnoVex;
-using Mono.Data.Sqlite;
 using Selmerio.Event;
 using Selmerio.Reality.Rfid.Ale;
 using WorkflowHost;
@@ -21,25 +19,16 @@ namespace RFID.Tests
 	/// </summary>
 	public class MelnoVexTests
 	{
-		private static readonly string Root = FindRoot(AppDomain.CurrentDomain.BaseDirectory);
-		private static readonly string Samples = Path.Combine(Root, "001_com", "workflow");
-		private static readonly string Database = Path.Combine(Root, "002_Selmerio", "src", "EpcCompanyCatalogLookupWebService", "App_Data", "catalog.db");
-		private static readonly string Labels = Path.Combine(Root, ".run", "labels");
+		private static readonly string Labels = Path.Combine(Site.Root, ".run", "labels");
 
 		private readonly global::MelnoVex.MelnoVex m_oMelnoVex;
 		private readonly long m_lLastRead;
 		private readonly string[] m_aLabelsBefore;
 
-		/// <summary>
-		/// A first request creates the catalog's database; then the sample rows are put back.
-		/// Catalog puts back the tests' App.config, which MelnoVex reads (see there).
-		/// </summary>
 		public MelnoVexTests()
 		{
-			Assert.NotNull(Catalog.Database);
-			SSARFIDGeneral.GetPrefixFromIndex("5", "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("PORT") ?? "8080") + "/SSAEPCLookupService/EpcCompanyCatalogLookupWebService.asmx");
-			Site(File.ReadAllText(Path.Combine(Samples, "sample-data.sql")));
-			m_lLastRead = Convert.ToInt64(Site("SELECT IFNULL(MAX(ID), 0) FROM RFIDREAD").Rows[0][0]);
+			Site.PutBackSampleRows();
+			m_lLastRead = Convert.ToInt64(Site.Query("SELECT IFNULL(MAX(ID), 0) FROM RFIDREAD").Rows[0][0]);
 			Directory.CreateDirectory(Labels);
 			m_aLabelsBefore = Directory.GetFiles(Labels);
 			m_oMelnoVex = new global::MelnoVex.MelnoVex();
@@ -68,7 +57,7 @@ namespace RFID.Tests
 
 			Assert.Equal("<labels _FORMAT=\"CaseLabel\" _PRINTERNAME=\"Printer1\"><label><variable name=\"EPC\">3074257BF7194E4000001A85</variable>"
 				+ "<variable name=\"GTIN\">806141411234586789</variable></label></labels>", NewLabelFile().DocumentElement.OuterXml);
-			Assert.Equal(new[] { "9004 10", "9005 10" }, Lines(Site("SELECT ID, STATUS FROM CONTAINERDETAIL WHERE ORDERID = 9002 ORDER BY ID")));
+			Assert.Equal(new[] { "9004 10", "9005 10" }, Site.Lines(Site.Query("SELECT ID, STATUS FROM CONTAINERDETAIL WHERE ORDERID = 9002 ORDER BY ID")));
 		}
 
 		[Fact]
@@ -81,7 +70,7 @@ namespace RFID.Tests
 				+ "<label><variable name=\"EPC\">3074257BF7194E4000001A87</variable><variable name=\"GTIN\">806141411234586791</variable></label>"
 				+ "<label><variable name=\"EPC\">3074257BF7194E4000001A88</variable><variable name=\"GTIN\">806141411234586792</variable></label></labels>",
 				NewLabelFile().DocumentElement.OuterXml);
-			Assert.Equal(new[] { "9004 15", "9005 15" }, Lines(Site("SELECT ID, STATUS FROM CONTAINERDETAIL WHERE ORDERID = 9002 ORDER BY ID")));
+			Assert.Equal(new[] { "9004 15", "9005 15" }, Site.Lines(Site.Query("SELECT ID, STATUS FROM CONTAINERDETAIL WHERE ORDERID = 9002 ORDER BY ID")));
 		}
 
 		[Fact]
@@ -117,7 +106,7 @@ namespace RFID.Tests
 			string sWorkflow = Path.GetTempFileName();
 			File.WriteAllText(sWorkflow, "<workflow><control name='Remote' type='com.pririlor.scm.workflow.SELNORELGenericProducer, com.pririlor.scm.workflow'>"
 				+ "<param name='Port'>8091</param><param name='ServiceName'>MelnoVexTests</param><param name='HostName'>127.0.0.1</param><param name='EPCPort'>8080</param>"
-				+ "<param name='VirtualHost'>SSAEPCLookupService</param><param name='SSAALEXSLTLocation'>" + Path.Combine(Samples, "AleReports.xslt") + "</param>"
+				+ "<param name='VirtualHost'>SSAEPCLookupService</param><param name='SSAALEXSLTLocation'>" + Path.Combine(Site.Samples, "AleReports.xslt") + "</param>"
 				+ "<consumer name='Reports' /></control><control name='Reports' type='RFID.Tests.MelnoVexTests+Reports, RFID.Tests' /></workflow>");
 			Workflow oWorkflow = Workflow.Load(sWorkflow);
 			try
@@ -161,7 +150,7 @@ namespace RFID.Tests
 
 		internal static string Sample(string i_sName)
 		{
-			return File.ReadAllText(Path.Combine(Samples, i_sName));
+			return File.ReadAllText(Path.Combine(Site.Samples, i_sName));
 		}
 
 		/// <summary>
@@ -169,7 +158,7 @@ namespace RFID.Tests
 		/// </summary>
 		private string[] NewReads()
 		{
-			return Lines(Site("SELECT EPCTAG, ACTIVITYTYPE, READERNAME, HUMANREADABLETAG FROM RFIDREAD WHERE ID > @0 ORDER BY ID", m_lLastRead));
+			return Site.Lines(Site.Query("SELECT EPCTAG, ACTIVITYTYPE, READERNAME, HUMANREADABLETAG FROM RFIDREAD WHERE ID > @0 ORDER BY ID", m_lLastRead));
 		}
 
 		/// <summary>
@@ -180,33 +169,6 @@ namespace RFID.Tests
 			XmlDocument oDoc = new XmlDocument();
 			oDoc.Load(Assert.Single(Directory.GetFiles(Labels).Except(m_aLabelsBefore)));
 			return oDoc;
-		}
-
-		private static string FindRoot(string i_sFolder)
-		{
-			return File.Exists(Path.Combine(i_sFolder, "RFID.slnx")) ? i_sFolder : FindRoot(Path.GetDirectoryName(i_sFolder.TrimEnd('/')));
-		}
-
-		/// <summary>
-		/// Runs SQL on the running catalog service's database.
-		/// </summary>
-		private static DataTable Site(string i_sSql, params object[] i_aValues)
-		{
-			using (SqliteConnection oConnection = new SqliteConnection("Data Source=" + Database))
-			using (SqliteCommand oCommand = new SqliteCommand(i_sSql, oConnection))
-			{
-				oConnection.Open();
-				for (int i = 0; i < i_aValues.Length; i++)
-					oCommand.Parameters.AddWithValue("@" + i, i_aValues[i]);
-				DataTable oTable = new DataTable();
-				oTable.Load(oCommand.ExecuteReader());
-				return oTable;
-			}
-		}
-
-		private static string[] Lines(DataTable i_oTable)
-		{
-			return i_oTable.Rows.Cast<DataRow>().Select(oRow => string.Join(" ", oRow.ItemArray)).ToArray();
 		}
 	}
 }

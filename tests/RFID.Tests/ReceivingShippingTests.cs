@@ -16,7 +16,7 @@ namespace RFID.Tests
 	/// </summary>
 	public class ReceivingShippingTests
 	{
-		private static readonly string Received = Path.Combine(WorkflowTests.Root, "stubs", "RFIDBackendWebService", "App_Data", "received.txt");
+		private static readonly string Received = Path.Combine(Site.Root, "stubs", "RFIDBackendWebService", "App_Data", "received.txt");
 		private const string Backend = "\tbackendInstance=ERP1\tparamNames=Plant,Warehouse\tparamValues=1000,WH1\t";
 		private const string Accepted = "<Response><EpcTagID>3074257BF7194E4000001A85</EpcTagID><HumanReadableTagID>806141411234586789</HumanReadableTagID><Context>Receiving</Context><Status>true</Status><Message></Message></Response>";
 		private const string Refused = "<Response><EpcTagID>3114257BF4499602D2000000</EpcTagID><HumanReadableTagID>106141412345678908</HumanReadableTagID><Context>Receiving</Context><Status>false</Status><Message>The notice has no SKU</Message></Response>";
@@ -24,14 +24,9 @@ namespace RFID.Tests
 		private readonly StringWriter m_oLog = new StringWriter();
 		private readonly int m_iReceived;
 
-		/// <summary>
-		/// Catalog puts back the tests' App.config, which MelnoVex reads.
-		/// </summary>
 		public ReceivingShippingTests()
 		{
-			Assert.NotNull(Catalog.Database);
-			SSARFIDGeneral.GetPrefixFromIndex("5", WorkflowTests.Url);
-			WorkflowTests.Site(File.ReadAllText(Path.Combine(WorkflowTests.Samples, "sample-data.sql")));
+			Site.PutBackSampleRows();
 			m_iReceived = File.Exists(Received) ? File.ReadAllLines(Received).Length : 0;
 			Log.Writer = m_oLog;
 		}
@@ -39,7 +34,7 @@ namespace RFID.Tests
 		[Fact]
 		public void ReceivingSendsEachTagsPurchaseOrderLineToTheBackendAndTheDeviceGetsEachTagsResponse()
 		{
-			Load().Deliver(Path.Combine(WorkflowTests.Samples, "receive.xml"));
+			Load().Deliver(Path.Combine(Site.Samples, "receive.xml"));
 
 			Assert.Equal(new[] {
 				"processAdvancedShipNotice\turn=\tepcTag=\tfullTag=806141411234586789\tfixCode=SGTIN\textDigit=\tobjType=Pallet\tparentTag=\tshipmentId=\tsite=Dock2\tvendor=\tpoNumber=PO-9001\tpoLine=1\tsku=SKU-812345\tquantity=12" + Backend + "Status=true\tError=",
@@ -52,7 +47,7 @@ namespace RFID.Tests
 		[Fact]
 		public void ShippingSendsEachTagWithItsUrnAndPartsToTheBackend()
 		{
-			Load().Deliver(Path.Combine(WorkflowTests.Samples, "ship.xml"));
+			Load().Deliver(Path.Combine(Site.Samples, "ship.xml"));
 
 			Assert.Equal(new[] {
 				"processShipping\turn=urn:epc:tag:sgtin-96:3.0614141.812345.6789\tfullTag=806141411234586789\tfixCode=SGTIN\textDigit=\tindicator=8\tcheckDigit=8\tobjType=Pallet\tcompanyPrefix=0614141\titemRef=812345\tserial=6789" + Backend + "Status=true\tError=",
@@ -77,7 +72,7 @@ namespace RFID.Tests
 		[Fact]
 		public void AConsumerWhoseScriptTakesOnlySuccessGetsNothingFromAPartlyRefusedReport()
 		{
-			Load("<arg name=\"RecvSuccess\">script://</arg>", "<arg name=\"RecvSuccess\">script://Success</arg>").Deliver(Path.Combine(WorkflowTests.Samples, "receive.xml"));
+			Load("<arg name=\"RecvSuccess\">script://</arg>", "<arg name=\"RecvSuccess\">script://Success</arg>").Deliver(Path.Combine(Site.Samples, "receive.xml"));
 
 			Assert.Equal(2, NewlyReceived().Length);
 			Assert.DoesNotContain("device ", m_oLog.ToString());
@@ -88,7 +83,7 @@ namespace RFID.Tests
 		{
 			Workflow oWorkflow = Load("<param name=\"ShipVirtualHost\">RFIDBackendWebService/services", "<param name=\"ShipVirtualHost\">NoBackend");
 
-			Assert.ThrowsAny<Exception>(() => oWorkflow.Deliver(Path.Combine(WorkflowTests.Samples, "ship.xml")));
+			Assert.ThrowsAny<Exception>(() => oWorkflow.Deliver(Path.Combine(Site.Samples, "ship.xml")));
 			Assert.Empty(NewlyReceived());
 			Assert.DoesNotContain("device ", m_oLog.ToString());
 		}
@@ -98,10 +93,7 @@ namespace RFID.Tests
 		/// </summary>
 		private static Workflow Load(string i_sFrom = "", string i_sTo = "")
 		{
-			string sWorkflow = Path.GetTempFileName();
-			string sText = File.ReadAllText(Path.Combine(WorkflowTests.Root, "tests", "RFID.Tests", "receiving-shipping.workflow.xml"));
-			File.WriteAllText(sWorkflow, (i_sFrom.Length == 0 ? sText : sText.Replace(i_sFrom, i_sTo)).Replace(">8080<", ">" + WorkflowTests.Port + "<"));
-			return Workflow.Load(sWorkflow);
+			return Workflow.Load(Site.Workflow("receiving-shipping.workflow.xml", i_sFrom, i_sTo));
 		}
 
 		/// <summary>

@@ -37,7 +37,7 @@ namespace RFID.Tests
 			return Read(i_sDatabase, i_sSql, i_aValues).Rows[0][0];
 		}
 
-		private static DataTable Read(string i_sDatabase, string i_sSql, object[] i_aValues)
+		public static DataTable Read(string i_sDatabase, string i_sSql, object[] i_aValues)
 		{
 			using (SqliteConnection oConnection = new SqliteConnection("Data Source=" + i_sDatabase))
 			using (SqliteCommand oCommand = new SqliteCommand(i_sSql, oConnection))
