@@ -216,28 +216,8 @@ namespace Selmerio.Reality.Rfid.Ale.Filter
 	/// <summary>
 	/// A control that takes ALE reports and hands them on to its consumers.
 	/// </summary>
-	public abstract class AbstractAleReportsEventFilter : IAleReportsEventConsumer, IEventProducer
+	public abstract class AbstractAleReportsEventFilter : AbstractEventProducer, IAleReportsEventConsumer
 	{
-		private ArrayList m_aConsumers = new ArrayList();
-
-		public abstract void Init(EventControlConfig config);
-		public abstract void Shutdown();
-		public abstract bool IsEventConsumerAllowed(IEventConsumer eventConsumer);
 		public abstract void ProcessAleReports(object sender, AleReportsEvent aleReportsEvent);
-
-		public IEventConsumer[] EventConsumers
-		{
-			get { return (IEventConsumer[])m_aConsumers.ToArray(typeof(IEventConsumer)); }
-		}
-
-		public void AddEventConsumer(IEventConsumer eventConsumer, NameValueCollection args)
-		{
-			m_aConsumers.Add(eventConsumer);
-		}
-
-		public void RemoveEventConsumer(IEventConsumer eventConsumer)
-		{
-			m_aConsumers.Remove(eventConsumer);
-		}
 	}
 }

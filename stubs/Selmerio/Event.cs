@@ -1,6 +1,7 @@
 // Stand-in for the RFID edge platform's event controls: the interfaces, configuration and
 // init-parameter attributes that the workflow plug-ins are written against.
 using System;
+using System.Collections;
 using System.Collections.Specialized;
 
 namespace Selmerio.Event
@@ -78,5 +79,57 @@ namespace Selmerio.Event.Producer
 		void AddEventConsumer(IEventConsumer eventConsumer, NameValueCollection args);
 		void RemoveEventConsumer(IEventConsumer eventConsumer);
 		bool IsEventConsumerAllowed(IEventConsumer eventConsumer);
+	}
+
+	/// <summary>
+	/// The consumers joined to a producer, each with its registration args. A MarshalByRefObject,
+	/// so that a producer can be published by remoting.
+	/// </summary>
+	public abstract class AbstractEventProducer : MarshalByRefObject, IEventProducer
+	{
+		private ArrayList m_aConsumers = new ArrayList();
+		private ArrayList m_aArgs = new ArrayList();
+
+		public abstract void Init(EventControlConfig config);
+		public abstract void Shutdown();
+		public abstract bool IsEventConsumerAllowed(IEventConsumer eventConsumer);
+
+		public virtual void OnEventConsumerAdded(IEventConsumer eventConsumer, NameValueCollection args)
+		{
+		}
+
+		public virtual void OnEventConsumerRemoved(IEventConsumer eventConsumer)
+		{
+		}
+
+		public IEventConsumer[] EventConsumers
+		{
+			get { return (IEventConsumer[])m_aConsumers.ToArray(typeof(IEventConsumer)); }
+		}
+
+		public void AddEventConsumer(IEventConsumer eventConsumer, NameValueCollection args)
+		{
+			m_aConsumers.Add(eventConsumer);
+			m_aArgs.Add(args);
+			OnEventConsumerAdded(eventConsumer, args);
+		}
+
+		public void RemoveEventConsumer(IEventConsumer eventConsumer)
+		{
+			int iIndex = m_aConsumers.IndexOf(eventConsumer);
+			if (iIndex < 0)
+				return;
+			m_aConsumers.RemoveAt(iIndex);
+			m_aArgs.RemoveAt(iIndex);
+			OnEventConsumerRemoved(eventConsumer);
+		}
+
+		/// <summary>
+		/// The registration args the consumer at that index of EventConsumers was joined with.
+		/// </summary>
+		protected NameValueCollection ArgsOf(int i_iConsumer)
+		{
+			return (NameValueCollection)m_aArgs[i_iConsumer];
+		}
 	}
 }

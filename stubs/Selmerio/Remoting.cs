@@ -1,8 +1,6 @@
 // Stand-in for the RFID edge platform's remoting producer: a producer that publishes itself on
 // a TCP .NET remoting channel, so that a web service (MelnoVex) can call it from another process.
 using System;
-using System.Collections;
-using System.Collections.Specialized;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
@@ -16,12 +14,11 @@ namespace Selmerio.Event.Remoting.Producer
 	/// </summary>
 	[EventControlInitParameter("Port", typeof(int), true, 0, "8090", "Remoting Port", "TCP port on which the producer takes remote calls")]
 	[EventControlInitParameter("ServiceName", typeof(string), true, 1, "SSARFIDRemote", "Remoting Service Name", "Name under which the producer is published")]
-	public abstract class AbstractRemotingChannelProducer : MarshalByRefObject, IEventProducer
+	public abstract class AbstractRemotingChannelProducer : AbstractEventProducer
 	{
-		private ArrayList m_aConsumers = new ArrayList();
 		private TcpServerChannel m_oChannel;
 
-		public virtual void Init(EventControlConfig config)
+		public override void Init(EventControlConfig config)
 		{
 			string sServiceName = config.InitParameters["ServiceName"];
 			m_oChannel = new TcpServerChannel(sServiceName, int.Parse(config.InitParameters["Port"]));
@@ -29,7 +26,7 @@ namespace Selmerio.Event.Remoting.Producer
 			RemotingServices.Marshal(this, sServiceName);
 		}
 
-		public virtual void Shutdown()
+		public override void Shutdown()
 		{
 			RemotingServices.Disconnect(this);
 			ChannelServices.UnregisterChannel(m_oChannel);
@@ -40,23 +37,6 @@ namespace Selmerio.Event.Remoting.Producer
 			return null;
 		}
 
-		public abstract bool IsEventConsumerAllowed(IEventConsumer eventConsumer);
-
 		public abstract object DoInvoke(Type eventType, string methodName, object[] parameters);
-
-		public IEventConsumer[] EventConsumers
-		{
-			get { return (IEventConsumer[])m_aConsumers.ToArray(typeof(IEventConsumer)); }
-		}
-
-		public void AddEventConsumer(IEventConsumer eventConsumer, NameValueCollection args)
-		{
-			m_aConsumers.Add(eventConsumer);
-		}
-
-		public void RemoveEventConsumer(IEventConsumer eventConsumer)
-		{
-			m_aConsumers.Remove(eventConsumer);
-		}
 	}
 }

@@ -22,54 +22,18 @@ namespace Selmerio.Event.Script.Producer
 	/// separated by '|': "script://Success|Partial" passes Success and Partial. "script://", or no
 	/// such arg, passes every value.
 	/// </summary>
-	public abstract class ScriptableEventProducer : IEventProducer
+	public abstract class ScriptableEventProducer : AbstractEventProducer
 	{
-		private ArrayList m_aConsumers = new ArrayList();
-		private ArrayList m_aArgs = new ArrayList();
-
-		public abstract void Init(EventControlConfig config);
-		public abstract void Shutdown();
-		public abstract bool IsEventConsumerAllowed(IEventConsumer eventConsumer);
-
-		public virtual void OnEventConsumerAdded(IEventConsumer eventConsumer, NameValueCollection args)
-		{
-		}
-
-		public virtual void OnEventConsumerRemoved(IEventConsumer eventConsumer)
-		{
-		}
-
-		public IEventConsumer[] EventConsumers
-		{
-			get { return (IEventConsumer[])m_aConsumers.ToArray(typeof(IEventConsumer)); }
-		}
-
-		public void AddEventConsumer(IEventConsumer eventConsumer, NameValueCollection args)
-		{
-			m_aConsumers.Add(eventConsumer);
-			m_aArgs.Add(args);
-			OnEventConsumerAdded(eventConsumer, args);
-		}
-
-		public void RemoveEventConsumer(IEventConsumer eventConsumer)
-		{
-			int iIndex = m_aConsumers.IndexOf(eventConsumer);
-			if (iIndex < 0)
-				return;
-			m_aConsumers.RemoveAt(iIndex);
-			m_aArgs.RemoveAt(iIndex);
-			OnEventConsumerRemoved(eventConsumer);
-		}
-
 		/// <summary>
 		/// The consumers whose scripts accept every one of the values.
 		/// </summary>
 		protected IEventConsumer[] GetScriptPassingEventConsumers(ScriptNameValueCollection i_oValues)
 		{
+			IEventConsumer[] aConsumers = EventConsumers;
 			ArrayList aPassing = new ArrayList();
-			for (int i = 0; i < m_aConsumers.Count; i++)
-				if (Passes((NameValueCollection)m_aArgs[i], i_oValues))
-					aPassing.Add(m_aConsumers[i]);
+			for (int i = 0; i < aConsumers.Length; i++)
+				if (Passes(ArgsOf(i), i_oValues))
+					aPassing.Add(aConsumers[i]);
 			return (IEventConsumer[])aPassing.ToArray(typeof(IEventConsumer));
 		}
 
