@@ -120,10 +120,10 @@ namespace RFID.Tests
 			int iReference = AddLocationReference(iType, "Door " + m_sUnique, "720", "820");
 			Assert.Equal(new[] { "zone=B", "cold=yes" }, Catalog.Service().GetLocationReferenceTypeAttributes(m_sCompany, "720", 96));
 
-			Catalog.Service().DeleteLocationReference(new[] { iReference });
 			Catalog.Service().DeleteLocationReferenceTypeAttributes(new[] { iType });
-			Assert.Empty(Catalog.Service().GetLocationReferenceTypes(m_iCompanyId));
-			Assert.Equal(0, Catalog.Service().FetchLocationReferenceTypeAttributes(iType).Tables[0].Rows.Count);
+			Assert.Empty(Catalog.Service().GetLocationReferenceTypeAttributes(m_sCompany, "720", 96));
+			Assert.Equal(new[] { "Dock " + m_sUnique }, Catalog.Service().GetLocationReferenceTypes(m_iCompanyId));
+			Assert.Equal("Door " + m_sUnique, Catalog.Service().FetchLocationReference(iReference)[3]);
 		}
 
 		[Fact]
@@ -133,7 +133,7 @@ namespace RFID.Tests
 			Catalog.Service().AddLocationReferenceTypeAttributes(iType, new[] { new[] { "zone", "A" } });
 			int iReference = AddLocationReference(iType, "Door " + m_sUnique, "730", "830");
 
-			Assert.Contains("FOREIGN KEY", Catalog.Fault(() => Catalog.Service().DeleteLocationReferenceTypeAttributes(new[] { iType })));
+			Assert.Contains("Location reference type -1 not found", Catalog.Fault(() => Catalog.Service().DeleteLocationReferenceTypeAttributes(new[] { iType, -1 })));
 			Assert.Equal(1, Catalog.Service().FetchLocationReferenceTypeAttributes(iType).Tables[0].Rows.Count);
 
 			Assert.Contains("Location reference -1 not found", Catalog.DeleteFault(() => Catalog.Service().DeleteLocationReference(new[] { iReference, -1 })));

@@ -20,10 +20,12 @@ namespace RFID.Tests
 	public class MelnoVexTests
 	{
 		private static readonly string Labels = Path.Combine(Site.Root, ".run", "labels");
+		private static readonly string HostLog = Path.Combine(Site.Root, ".run", "workflow.log");
 
 		private readonly global::MelnoVex.MelnoVex m_oMelnoVex;
 		private readonly long m_lLastRead;
 		private readonly string[] m_aLabelsBefore;
+		private readonly int m_iHostLogBefore;
 
 		public MelnoVexTests()
 		{
@@ -31,6 +33,7 @@ namespace RFID.Tests
 			m_lLastRead = Convert.ToInt64(Site.Query("SELECT IFNULL(MAX(ID), 0) FROM RFIDREAD").Rows[0][0]);
 			Directory.CreateDirectory(Labels);
 			m_aLabelsBefore = Directory.GetFiles(Labels);
+			m_iHostLogBefore = File.ReadAllText(HostLog).Length;
 			m_oMelnoVex = new global::MelnoVex.MelnoVex();
 		}
 
@@ -61,6 +64,14 @@ namespace RFID.Tests
 		}
 
 		[Fact]
+		public void LabelValuesGivenInlineAreEscapedInTheLabelFile()
+		{
+			m_oMelnoVex.PrintEPCLabel(Sample("label-contents.xml").Replace("</Label>", "<Variable name=\"Lot\">Smith &amp; Co</Variable></Label>"));
+
+			Assert.Equal("<variable name=\"Lot\">Smith &amp; Co</variable>", NewLabelFile().SelectSingleNode("/labels/label/variable[@name='Lot']").OuterXml);
+		}
+
+		[Fact]
 		public void LabelValuesFromTheTemplatesSqlAreWrittenAndTheirContainersMarkedPrinted()
 		{
 			m_oMelnoVex.PrintEPCLabel(Sample("label-keys.xml"));
@@ -85,6 +96,7 @@ namespace RFID.Tests
 		public void AReportOfAReaderTheCatalogLacksIsAnErrorAndStoresNothing()
 		{
 			Assert.ThrowsAny<Exception>(() => m_oMelnoVex.ProcessAleReport(Sample("ale-reports.xml").Replace("Dock1", "Dock9")));
+			Assert.Contains("error: Logical reader Dock9 not maintained in EPC Data Management", NewHostLog());
 			Assert.Empty(NewReads());
 		}
 
@@ -92,6 +104,7 @@ namespace RFID.Tests
 		public void ALabelForAPrinterTheCatalogLacksIsAnErrorAndWritesNoFile()
 		{
 			Assert.ThrowsAny<Exception>(() => m_oMelnoVex.PrintEPCLabel(Sample("label-contents.xml").Replace("Printer1", "Printer9")));
+			Assert.Contains("error: There is no row at position 0. (IndexOutOfRangeException)", NewHostLog());
 			Assert.Empty(Directory.GetFiles(Labels).Except(m_aLabelsBefore));
 		}
 
@@ -159,6 +172,14 @@ namespace RFID.Tests
 		private string[] NewReads()
 		{
 			return Site.Lines(Site.Query("SELECT EPCTAG, ACTIVITYTYPE, READERNAME, HUMANREADABLETAG FROM RFIDREAD WHERE ID > @0 ORDER BY ID", m_lLastRead));
+		}
+
+		/// <summary>
+		/// What the running workflow host has logged since the test began.
+		/// </summary>
+		private string NewHostLog()
+		{
+			return File.ReadAllText(HostLog).Substring(m_iHostLogBefore);
 		}
 
 		/// <summary>

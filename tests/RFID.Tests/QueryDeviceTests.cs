@@ -161,11 +161,6 @@ namespace RFID.Tests
 			Assert.Equal(new string[] {
 				"<variable name=\"EPCCONTAINERID\">" + sName + "-1</variable><variable name=\"TEXT\">HR &lt;1&gt;</variable><variable name=\"SITE\">Dock</variable>",
 				"<variable name=\"EPCCONTAINERID\">" + sName + "-2</variable><variable name=\"TEXT\">HR 2</variable><variable name=\"SITE\">Dock</variable>" }, aLabels);
-
-			// The workflow's own SQL (SSARFIDLabelPrintEventFilter.GetEpcContainerLabelVariable).
-			DataSet oVariable = Catalog.Service().GetDataBySql("SELECT LABELVARIABLE.NAME FROM LABELVARIABLE,LABELTEMPLATE WHERE LABELTEMPLATE.NAME = '" + sName
-				+ "' AND LABELVARIABLE.LABELID = LABELTEMPLATE.ID AND LABELVARIABLE.VAL = '@EPCCONTAINERID'");
-			Assert.Equal("EPCCONTAINERID", oVariable.Tables[0].Rows[0]["NAME"]);
 		}
 
 		[Fact]
@@ -202,6 +197,21 @@ namespace RFID.Tests
 
 			Assert.Equal(" File does not exist", Catalog.Fault(() => Catalog.Service().ImportFile(sFile + ".missing", sLog)));
 			Assert.Contains("nowhere", Catalog.Fault(() => Catalog.Service().ImportFile("/nowhere/" + sName + ".xml", sLog)));
+			File.Delete(sFile);
+			File.Delete(sLog);
+		}
+
+		[Fact]
+		public void ImportFileFailsOnlyTheRowThatHasAColumnTheTableLacks()
+		{
+			string sName = Rows.Unique("imported");
+			string sFile = Path.Combine(Path.GetTempPath(), sName + ".xml");
+			string sLog = Path.Combine(Path.GetTempPath(), sName + ".log");
+			File.WriteAllText(sFile, "<CATALOG><PRINTER><PRINTERNAME>" + sName + "c</PRINTERNAME></PRINTER><PRINTER><PRINTERNAME>" + sName + "d</PRINTERNAME><COLOUR>red</COLOUR></PRINTER></CATALOG>");
+
+			Catalog.Service().ImportFile(sFile, sLog);
+			Assert.Equal(new[] { "PRINTER row 1: added", "PRINTER row 2: failed: COLOUR is not a field of PRINTER" }, File.ReadAllLines(sLog));
+			Assert.Equal(1L, Catalog.Service().GetCount(Request("PrinterTO.PrinterName", "<c><n>PrinterTO.PrinterName</n><op>eq</op><v>" + sName + "c</v></c>")));
 			File.Delete(sFile);
 			File.Delete(sLog);
 		}

@@ -84,12 +84,14 @@ namespace RFID.Tests
 			Workflow oWorkflow = Load("<param name=\"ShipVirtualHost\">RFIDBackendWebService/services", "<param name=\"ShipVirtualHost\">NoBackend");
 
 			Assert.ThrowsAny<Exception>(() => oWorkflow.Deliver(Path.Combine(Site.Samples, "ship.xml")));
+			Assert.Contains("<h1>No Application Found</h1>", m_oLog.ToString());
+			Assert.Contains("<td>/NoBackend/RFIDWebServices</td>", m_oLog.ToString());
 			Assert.Empty(NewlyReceived());
 			Assert.DoesNotContain("device ", m_oLog.ToString());
 		}
 
 		/// <summary>
-		/// The test workflow on the tests' port, with one piece of its text replaced.
+		/// The test workflow, with one piece of its text replaced.
 		/// </summary>
 		private static Workflow Load(string i_sFrom = "", string i_sTo = "")
 		{

@@ -16,8 +16,7 @@ namespace RFID.Tests
 		public static readonly string Root = FindRoot(AppDomain.CurrentDomain.BaseDirectory);
 		public static readonly string Samples = Path.Combine(Root, "001_com", "workflow");
 		public static readonly string Database = Path.Combine(Root, "002_Selmerio", "src", "EpcCompanyCatalogLookupWebService", "App_Data", "catalog.db");
-		public static readonly string Port = Environment.GetEnvironmentVariable("PORT") ?? "8080";
-		public static readonly string Url = "http://127.0.0.1:" + Port + "/SSAEPCLookupService/EpcCompanyCatalogLookupWebService.asmx";
+		public static readonly string Url = "http://127.0.0.1:8080/SSAEPCLookupService/EpcCompanyCatalogLookupWebService.asmx";
 
 		/// <summary>
 		/// A first request creates the catalog's database; then the sample rows are put back.
@@ -47,13 +46,13 @@ namespace RFID.Tests
 		}
 
 		/// <summary>
-		/// A workflow file of the tests' folder, its port 8080 changed to the one the program runs on.
+		/// A copy of a workflow file of the tests' folder, with one piece of its text replaced.
 		/// </summary>
 		public static string Workflow(string i_sName, string i_sFrom = "", string i_sTo = "")
 		{
 			string sText = File.ReadAllText(Path.Combine(Root, "tests", "RFID.Tests", i_sName));
 			string sWorkflow = Path.GetTempFileName();
-			File.WriteAllText(sWorkflow, (i_sFrom.Length == 0 ? sText : sText.Replace(i_sFrom, i_sTo)).Replace(">8080<", ">" + Port + "<"));
+			File.WriteAllText(sWorkflow, i_sFrom.Length == 0 ? sText : sText.Replace(i_sFrom, i_sTo));
 			return sWorkflow;
 		}
 

@@ -85,6 +85,7 @@ namespace RFID.Tests
 		{
 			Site.Query("DELETE FROM COMPANY WHERE COMPANYPREFIXINDEX = 16001");
 			Assert.ThrowsAny<Exception>(() => SSARFIDGeneral.GetEPCTagComponents("97D0236DB2001267", Site.Url));
+			Assert.Contains("error: Company Prefix not available", m_oLog.ToString());
 		}
 
 		[Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Globalization;
+using com.solralio.scm.rfid.common;
 
 namespace com.solralio.scm.rfid.data
 {
@@ -60,14 +61,20 @@ namespace com.solralio.scm.rfid.data
 		}
 
 		/// <summary>
-		/// Deletes the location reference types of these ids with their attributes (the web
-		/// method's parameter names type ids, and no other call deletes a type). All or none: a
-		/// type that location references use is an InvalidConstraintException, an unknown id a
-		/// DeleteException.
+		/// Deletes the attributes of the location reference types of these ids and keeps the
+		/// types. All or none: an unknown type id is a DeleteException.
 		/// </summary>
 		public void DeleteLocationReferenceTypeAttributes(int[] locationReferenceTypeId)
 		{
-			Delete("Location reference type", "LOCATIONREFERENCETYPE", locationReferenceTypeId, "LOCREFERENCETYPEATTRIBUTE", "LOCREFTYPEID");
+			AllOrNothing(delegate
+			{
+				foreach (int iId in locationReferenceTypeId)
+				{
+					if (Scalar("SELECT ID FROM LOCATIONREFERENCETYPE WHERE ID = @0", iId) == null)
+						throw new DeleteException("Location reference type " + iId + " not found");
+					Execute("DELETE FROM LOCREFERENCETYPEATTRIBUTE WHERE LOCREFTYPEID = @0", iId);
+				}
+			});
 		}
 
 		public void AddLocationReference(int companyId, int locationReferenceTypeId, string locationReferenceName, string effectiveDate, string locationReferenceNum96, string locationReferenceNum64)

@@ -118,9 +118,9 @@ namespace com.solralio.scm.rfid.data
 							ArrayList aValues = new ArrayList();
 							foreach (DataColumn oColumn in oTable.Columns)
 							{
-								string sColumn = SchemaColumn(oSchema, sTable, oColumn.ColumnName);
 								if (oTable.Rows[i].IsNull(oColumn))
 									continue;
+								string sColumn = SchemaColumn(oSchema, sTable, oColumn.ColumnName);
 								aColumns.Add(sColumn);
 								aParameters.Add("@" + aValues.Count);
 								aValues.Add(oTable.Rows[i][oColumn]);

@@ -271,8 +271,7 @@ namespace com.pririlor.scm.workflow
 
         /// <summary>
         /// Produces one string for each child of Contents, made of &lt;variable name="..."&gt;
-        /// elements. Each name comes from the first attribute of the grandchild node. The value
-        /// text is appended without XML escaping.
+        /// elements. Each name comes from the first attribute of the grandchild node.
         /// </summary>
         private string[] FetchTemplateValuesFromXml(XmlNode i_oNode)
         {
@@ -304,7 +303,7 @@ namespace com.pririlor.scm.workflow
                         oAttribsAndVal.Append("<variable name=\"");
                         oAttribsAndVal.Append(xpAttribs.Item(0).Value);
                         oAttribsAndVal.Append("\">");
-                        oAttribsAndVal.Append(nlAttribsAndVal.Item(lValIndx).InnerText);
+                        oAttribsAndVal.Append(System.Security.SecurityElement.Escape(nlAttribsAndVal.Item(lValIndx).InnerText));
                         oAttribsAndVal.Append("</variable>");
 
                         lValIndx++;
