@@ -10,8 +10,7 @@ namespace com.solralio.scm.rfid.to {
 
 		public long GetCompanyId()
 		{
-			// The value set by SetCompanyId is a boxed long but is unboxed here as int.
-			return GetInt("COMPANYID");
+			return GetLong("COMPANYID");
 		}
 		public void SetCompanyId(long i_lID)
 		{
@@ -20,7 +19,7 @@ namespace com.solralio.scm.rfid.to {
 
 		public long GetAssetTypeId()
 		{
-			return GetInt("ASSETTYPEID");
+			return GetLong("ASSETTYPEID");
 		}
 		public void SetAssetTypeId(long i_lID)
 		{
@@ -40,7 +39,7 @@ namespace com.solralio.scm.rfid.to {
 		/// </summary>
 		public long GetIndividualAssetRef96()
 		{
-			return GetInt("INDIVIDUALASSETREF96");
+			return GetLong("INDIVIDUALASSETREF96");
 		}
 		public void SetIndividualAssetRef96(long i_lID)
 		{
@@ -48,7 +47,7 @@ namespace com.solralio.scm.rfid.to {
 		}
 		public long GetIndividualAssetRef64()
 		{
-			return GetInt("INDIVIDUALASSETREF64");
+			return GetLong("INDIVIDUALASSETREF64");
 		}
 		public void SetIndividualAssetRef64(long i_lID)
 		{

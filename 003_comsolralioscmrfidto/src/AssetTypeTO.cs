@@ -10,8 +10,7 @@ namespace com.solralio.scm.rfid.to {
 
 		public long GetCompanyId()
 		{
-			// COMPANYID is stored by the long setter but read with the int cast.
-			return GetInt("COMPANYID");
+			return GetLong("COMPANYID");
 		}
 		public void SetCompanyId(long i_lID)
 		{
@@ -28,7 +27,7 @@ namespace com.solralio.scm.rfid.to {
 		}
 		public long GetAssetType96()
 		{
-			return GetInt("ASSETTYPE96");
+			return GetLong("ASSETTYPE96");
 		}
 		/// <summary>
 		/// The long overload of Set stores a boxed long.
@@ -39,7 +38,7 @@ namespace com.solralio.scm.rfid.to {
 		}
 		public long GetAssetType64()
 		{
-			return GetInt("ASSETTYPE64");
+			return GetLong("ASSETTYPE64");
 		}
 		public void SetAssetType64(long i_lID)
 		{

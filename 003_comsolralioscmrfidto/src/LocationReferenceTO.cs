@@ -3,7 +3,7 @@ using System;
 namespace com.solralio.scm.rfid.to
 {
 	/// <summary>
-	/// Location reference record; company and type ids are exposed as long but read through GetInt.
+	/// Location reference record; its ids and numbers are stored and read as long.
 	/// </summary>
 	public class LocationReferenceTO:BaseTO
 	{
@@ -13,9 +13,7 @@ namespace com.solralio.scm.rfid.to
 
 		public long GetCompanyId()
 		{
-			// GetInt returns an int widened to long, so ids beyond the int range cannot be read
-			// back through this getter.
-			return GetInt("COMPANYID");
+			return GetLong("COMPANYID");
 		}
 
 		public void SetCompanyId(long i_lID)
@@ -25,7 +23,7 @@ namespace com.solralio.scm.rfid.to
 
 		public long GetLocationReferenceTypeId()
 		{
-			return GetInt("LOCATIONREFERENCETYPEID");
+			return GetLong("LOCATIONREFERENCETYPEID");
 		}
 
 		public void SetLocationReferenceTypeId(long i_lID)
@@ -56,9 +54,7 @@ namespace com.solralio.scm.rfid.to
 
 		public long GetLocationReferenceNum96()
 		{
-			// Same int read as the other ids here, unlike ContainerTO which reads its number
-			// columns with GetLong.
-			return GetInt("LOCATIONREFERENCENUM96");
+			return GetLong("LOCATIONREFERENCENUM96");
 		}
 
 		public void SetLocationReferenceNum96(long i_lID)
@@ -68,7 +64,7 @@ namespace com.solralio.scm.rfid.to
 
 		public long GetLocationReferenceNum64()
 		{
-			return GetInt("LOCATIONREFERENCENUM64");
+			return GetLong("LOCATIONREFERENCENUM64");
 		}
 
 		public void SetLocationReferenceNum64(long i_lID)

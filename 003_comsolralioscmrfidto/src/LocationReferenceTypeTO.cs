@@ -10,8 +10,7 @@ namespace com.solralio.scm.rfid.to {
 
 		public long GetCompanyId()
 		{
-			// The company id is set as long but unboxed here as int.
-			return GetInt("COMPANYID");
+			return GetLong("COMPANYID");
 		}
 		public void SetCompanyId(long i_lID)
 		{

@@ -82,6 +82,7 @@ namespace MelnoVex
 		public void PrintEPCLabelWithParameters(string i_sXML,string i_sSectionName)
 		{
 			Hashtable attrib = (Hashtable)ConfigurationSettings.GetConfig(i_sSectionName);
+			if (attrib == null) throw new ArgumentException("No configuration section " + i_sSectionName, "i_sSectionName");
 			RemoteClient objRemoteClient = new RemoteClient(attrib["host"].ToString(),attrib["port"].ToString(),attrib["channel type"].ToString(),attrib["service name"].ToString());
 			objRemoteClient.processCommand(LABELPRINT,i_sXML);
 		}
@@ -90,6 +91,7 @@ namespace MelnoVex
 		public void ProcessAleReportWithParameters(string i_sXML,string i_sSectionName)
 		{
 			Hashtable attrib = (Hashtable)ConfigurationSettings.GetConfig(i_sSectionName);
+			if (attrib == null) throw new ArgumentException("No configuration section " + i_sSectionName, "i_sSectionName");
 			RemoteClient objRemoteClient = new RemoteClient(attrib["host"].ToString(),attrib["port"].ToString(),attrib["channel type"].ToString(),attrib["service name"].ToString());
 			objRemoteClient.processCommand(ALEREPORT,i_sXML);
 		}
@@ -151,12 +153,15 @@ namespace MelnoVex
 			{
 				//Call the process command method in RemoteFunction
 				obj.processCommand(i_iType,i_sXML);
-				//Unregister the channel once this is done
-				ChannelServices.UnregisterChannel(channel);
 			}
 			catch(Exception)
 			{
 				throw;
+			}
+			finally
+			{
+				//Unregister the channel once this is done, or has failed
+				ChannelServices.UnregisterChannel(channel);
 			}
 		}
 
@@ -167,13 +172,7 @@ namespace MelnoVex
 		{
 			string sResult = "";
 
-			//Registering the channels only when the channels are not registered
-			IChannel[] registeredChannels = ChannelServices.RegisteredChannels;
-
-			//If the length of registered channels is greater than 0, then the channel has already been initialized. UnRegister the channel
-			if(registeredChannels.Length>0)
-				ChannelServices.UnregisterChannel(registeredChannels[0]);
-
+			//Registering the channel of this call, which is unregistered when it is done
 			BinaryServerFormatterSinkProvider provider = new BinaryServerFormatterSinkProvider();
 			provider.TypeFilterLevel = TypeFilterLevel.Low;
 
@@ -195,6 +194,10 @@ namespace MelnoVex
 			catch(Exception)
 			{
 				throw;
+			}
+			finally
+			{
+				ChannelServices.UnregisterChannel(channel);
 			}
 
 			return sResult;

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
 using System.Text;
 using System.Xml;
 using com.pririlor.scm.workflow;
@@ -66,9 +68,10 @@ namespace RFID.Tests
 		[Fact]
 		public void LabelValuesGivenInlineAreEscapedInTheLabelFile()
 		{
-			m_oMelnoVex.PrintEPCLabel(Sample("label-contents.xml").Replace("</Label>", "<Variable name=\"Lot\">Smith &amp; Co</Variable></Label>"));
+			m_oMelnoVex.PrintEPCLabel(Sample("label-contents.xml").Replace("</Label>", "<Variable name=\"Lot\">Smith &amp; Co</Variable><Variable name=\"Lot &amp; No\">1</Variable></Label>"));
 
 			Assert.Equal("<variable name=\"Lot\">Smith &amp; Co</variable>", NewLabelFile().SelectSingleNode("/labels/label/variable[@name='Lot']").OuterXml);
+			Assert.Equal("<variable name=\"Lot &amp; No\">1</variable>", NewLabelFile().SelectSingleNode("/labels/label/variable[@name='Lot & No']").OuterXml);
 		}
 
 		[Fact]
@@ -106,6 +109,30 @@ namespace RFID.Tests
 			Assert.ThrowsAny<Exception>(() => m_oMelnoVex.PrintEPCLabel(Sample("label-contents.xml").Replace("Printer1", "Printer9")));
 			Assert.Contains("error: There is no row at position 0. (IndexOutOfRangeException)", NewHostLog());
 			Assert.Empty(Directory.GetFiles(Labels).Except(m_aLabelsBefore));
+		}
+
+		/// <summary>
+		/// A remote call registers a channel of its own and unregisters it when it is done, even
+		/// when the call fails, and leaves the channels of other calls in the process alone.
+		/// </summary>
+		[Fact]
+		public void RemoteCallsUnregisterTheirOwnChannelOnly()
+		{
+			TcpChannel oOther = new TcpChannel(0);
+			ChannelServices.RegisterChannel(oOther, false);
+			try
+			{
+				int iChannels = ChannelServices.RegisteredChannels.Length;
+				Assert.ThrowsAny<Exception>(() => new RemoteClient("127.0.0.1", "8099", "tcp", "SSARFIDRemote").processCommand(1, Sample("ale-reports.xml")));
+				m_oMelnoVex.ProcessAleReportWithResponse(Sample("ale-reports.xml"));
+
+				Assert.Equal(iChannels, ChannelServices.RegisteredChannels.Length);
+				Assert.Contains(oOther, ChannelServices.RegisteredChannels);
+			}
+			finally
+			{
+				ChannelServices.UnregisterChannel(oOther);
+			}
 		}
 
 		/// <summary>

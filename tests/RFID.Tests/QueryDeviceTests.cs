@@ -161,6 +161,20 @@ namespace RFID.Tests
 			Assert.Equal(new string[] {
 				"<variable name=\"EPCCONTAINERID\">" + sName + "-1</variable><variable name=\"TEXT\">HR &lt;1&gt;</variable><variable name=\"SITE\">Dock</variable>",
 				"<variable name=\"EPCCONTAINERID\">" + sName + "-2</variable><variable name=\"TEXT\">HR 2</variable><variable name=\"SITE\">Dock</variable>" }, aLabels);
+			// The template's stored SQL runs, whatever copy of it the caller sends.
+			Assert.Equal(aLabels, Catalog.Service().GetPrinterData(Convert.ToInt32(oTemplate["ID"]), "SELECT 'other' AS EPCCONTAINERID, '' AS HUMANREADABLETAG", new string[] { "ReaderName" }, new string[] { sName }));
+		}
+
+		[Fact]
+		public void GetDataBySqlReadsTheCatalogAndChangesNothing()
+		{
+			string sName = Rows.Unique("printer");
+			Catalog.Service().AddPrinter(sName, "", "/labels");
+			string sSelect = "SELECT SHARELOCATION FROM PRINTER WHERE PRINTERNAME = '" + sName + "'";
+			Assert.Equal("/labels", Catalog.Service().GetDataBySql(sSelect).Tables[0].Rows[0][0]);
+
+			Assert.Contains(" Error from Data Source ", Catalog.Fault(() => Catalog.Service().GetDataBySql("UPDATE PRINTER SET SHARELOCATION = '/other' WHERE PRINTERNAME = '" + sName + "'")));
+			Assert.Equal("/labels", Catalog.Service().GetDataBySql(sSelect).Tables[0].Rows[0][0]);
 		}
 
 		[Fact]

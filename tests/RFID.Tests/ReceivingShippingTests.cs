@@ -91,6 +91,27 @@ namespace RFID.Tests
 		}
 
 		/// <summary>
+		/// An empty read cycle of the dock's reader, and the tags of a reader the catalog has no
+		/// backend for handed straight to the dock's filter, reach the backend with nothing and
+		/// route with no responses.
+		/// </summary>
+		[Theory]
+		[InlineData("receive.xml", "Receipt", "Dock2")]
+		[InlineData("ship.xml", "Shipment", "Dock3")]
+		public void AReportWithNoTagForTheBackendRoutesWithNoResponses(string i_sSample, string i_sFilter, string i_sReader)
+		{
+			Workflow oWorkflow = Load();
+			string sEvent = Path.GetTempFileName();
+			File.WriteAllText(sEvent, "<AleReportsEvent to=\"ReadContext\"><LogicalReader>" + i_sReader + "</LogicalReader></AleReportsEvent>");
+			oWorkflow.Deliver(sEvent);
+			File.WriteAllText(sEvent, File.ReadAllText(Path.Combine(Site.Samples, i_sSample)).Replace("ReadContext", i_sFilter).Replace(i_sReader, "Dock9"));
+			oWorkflow.Deliver(sEvent);
+
+			Assert.Empty(NewlyReceived());
+			Assert.DoesNotContain("error", m_oLog.ToString());
+		}
+
+		/// <summary>
 		/// The test workflow, with one piece of its text replaced.
 		/// </summary>
 		private static Workflow Load(string i_sFrom = "", string i_sTo = "")

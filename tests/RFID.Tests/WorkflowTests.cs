@@ -4,6 +4,9 @@ using System.Linq;
 using System.Web.Services.Protocols;
 using com.pririlor.scm.workflow;
 using Selmerio.Core.Instrumentation;
+using Selmerio.Event;
+using Selmerio.ExpansionPacks.Ale.Palletizer;
+using Selmerio.ExpansionPacks.Ale.Palletizer.Workflow;
 using WorkflowHost;
 using Xunit;
 
@@ -86,6 +89,43 @@ namespace RFID.Tests
 			Site.Query("DELETE FROM COMPANY WHERE COMPANYPREFIXINDEX = 16001");
 			Assert.ThrowsAny<Exception>(() => SSARFIDGeneral.GetEPCTagComponents("97D0236DB2001267", Site.Url));
 			Assert.Contains("error: Company Prefix not available", m_oLog.ToString());
+		}
+
+		/// <summary>
+		/// The device takes pallet builds alone; a consumer of pallet errors alone is added beside it.
+		/// </summary>
+		[Fact]
+		public void EachPalletEventGoesToTheConsumersThatTakeItsType()
+		{
+			SSARFIDValidationCompleteFilter oFilter = (SSARFIDValidationCompleteFilter)m_oWorkflow["PalletValidation"];
+			PalletErrors oErrors = new PalletErrors();
+			oFilter.AddEventConsumer(oErrors, null);
+
+			oFilter.Process(this, new PalletBuildEvent { ChildTags = new string[0] });
+			oFilter.Process(this, new PalletErrorEvent());
+			oFilter.Process(this, new PalletDataUpdateEvent());
+
+			Assert.Contains("device: pallet built", m_oLog.ToString());
+			Assert.Equal(1, oErrors.Count);
+			Assert.Null(oFilter.ProcessSync(this, new PalletCommandUpdateEvent()));
+		}
+
+		public class PalletErrors : IPalletErrorEventConsumer
+		{
+			public int Count;
+
+			public void Init(EventControlConfig config)
+			{
+			}
+
+			public void Shutdown()
+			{
+			}
+
+			public void Process(object sender, PalletErrorEvent oEvent)
+			{
+				Count++;
+			}
 		}
 
 		[Fact]

@@ -30,16 +30,30 @@ namespace com.solralio.scm.rfid.data
 		}
 
 		/// <summary>
-		/// The rows of the caller's SQL, run as given.
+		/// The rows of the caller's SQL, run as given on a read-only connection of its own, so
+		/// that it reads the catalog and changes nothing: a statement that writes is a DataException.
 		/// </summary>
 		public DataSet GetDataBySql(string i_sSql)
 		{
-			return Query(i_sSql);
+			try
+			{
+				DataSet oDataSet = new DataSet();
+				using (SqliteConnection oConnection = new SqliteConnection(m_oConnection.ConnectionString + ";Read Only=True"))
+				using (SqliteDataAdapter oAdapter = new SqliteDataAdapter(i_sSql, oConnection))
+					oAdapter.Fill(oDataSet);
+				return oDataSet;
+			}
+			catch (SqliteException oException)
+			{
+				throw Translate(oException);
+			}
 		}
 
 		/// <summary>
-		/// The label data of a template: runs the template's stored SQL as given, each key a
-		/// parameter ("@" + key) holding its value (a key the SQL does not use is ignored), and
+		/// The label data of a template: runs the template's stored SQL (LABELTEMPLATE.SQLSTMT of
+		/// i_iTemplateId, "Label template N not found" when there is none; i_sSql, the caller's copy
+		/// of it, is not run), each key a parameter ("@" + key) holding its value (a key the SQL
+		/// does not use is ignored), and
 		/// returns one string per result row made of one &lt;variable name="NAME"&gt;text&lt;/variable&gt;
 		/// per variable of the template (LABELVARIABLE of LABELID i_iTemplateId, in the order they
 		/// were stored). A VAL that starts with "@" names a column of the result (@EPCCONTAINERID:
@@ -49,10 +63,11 @@ namespace com.solralio.scm.rfid.data
 		public string[] GetPrinterData(int i_iTemplateId, string i_sSql, string[] i_aKeys, string[] i_aValues)
 		{
 			DataTable oVariables = Query("SELECT NAME, VAL FROM LABELVARIABLE WHERE LABELID = @0 ORDER BY rowid", i_iTemplateId).Tables[0];
+			string sSql = Record("Label template", "LABELTEMPLATE", "ID", i_iTemplateId)[2];
 			DataTable oRows = new DataTable();
 			try
 			{
-				using (SqliteCommand oCommand = new SqliteCommand(i_sSql, m_oConnection))
+				using (SqliteCommand oCommand = new SqliteCommand(sSql, m_oConnection))
 				using (SqliteDataAdapter oAdapter = new SqliteDataAdapter(oCommand))
 				{
 					for (int i = 0; i_aKeys != null && i < i_aKeys.Length; i++)

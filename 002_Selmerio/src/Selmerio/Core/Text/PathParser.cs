@@ -73,6 +73,7 @@ namespace Selmerio.Core.Text
 						break;
 				}
 
+				if (pp == null) pp = string.Empty;
 				if (pth.StartsWith("\\")) pth = pth.Substring(1);
 
 				path = Path.Combine(pp, pth);
@@ -99,7 +100,7 @@ namespace Selmerio.Core.Text
 				Assembly code = Assembly.GetEntryAssembly();
 				if (code != null)
 				{
-					path = code.CodeBase;
+					path = code.Location;
 					if (path != null && path.Trim().Length!=0)  return Path.GetDirectoryName(path);
 				}
  
@@ -158,6 +159,9 @@ namespace Selmerio.Core.Text
 				case HKCR_SHORT:
 					regkey = Registry.ClassesRoot;
 					break;			
+
+				default:
+					return string.Empty;
 			}
 
 			RegistryKey rk = regkey.OpenSubKey(subKey);
@@ -167,7 +171,8 @@ namespace Selmerio.Core.Text
 			else if (valueName.StartsWith("@")) valueName = valueName.Substring(1);
 
 			object val = rk.GetValue(valueName);
-			if (val == null) return null;
+			rk.Close();
+			if (val == null) return string.Empty;
 			return val.ToString();
 		}
 

@@ -133,7 +133,8 @@ namespace com.pririlor.scm.workflow
                     sContext = ((ReaderContext)m_oReaderHash[i_sReader]).sContext;
                 else
                 {
-                    m_oReaderHash.Remove(i_sReader);
+                    lock (m_oReaderHash.SyncRoot)
+                        m_oReaderHash.Remove(i_sReader);
                     sContext = GetContextFromDB(i_sReader);
                 }
             }
@@ -178,10 +179,14 @@ namespace com.pririlor.scm.workflow
                         aItem.sContext = sContext;
                         aItem.oCacheTime = System.DateTime.Now;
                         // Removed before Add because Hashtable.Add throws on a duplicate key,
-                        // which happens when two events miss the cache for the same reader.
-                        if (m_oReaderHash.ContainsKey(i_sReader))
-                            m_oReaderHash.Remove(i_sReader);
-                        m_oReaderHash.Add(i_sReader, aItem);
+                        // which happens when two events miss the cache for the same reader; the
+                        // lock keeps two threads from writing the shared table at once.
+                        lock (m_oReaderHash.SyncRoot)
+                        {
+                            if (m_oReaderHash.ContainsKey(i_sReader))
+                                m_oReaderHash.Remove(i_sReader);
+                            m_oReaderHash.Add(i_sReader, aItem);
+                        }
                     }
                     else
                     {

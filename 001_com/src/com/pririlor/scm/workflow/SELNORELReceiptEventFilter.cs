@@ -266,8 +266,8 @@ namespace com.pririlor.scm.workflow
 				// details.
 				sSite = oReaders[0];
 
-				// Sized to every tag, but tags whose site lookup returns null never fill a slot,
-				// so the entries after iInd stay default.
+				// Sized to every tag; tags whose site lookup returns null never fill a slot, so
+				// the array is cut to the iInd filled ones after the loop.
 				i_aResponse = new SSARFIDGeneral.ResponseDetails[aTagValues.Length];
 
 				Selmerio.Reality.Rfid.Ale.AleReportsEvent.TagObject[] oTagObjects = i_oEvent.GetTagObjects();
@@ -356,9 +356,11 @@ namespace com.pririlor.scm.workflow
 					}
 				}
 				
+				Array.Resize(ref i_aResponse, iInd);
+
 				// With no Partial, the first result decides between Success and Failure, because
-				// all the results are then equal.
-				if (soValue.Trim().Length == 0)
+				// all the results are then equal; with no result RecvSuccess stays empty.
+				if (soValue.Trim().Length == 0 && iInd > 0)
 				if (i_aResponse[0].bResult) 
 					soValue = "Success";
 				else

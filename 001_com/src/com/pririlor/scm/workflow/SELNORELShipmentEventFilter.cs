@@ -108,8 +108,7 @@ namespace com.pririlor.scm.workflow
             PassingConsumers = ProcessShipping(AleReportEvent, ref aResponse);
 
             oMessage.Append("<ConsumerResponse name=\"SELNORELShipmentEventFilter\">");
-            // aResponse has one slot per tag, and slots for tags whose reader lookup gave nothing
-            // keep their default values but are still written out.
+            // aResponse has one slot per tag whose reader lookup gave details.
             for (int i = 0; i < aResponse.Length; i++)
                 oMessage.Append(SSARFIDGeneral.GetResponseXml(aResponse[i]));
             oMessage.Append("</ConsumerResponse>");
@@ -227,8 +226,8 @@ namespace com.pririlor.scm.workflow
 
 
         /// <summary>
-        /// Fills i_aResponse with one entry per tag, in report order, and returns the consumers
-        /// whose ShipSuccess condition accepts the overall status.
+        /// Fills i_aResponse with one entry per tag that got reader details, in report order, and
+        /// returns the consumers whose ShipSuccess condition accepts the overall status.
         /// </summary>
         private IEventConsumer[] ProcessShipping(AleReportsEvent i_oEvent, ref SSARFIDGeneral.ResponseDetails[] i_aResponse)
         {
@@ -260,7 +259,7 @@ namespace com.pririlor.scm.workflow
                     sLR = sAllLRContexts[0];
 
                 // Sized to the tag count before the loop, while i only moves forward for tags that
-                // got reader details, so any skipped tags leave empty slots at the end.
+                // got reader details, so the array is cut to i entries after the loop.
                 i_aResponse = new SSARFIDGeneral.ResponseDetails[sTagValues.Length];
 
                 foreach (string sTag in sTagValues)
@@ -307,9 +306,10 @@ namespace com.pririlor.scm.workflow
                     }
                 }
 
-                // With no tags, i_aResponse is empty and [0] throws, so an empty report ends in
-                // the catch below instead of routing.
-                if (sInternalStatus.Trim().Length == 0)
+                Array.Resize(ref i_aResponse, i);
+
+                // With no tag shipped, ShipSuccess stays empty.
+                if (sInternalStatus.Trim().Length == 0 && i > 0)
                 {
                     if (i_aResponse[0].bResult)
                         sInternalStatus = "Success";

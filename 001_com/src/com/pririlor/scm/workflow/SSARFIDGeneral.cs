@@ -258,7 +258,8 @@ namespace com.pririlor.scm.workflow
 				}
 				else
 				{
-					i_oHash.Remove(i_sReader);
+					lock (i_oHash.SyncRoot)
+						i_oHash.Remove(i_sReader);
 					aTemp = GetBackendDetailsFromDB(i_sReader, i_sUrl,ref i_oHash);
 				}
 			}
@@ -293,13 +294,13 @@ namespace com.pririlor.scm.workflow
                 oDORVODORPackingDetailSrv = new CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService(); 
                 oDORVODORPackingDetailSrv.Url = i_sUrl;
                 oDataSet = oDORVODORPackingDetailSrv.GetData(oRequest);
-				if(oDataSet != null)
+				if(oDataSet != null && oDataSet.Tables[0].Rows.Count > 0)
 				{
 					int lLength = oDataSet.Tables[0].Rows.Count;
 					string[] aNameTemp = new string[lLength];
 					string[] aValueTemp = new string[lLength];
-					// Assumes at least one row. The instance is read from the first row only, and
-					// every row adds one name and value pair.
+					// The instance is read from the first row only, and every row adds one name
+					// and value pair.
 					sInstance = oDataSet.Tables[0].Rows[0]["INSTANCE"].ToString();
 					for(int lIndex=0;lIndex < lLength;lIndex++)
 					{
@@ -311,10 +312,14 @@ namespace com.pririlor.scm.workflow
 					oBackendDetails.aBackendParamName = aNameTemp;
 					oBackendDetails.aBackendParamValue = aValueTemp;
 					oBackendDetails.oCacheTime = System.DateTime.Now;
-					// Removed first because Hashtable.Add throws on a duplicate key.
-					if(i_oHash.ContainsKey(i_sReader))
-						i_oHash.Remove(i_sReader);
-					i_oHash.Add(i_sReader,oBackendDetails);
+					// Removed first because Hashtable.Add throws on a duplicate key; the lock keeps
+					// two threads from writing the shared table at once.
+					lock (i_oHash.SyncRoot)
+					{
+						if(i_oHash.ContainsKey(i_sReader))
+							i_oHash.Remove(i_sReader);
+						i_oHash.Add(i_sReader,oBackendDetails);
+					}
 					aReturn = new ArrayList();
 					aReturn.Add(sInstance);
 					aReturn.Add(aNameTemp);
@@ -433,9 +438,9 @@ namespace com.pririlor.scm.workflow
 						   for(int i=0;i < i_aTags.Length;i++)
 						   {    
 							   aEpcTags[i] = sValue+sCurSerial;
-							   // Convert.ToInt32 throws on serials above Int32.MaxValue or on
-							   // non-numeric input.
-							   sCurSerial = (System.Convert.ToInt32(sCurSerial)+1).ToString();
+							   // Convert.ToInt64 takes the 38-bit serials; it throws on non-numeric
+							   // input.
+							   sCurSerial = (System.Convert.ToInt64(sCurSerial)+1).ToString();
 						   }
 						   break;
 					   case "SSCC64":

@@ -136,8 +136,8 @@ namespace com.pririlor.scm.workflow
             else
                 oEvent.FromDB = false;
 
-            // The DB path needs a Keys element, because a null key list makes
-            // FetchTemplateValuesFromDB throw on i_oList.Count.
+            // Without a Keys element (or with one without attributes) the template's SQL gets no
+            // parameters.
             if (!blnFromDB)
                 oEvent.TemplateValues = oEvent.FetchTemplateValuesFromDB(oEvent.TemplateName, aPars, i_sUrl);
 
@@ -194,6 +194,8 @@ namespace com.pririlor.scm.workflow
             EpcCompanyCatalogLookupWebService oService = null;
 
             aTempData = GetTemplateData(i_sTemplate);
+            if (i_oList == null)
+                i_oList = new ArrayList();
 
             try
             {
@@ -301,7 +303,7 @@ namespace com.pririlor.scm.workflow
                     {
                         xpAttribs = nlAttribsAndVal.Item(lValIndx).Attributes;
                         oAttribsAndVal.Append("<variable name=\"");
-                        oAttribsAndVal.Append(xpAttribs.Item(0).Value);
+                        oAttribsAndVal.Append(System.Security.SecurityElement.Escape(xpAttribs.Item(0).Value));
                         oAttribsAndVal.Append("\">");
                         oAttribsAndVal.Append(System.Security.SecurityElement.Escape(nlAttribsAndVal.Item(lValIndx).InnerText));
                         oAttribsAndVal.Append("</variable>");
@@ -321,8 +323,8 @@ namespace com.pririlor.scm.workflow
 
         /// <summary>
         /// Returns each attribute as a {name, value} pair, or null when there are no attributes. As
-        /// a side effect it sets the IDs and PrintBy. A value of "" or "-1" means unset. Later
-        /// attributes override PrintBy, so it follows document order and not the 10/20/30 level.
+        /// a side effect it sets the IDs and PrintBy. A value of "" or "-1" means unset. PrintBy is
+        /// the finest level set (10 order, 20 order line, 30 container), whatever the order.
         /// </summary>
         private ArrayList GetKeyValues(XmlNode i_oNode)
         {
@@ -346,19 +348,19 @@ namespace com.pririlor.scm.workflow
                             m_sOrderId = xpAttribs.Item(lIndx).Value;
                             if (m_sOrderId != "" && m_sOrderId != "-1")
                                 // Order
-                                m_lPrintBy = 10;
+                                m_lPrintBy = Math.Max(m_lPrintBy, 10);
                             break;
                         case "OrderLineId":
                             m_sOrderLineId = xpAttribs.Item(lIndx).Value;
                             if (m_sOrderLineId != "" && m_sOrderLineId != "-1")
                                 // Order line
-                                m_lPrintBy = 20;
+                                m_lPrintBy = Math.Max(m_lPrintBy, 20);
                             break;
                         case "ContainerId":
                             m_sContainerID = xpAttribs.Item(lIndx).Value;
                             if (m_sContainerID != "" && m_sContainerID != "-1")
                                 // Containers
-                                m_lPrintBy = 30;
+                                m_lPrintBy = Math.Max(m_lPrintBy, 30);
                             break;
                     }
 

@@ -300,12 +300,10 @@ namespace com.pririlor.scm.workflow
 			}
 
 			sbTemp.Append("<labels _FORMAT=\"");
-			// Template and printer names are inserted without XML escaping, so a quote or & in
-			// them makes LoadXml fail in ProcessLabelPrintEvent.
-			sbTemp.Append(i_sTemplateName);
+			sbTemp.Append(System.Security.SecurityElement.Escape(i_sTemplateName));
 			sbTemp.Append("\" ");
 			sbTemp.Append("_PRINTERNAME=\""); 
-			sbTemp.Append(i_sPrinterName);
+			sbTemp.Append(System.Security.SecurityElement.Escape(i_sPrinterName));
 			sbTemp.Append("\">");
 			for(int i=0;i < i_aTemplateValues.Length;i++)
 			{

@@ -27,8 +27,7 @@ namespace com.pririlor.scm.workflow
         }
         /// <summary>
         /// Static, so the reader cache is shared by every instance of this filter in the process. A
-        /// Hashtable allows one writer with many readers, so concurrent cache updates are not
-        /// covered by its own guarantees.
+        /// Hashtable allows one writer with many readers, so cache updates lock its SyncRoot.
         /// </summary>
         private static Hashtable m_oReaderHash = new Hashtable();
         private string m_sHostName;
@@ -113,7 +112,8 @@ namespace com.pririlor.scm.workflow
                     {
                         // An expired entry is dropped so that the fresh row can be added below,
                         // since Add would fail on a key that is already present.
-                        m_oReaderHash.Remove(sName);
+                        lock (m_oReaderHash.SyncRoot)
+                            m_oReaderHash.Remove(sName);
                         oAryList.Add(sName);
                     }
 
@@ -154,9 +154,8 @@ namespace com.pririlor.scm.workflow
 
                     if (oData != null)
                     {
-                        // An empty result throws, but a partial result does not. A reader with no
-                        // row is never cached, so the lookup in PersistReads would then fail on
-                        // it.
+                        // An empty result throws, and so does a result that lacks one of the
+                        // readers looked up.
                         if (oData.Tables[0].Rows.Count > 0)
                         {
                             // extract the context information
@@ -180,9 +179,19 @@ namespace com.pririlor.scm.workflow
                                 sReaderName = oData.Tables[0].Rows[lIndx]["READERNAME"].ToString();
                                 // The ContainsKey guard avoids a duplicate-key exception when
                                 // another call has cached the same reader in the meantime.
-                                if (!m_oReaderHash.ContainsKey(sReaderName))
-                                    m_oReaderHash.Add(sReaderName, ObjReader);
+                                lock (m_oReaderHash.SyncRoot)
+                                    if (!m_oReaderHash.ContainsKey(sReaderName))
+                                        m_oReaderHash.Add(sReaderName, ObjReader);
                             }
+
+                            // A reader the lookup gave no row for is not maintained either.
+                            foreach (string sName in oAryList)
+                                if (!m_oReaderHash.ContainsKey(sName))
+                                {
+                                    Exception oErr = new Exception();
+                                    Selmerio.Core.Instrumentation.Publishers.Error.Publish("Logical reader " + sName + " not maintained in EPC Data Management", oErr);
+                                    throw oErr;
+                                }
                         }
                         else
                         {

@@ -82,31 +82,34 @@ namespace com.pririlor.scm.workflow
                 // is notified.
                 oService.UpdateContainerStatus (aTags, SSARFIDConstants.CONTAINERSTATUS_VERIFIED);
 
-            // The foreach casts every registered consumer to this interface, so one consumer of a
-            // different event type makes it throw InvalidCastException.
-            foreach (IPalletBuildEventConsumer oEvtConsumer in m_EventConsumerList)
-                oEvtConsumer.Process(this, oEvent);
+            // Each event goes to the consumers that take its type; the others are passed over.
+            foreach (object oEvtConsumer in m_EventConsumerList)
+                if (oEvtConsumer is IPalletBuildEventConsumer)
+                    ((IPalletBuildEventConsumer)oEvtConsumer).Process(this, oEvent);
         }
 
         public void Process(object sender, PalletErrorEvent oEvent)
         {
-            foreach (IPalletErrorEventConsumer oEvtConsumer in m_EventConsumerList)
-                oEvtConsumer.Process(this, oEvent);
+            foreach (object oEvtConsumer in m_EventConsumerList)
+                if (oEvtConsumer is IPalletErrorEventConsumer)
+                    ((IPalletErrorEventConsumer)oEvtConsumer).Process(this, oEvent);
         }
 
         public void Process(object sender, PalletDataUpdateEvent oEvent)
         {
-            foreach (IPalletDataUpdateEventConsumer oEvtConsumer in m_EventConsumerList)
-                oEvtConsumer.Process(this, oEvent);
+            foreach (object oEvtConsumer in m_EventConsumerList)
+                if (oEvtConsumer is IPalletDataUpdateEventConsumer)
+                    ((IPalletDataUpdateEventConsumer)oEvtConsumer).Process(this, oEvent);
         }
 
         public PalletCommandResponse ProcessSync(object sender, PalletCommandUpdateEvent oEvent)
         {
             PalletCommandResponse oRes = null;
-            // Every consumer is called, but only the last response is returned. With no consumers
-            // the result is null.
-            foreach (IPalletCommandUpdateEventConsumer oEvtConsumer in m_EventConsumerList)
-                oRes = oEvtConsumer.ProcessSync(this, oEvent);
+            // Every command consumer is called, but only the last response is returned. With no
+            // command consumers the result is null.
+            foreach (object oEvtConsumer in m_EventConsumerList)
+                if (oEvtConsumer is IPalletCommandUpdateEventConsumer)
+                    oRes = ((IPalletCommandUpdateEventConsumer)oEvtConsumer).ProcessSync(this, oEvent);
 
             return oRes;
         }
