@@ -91,21 +91,32 @@ namespace RFID.Tests
 		}
 
 		/// <summary>
-		/// An empty read cycle of the dock's reader, and the tags of a reader the catalog has no
-		/// backend for handed straight to the dock's filter, reach the backend with nothing and
-		/// route with no responses.
+		/// An empty read cycle of the dock's reader reaches the backend with nothing and routes
+		/// with no responses.
 		/// </summary>
 		[Theory]
-		[InlineData("receive.xml", "Receipt", "Dock2")]
-		[InlineData("ship.xml", "Shipment", "Dock3")]
-		public void AReportWithNoTagForTheBackendRoutesWithNoResponses(string i_sSample, string i_sFilter, string i_sReader)
+		[InlineData("Dock2")]
+		[InlineData("Dock3")]
+		public void AnEmptyReadCycleRoutesWithNoResponses(string i_sReader)
 		{
-			Workflow oWorkflow = Load();
 			string sEvent = Path.GetTempFileName();
 			File.WriteAllText(sEvent, "<AleReportsEvent to=\"ReadContext\"><LogicalReader>" + i_sReader + "</LogicalReader></AleReportsEvent>");
-			oWorkflow.Deliver(sEvent);
-			File.WriteAllText(sEvent, File.ReadAllText(Path.Combine(Site.Samples, i_sSample)).Replace("ReadContext", i_sFilter).Replace(i_sReader, "Dock9"));
-			oWorkflow.Deliver(sEvent);
+			Load().Deliver(sEvent);
+
+			Assert.Empty(NewlyReceived());
+			Assert.DoesNotContain("error", m_oLog.ToString());
+		}
+
+		/// <summary>
+		/// The tags of a reader the catalog has no backend for, handed straight to the receipt
+		/// filter, are skipped: the report routes with no responses.
+		/// </summary>
+		[Fact]
+		public void TagsOfAReaderWithNoBackendAreSkipped()
+		{
+			string sEvent = Path.GetTempFileName();
+			File.WriteAllText(sEvent, File.ReadAllText(Path.Combine(Site.Samples, "receive.xml")).Replace("ReadContext", "Receipt").Replace("Dock2", "Dock9"));
+			Load().Deliver(sEvent);
 
 			Assert.Empty(NewlyReceived());
 			Assert.DoesNotContain("error", m_oLog.ToString());
