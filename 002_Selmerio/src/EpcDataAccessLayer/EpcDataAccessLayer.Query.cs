@@ -35,18 +35,8 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		public DataSet GetDataBySql(string i_sSql)
 		{
-			try
-			{
-				DataSet oDataSet = new DataSet();
-				using (SqliteConnection oConnection = new SqliteConnection(m_oConnection.ConnectionString + ";Read Only=True"))
-				using (SqliteDataAdapter oAdapter = new SqliteDataAdapter(i_sSql, oConnection))
-					oAdapter.Fill(oDataSet);
-				return oDataSet;
-			}
-			catch (SqliteException oException)
-			{
-				throw Translate(oException);
-			}
+			using (SqliteConnection oConnection = new SqliteConnection(m_oConnection.ConnectionString + ";Read Only=True"))
+				return Query(oConnection, i_sSql, new object[0]);
 		}
 
 		/// <summary>

@@ -196,12 +196,23 @@ namespace com.solralio.scm.rfid.data
 		/// </summary>
 		private DataSet Query(string i_sSql, params object[] i_aValues)
 		{
+			return Query(m_oConnection, i_sSql, i_aValues);
+		}
+
+		/// <summary>
+		/// The rows of a query on the connection given, in a DataSet of one table.
+		/// </summary>
+		private DataSet Query(SqliteConnection i_oConnection, string i_sSql, object[] i_aValues)
+		{
 			try
 			{
 				DataSet oDataSet = new DataSet();
 				using (SqliteCommand oCommand = Command(i_sSql, i_aValues))
 				using (SqliteDataAdapter oAdapter = new SqliteDataAdapter(oCommand))
+				{
+					oCommand.Connection = i_oConnection;
 					oAdapter.Fill(oDataSet);
+				}
 				return oDataSet;
 			}
 			catch (SqliteException oException)
