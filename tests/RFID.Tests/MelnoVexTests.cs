@@ -16,7 +16,7 @@ namespace RFID.Tests
 {
 	/// <summary>
 	/// MelnoVex's class, created in this process with the tests' App.config (as the site is with
-	/// its Web.config), handing the README's sample XML (001_com/workflow) by remoting to the
+	/// its Web.config), handing the README's sample XML (com.pririlor.scm.workflow/workflow) by remoting to the
 	/// producer of the running workflow host, over the running catalog service and its database.
 	/// </summary>
 	public class MelnoVexTests

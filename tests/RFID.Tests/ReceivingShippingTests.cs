@@ -10,7 +10,7 @@ namespace RFID.Tests
 {
 	/// <summary>
 	/// The receipt and shipment filters as the host joins them from receiving-shipping.workflow.xml,
-	/// given the README's sample reports (001_com/workflow, in the host's input form), and as
+	/// given the README's sample reports (com.pririlor.scm.workflow/workflow, in the host's input form), and as
 	/// MelnoVex reaches them in the running host, over the running catalog service and backend
 	/// stand-in, whose record of the calls is its App_Data/received.txt.
 	/// </summary>

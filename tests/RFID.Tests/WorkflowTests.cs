@@ -14,7 +14,7 @@ namespace RFID.Tests
 {
 	/// <summary>
 	/// The workflow plug-ins as the host joins them from test.workflow.xml, given the README's
-	/// sample events (001_com/workflow) over the running catalog service and its database.
+	/// sample events (com.pririlor.scm.workflow/workflow) over the running catalog service and its database.
 	/// </summary>
 	public class WorkflowTests
 	{
