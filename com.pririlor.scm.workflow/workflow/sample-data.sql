@@ -1,6 +1,6 @@
 -- Catalog rows for the sample events of this folder, written straight into the catalog's
 -- database (after its first request has created it):
---   sqlite3 002_Selmerio/src/EpcCompanyCatalogLookupWebService/App_Data/catalog.db < com.pririlor.scm.workflow/workflow/sample-data.sql
+--   sqlite3 Selmerio.ExpansionPacks.EPC/src/EpcCompanyCatalogLookupWebService/App_Data/catalog.db < com.pririlor.scm.workflow/workflow/sample-data.sql
 -- Running it again puts the rows back as they were.
 INSERT OR REPLACE INTO COMPANY (ID, COMPANYNAME, COMPANYPREFIX, COMPANYPREFIXINDEX, PARTITIONVALUE) VALUES (9001, 'Sample Foods', '0614141', 5, 5);
 INSERT OR REPLACE INTO RFIDREADER (ID, READERNAME, READERFUNCTION) VALUES (9001, 'Dock1', 'Storage');

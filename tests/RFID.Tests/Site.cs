@@ -15,7 +15,7 @@ namespace RFID.Tests
 	{
 		public static readonly string Root = FindRoot(AppDomain.CurrentDomain.BaseDirectory);
 		public static readonly string Samples = Path.Combine(Root, "com.pririlor.scm.workflow", "workflow");
-		public static readonly string Database = Path.Combine(Root, "002_Selmerio", "src", "EpcCompanyCatalogLookupWebService", "App_Data", "catalog.db");
+		public static readonly string Database = Path.Combine(Root, "Selmerio.ExpansionPacks.EPC", "src", "EpcCompanyCatalogLookupWebService", "App_Data", "catalog.db");
 		public static readonly string Url = "http://127.0.0.1:8080/SSAEPCLookupService/EpcCompanyCatalogLookupWebService.asmx";
 
 		/// <summary>
