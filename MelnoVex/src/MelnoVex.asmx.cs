@@ -22,7 +22,7 @@ namespace MelnoVex
 		private const int LABELPRINT	 =  2;
 		private const int CUSTOMALEEVENT =  3;
 
-		private RemoteClient m_oRemoteObj;
+		private RemoteClient m_oRemoteClient;
 		private Hashtable m_oRemotingAttributes = null;
 		/// <summary>
 		/// Required designer variable.
@@ -33,7 +33,7 @@ namespace MelnoVex
 		{
 			InitializeComponent();
 			m_oRemotingAttributes = (Hashtable)ConfigurationSettings.GetConfig("remotingSettings");
-			m_oRemoteObj = new RemoteClient(m_oRemotingAttributes["host"].ToString(),m_oRemotingAttributes["port"].ToString(),m_oRemotingAttributes["channel type"].ToString(),m_oRemotingAttributes["service name"].ToString());
+			m_oRemoteClient = new RemoteClient(m_oRemotingAttributes["host"].ToString(),m_oRemotingAttributes["port"].ToString(),m_oRemotingAttributes["channel type"].ToString(),m_oRemotingAttributes["service name"].ToString());
 		}
 
 		#region Component Designer generated code
@@ -67,13 +67,13 @@ namespace MelnoVex
 		[WebMethod]
 		public void PrintEPCLabel(string i_sXML)
 		{
-			m_oRemoteObj.processCommand(LABELPRINT,i_sXML);
+			m_oRemoteClient.processCommand(LABELPRINT,i_sXML);
 		}
 
 		[WebMethod]
 		public void ProcessAleReport(string i_sXML)
 		{
-			m_oRemoteObj.processCommand(ALEREPORT,i_sXML);
+			m_oRemoteClient.processCommand(ALEREPORT,i_sXML);
 		}
 		#endregion
 
@@ -101,7 +101,7 @@ namespace MelnoVex
 		[WebMethod]
 		public string ProcessAleReportWithResponse(string i_sXML)
 		{
-			return m_oRemoteObj.processCustomCommand(CUSTOMALEEVENT,i_sXML);
+			return m_oRemoteClient.processCustomCommand(CUSTOMALEEVENT,i_sXML);
 		}
 		#endregion
 	}
@@ -131,7 +131,7 @@ namespace MelnoVex
 		#endregion
 
 		/// <summary>
-		/// Marshal's to retrieve the remote function
+		/// Marshals to retrieve the remote function
 		/// </summary>
 		public void processCommand(int i_iType,string i_sXML)
 		{
@@ -166,7 +166,7 @@ namespace MelnoVex
 		}
 
 		/// <summary>
-		/// Marshals to retrieve the remote function and send back the law response back out as a string
+		/// Marshals to retrieve the remote function and send the raw response back out as a string
 		/// </summary>
 		public string processCustomCommand(int i_iType,string i_sXML)
 		{
