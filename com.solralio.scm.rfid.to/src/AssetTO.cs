@@ -60,9 +60,9 @@ namespace com.solralio.scm.rfid.to {
 		{
 			return GetBool("ISRETURNABLE");
 		}
-		public void SetIsReturnable(bool i_lID)
+		public void SetIsReturnable(bool i_bValue)
 		{
-			this.Set("ISRETURNABLE", i_lID);
+			this.Set("ISRETURNABLE", i_bValue);
 		}
 	}
 }

@@ -32,10 +32,10 @@ namespace com.solralio.scm.rfid.to {
 		/// <summary>
 		/// Sets the data item
 		/// </summary>
-		/// <param name="i_sValue">The backend id</param>
-		public void SetBackendId(long i_sValue)
+		/// <param name="i_lValue">The backend id</param>
+		public void SetBackendId(long i_lValue)
 		{
-			this.Set("BACKENDID", i_sValue);
+			this.Set("BACKENDID", i_lValue);
 		}
 
 		public int GetOrderType()
@@ -45,18 +45,18 @@ namespace com.solralio.scm.rfid.to {
 		/// <summary>
 		/// Stored as int, so it must be read with GetInt.
 		/// </summary>
-		public void SetOrderType(int i_sValue)
+		public void SetOrderType(int i_iValue)
 		{
-			this.Set("ORDERTYPE", i_sValue);
+			this.Set("ORDERTYPE", i_iValue);
 		}
 
 		public int GetHostType()
 		{
 			return GetInt("HOSTTYPE");
 		}
-		public void SetHostType(int i_sValue)
+		public void SetHostType(int i_iValue)
 		{
-			this.Set("HOSTTYPE", i_sValue);
+			this.Set("HOSTTYPE", i_iValue);
 		}	
 	}
 }

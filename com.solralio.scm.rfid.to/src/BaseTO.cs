@@ -70,11 +70,11 @@ namespace com.solralio.scm.rfid.to
 		/// Sets the data item with the specified value
 		/// </summary>
 		/// <param name="i_sKeyName">The name of the data item</param>
-		/// <param name="i_oValue">The value for the data item</param>
-		public void Set(string i_sKeyName, int i_oValue)
+		/// <param name="i_iValue">The value for the data item</param>
+		public void Set(string i_sKeyName, int i_iValue)
 		{
 			// The value is boxed as int, so only GetInt or Get can read it back.
-			this.m_oBaseData.Add(i_sKeyName, i_oValue);
+			this.m_oBaseData.Add(i_sKeyName, i_iValue);
 		}
 
 		/// <summary>
@@ -93,11 +93,11 @@ namespace com.solralio.scm.rfid.to
 		/// Sets the data item with the specified value
 		/// </summary>
 		/// <param name="i_sKeyName">The name of the data item</param>
-		/// <param name="i_oValue">The value for the data item</param>
-		public void Set(string i_sKeyName, double i_oValue)
+		/// <param name="i_dValue">The value for the data item</param>
+		public void Set(string i_sKeyName, double i_dValue)
 		{
 			// A second Set with the same key throws, as in every Set overload.
-			this.m_oBaseData.Add(i_sKeyName, i_oValue);
+			this.m_oBaseData.Add(i_sKeyName, i_dValue);
 		}
 
 		/// <summary>

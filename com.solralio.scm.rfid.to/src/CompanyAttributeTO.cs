@@ -36,27 +36,27 @@ namespace com.solralio.scm.rfid.to {
 		{
 			return GetLong("SERIALNUMBERSTART");
 		}
-		public void SetSerialNumberStart(long i_sValue)
+		public void SetSerialNumberStart(long i_lValue)
 		{
-			this.Set("SERIALNUMBERSTART", i_sValue);
+			this.Set("SERIALNUMBERSTART", i_lValue);
 		}
 
 		public long GetSerialNumberEnd()
 		{
 			return GetLong("SERIALNUMBEREND");
 		}
-		public void SetSerialNumberEnd(long i_sValue)
+		public void SetSerialNumberEnd(long i_lValue)
 		{
-			this.Set("SERIALNUMBEREND", i_sValue);
+			this.Set("SERIALNUMBEREND", i_lValue);
 		}
 
 		public long GetSerialNumberNext()
 		{
 			return GetLong("SERIALNUMBERNEXT");
 		}
-		public void SetSerialNumberNext(long i_sValue)
+		public void SetSerialNumberNext(long i_lValue)
 		{
-			this.Set("SERIALNUMBERNEXT", i_sValue);
+			this.Set("SERIALNUMBERNEXT", i_lValue);
 		}
 
 		/// <summary>

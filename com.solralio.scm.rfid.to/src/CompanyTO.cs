@@ -12,12 +12,9 @@ namespace com.solralio.scm.rfid.to {
 		{
 			return GetLong("COMPANYPREFIXINDEX");
 		}
-		/// <summary>
-		/// The parameter is named as an int, but the value is stored as long and read with GetLong.
-		/// </summary>
-		public void SetCompanyPrefixIndex(long i_iCompanyPrefixIndex)
+		public void SetCompanyPrefixIndex(long i_lCompanyPrefixIndex)
 		{
-			this.Set("COMPANYPREFIXINDEX",i_iCompanyPrefixIndex);
+			this.Set("COMPANYPREFIXINDEX",i_lCompanyPrefixIndex);
 		}
 
 		public string GetCompanyName()
@@ -90,9 +87,9 @@ namespace com.solralio.scm.rfid.to {
 		/// <summary>
 		/// Stored as long. It must not be confused with the string COMPANYPREFIX.
 		/// </summary>
-		public void SetPartitionValue(long i_sValue)
+		public void SetPartitionValue(long i_lValue)
 		{
-			this.Set("PARTITIONVALUE", i_sValue);
+			this.Set("PARTITIONVALUE", i_lValue);
 		}
 
 		public string GetCompanyPrefix()

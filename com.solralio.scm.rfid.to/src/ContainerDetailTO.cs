@@ -95,9 +95,9 @@ namespace com.solralio.scm.rfid.to
 			return GetDouble("QUANTITY");
 		}
 
-		public void SetQuantity(double i_lValue)
+		public void SetQuantity(double i_dValue)
 		{
-			Set("QUANTITY", i_lValue);
+			Set("QUANTITY", i_dValue);
 		}
 
 		/// <summary>

@@ -47,9 +47,9 @@ namespace com.solralio.scm.rfid.to
 			return (DateTime)Get("EFFECTIVEDATE");
 		}
 		
-		public void SetEffectiveDate(DateTime i_oDate)
+		public void SetEffectiveDate(DateTime i_dtValue)
 		{
-			Set("EFFECTIVEDATE", i_oDate);
+			Set("EFFECTIVEDATE", i_dtValue);
 		}
 
 		public long GetLocationReferenceNum96()

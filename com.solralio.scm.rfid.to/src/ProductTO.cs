@@ -15,9 +15,9 @@ namespace com.solralio.scm.rfid.to
 		{
 			return GetLong("COMPANYID");
 		}
-		public void SetCompanyId(long i_iValue)
+		public void SetCompanyId(long i_lValue)
 		{
-			this.Set("COMPANYID", i_iValue);
+			this.Set("COMPANYID", i_lValue);
 		}
 
 
@@ -67,18 +67,18 @@ namespace com.solralio.scm.rfid.to
 		/// <summary>
 		/// Start, end and next must all be set as long for their getters to unbox.
 		/// </summary>
-		public void SetSerialNumberStart(long i_sValue)
+		public void SetSerialNumberStart(long i_lValue)
 		{
-			this.Set("SERIALNUMBERSTART", i_sValue);
+			this.Set("SERIALNUMBERSTART", i_lValue);
 		}
 
 		public long GetSerialNumberEnd()
 		{
 			return GetLong("SERIALNUMBEREND");
 		}
-		public void SetSerialNumberEnd(long i_sValue)
+		public void SetSerialNumberEnd(long i_lValue)
 		{
-			this.Set("SERIALNUMBEREND", i_sValue);
+			this.Set("SERIALNUMBEREND", i_lValue);
 		}
 
 		public long GetSerialNumberNext()
@@ -88,9 +88,9 @@ namespace com.solralio.scm.rfid.to
 		/// <summary>
 		/// A second set throws, so advancing the next serial needs a new instance.
 		/// </summary>
-		public void SetSerialNumberNext(long i_sValue)
+		public void SetSerialNumberNext(long i_lValue)
 		{
-			this.Set("SERIALNUMBERNEXT", i_sValue);
+			this.Set("SERIALNUMBERNEXT", i_lValue);
 		}
 
 		/// <summary>

@@ -36,10 +36,10 @@ namespace com.solralio.scm.rfid.to
 			// Throws if ORDERDATE was never set, because a null cannot be unboxed to DateTime.
 			return (System.DateTime) this.Get("ORDERDATE");
 		}
-		public void SetOrderDate(System.DateTime i_oDate)
+		public void SetOrderDate(System.DateTime i_dtValue)
 		{
 			// The DateTime is passed to the object overload of Set and stored boxed.
-			this.Set("ORDERDATE", i_oDate);
+			this.Set("ORDERDATE", i_dtValue);
 		}
 		public int GetOrderStatus()
 		{

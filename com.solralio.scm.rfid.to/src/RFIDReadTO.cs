@@ -21,12 +21,9 @@ namespace com.solralio.scm.rfid.to
 		{
 			return GetString("ACTIVITYTYPE");
 		}
-		/// <summary>
-		/// The parameter name says ID, but the activity type is stored as a string.
-		/// </summary>
-		public void SetActivityType(string i_lID)
+		public void SetActivityType(string i_sValue)
 		{
-			this.Set("ACTIVITYTYPE", i_lID);
+			this.Set("ACTIVITYTYPE", i_sValue);
 		}
 		public int GetIndicatorDigit()
 		{
@@ -35,17 +32,17 @@ namespace com.solralio.scm.rfid.to
 		/// <summary>
 		/// Stored as int. Reading it back with GetLong would throw.
 		/// </summary>
-		public void SetIndicatorDigit(int i_lID)
+		public void SetIndicatorDigit(int i_iValue)
 		{
-			this.Set("INDICATORDIGIT", i_lID);
+			this.Set("INDICATORDIGIT", i_iValue);
 		}
 		public int GetSSCCFirstDigit()
 		{
 			return GetInt("SSCCFIRSTDIGIT");
 		}
-		public void SetSSCCFirstDigit(int i_lID)
+		public void SetSSCCFirstDigit(int i_iValue)
 		{
-			this.Set("SSCCFIRSTDIGIT", i_lID);
+			this.Set("SSCCFIRSTDIGIT", i_iValue);
 		}
 		public int GetActivityStatus()
 		{
@@ -54,9 +51,9 @@ namespace com.solralio.scm.rfid.to
 		/// <summary>
 		/// The status is an int code, while the activity type beside it is a string.
 		/// </summary>
-		public void SetActivityStatus(int i_lID)
+		public void SetActivityStatus(int i_iValue)
 		{
-			this.Set("ACTIVITYSTATUS", i_lID);
+			this.Set("ACTIVITYSTATUS", i_iValue);
 		}
 		public string GetEPCManagerNumber()
 		{
@@ -90,17 +87,17 @@ namespace com.solralio.scm.rfid.to
 		{
 			return GetInt("HEADERNUMBER");
 		}
-		public void SetHeaderNumber(int i_lID)
+		public void SetHeaderNumber(int i_iValue)
 		{
-			this.Set("HEADERNUMBER", i_lID);
+			this.Set("HEADERNUMBER", i_iValue);
 		}
 		public int GetFilterValue()
 		{
 			return GetInt("FILTERVALUE");
 		}
-		public void SetFilterValue(int i_lID)
+		public void SetFilterValue(int i_iValue)
 		{
-			this.Set("FILTERVALUE", i_lID);
+			this.Set("FILTERVALUE", i_iValue);
 		}
 		public string GetItemReference()
 		{

@@ -34,12 +34,9 @@ namespace com.solralio.scm.rfid.to
 			return GetString("READERFUNCTION");
 		}
 
-		/// <summary>
-		/// The reader function is stored as text even though the parameter name suggests a number.
-		/// </summary>
-		public void SetReaderFunction(string i_iRearderFunction)
+		public void SetReaderFunction(string i_sValue)
 		{
-			Set("READERFUNCTION", i_iRearderFunction);
+			Set("READERFUNCTION", i_sValue);
 		}
 
 		public bool GetGroupReader()
@@ -47,9 +44,9 @@ namespace com.solralio.scm.rfid.to
 			return GetBool("GROUPREADER");
 		}
 
-		public void SetGroupReader(bool i_lID)
+		public void SetGroupReader(bool i_bValue)
 		{
-			Set("GROUPREADER", i_lID);
+			Set("GROUPREADER", i_bValue);
 		}
 
 		public string GetReaderLocation()
