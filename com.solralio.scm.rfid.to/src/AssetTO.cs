@@ -1,6 +1,6 @@
 namespace com.solralio.scm.rfid.to {
 	/// <summary>
-	/// Summary description for AssetHeaderTO.
+	/// Summary description for AssetTO.
 	/// </summary>
 	public class AssetTO : BaseTO
 	{

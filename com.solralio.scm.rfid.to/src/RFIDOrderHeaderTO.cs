@@ -3,7 +3,7 @@ using System;
 namespace com.solralio.scm.rfid.to
 {
 	/// <summary>
-	/// Summary description for OrderHeaderTO.
+	/// Summary description for RFIDOrderHeaderTO.
 	/// </summary>
 	public class RFIDOrderHeaderTO : BaseTO
 	{
