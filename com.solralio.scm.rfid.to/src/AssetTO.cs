@@ -1,6 +1,6 @@
 namespace com.solralio.scm.rfid.to {
 	/// <summary>
-	/// Summary description for AssetHeaderTO.
+	/// Summary description for AssetTO.
 	/// </summary>
 	public class AssetTO : BaseTO
 	{
@@ -60,9 +60,9 @@ namespace com.solralio.scm.rfid.to {
 		{
 			return GetBool("ISRETURNABLE");
 		}
-		public void SetIsReturnable(bool i_lID)
+		public void SetIsReturnable(bool i_bValue)
 		{
-			this.Set("ISRETURNABLE", i_lID);
+			this.Set("ISRETURNABLE", i_bValue);
 		}
 	}
 }
