@@ -25,7 +25,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         }
 
         /// <summary>
-        /// Begin and End must use the same operation name as the blocking call so they resolve to
+        /// Begin must pass the same operation name as the blocking call so that it resolves to
         /// the same SOAP metadata. The callback runs once the response has arrived or the call has
         /// failed.
         /// </summary>

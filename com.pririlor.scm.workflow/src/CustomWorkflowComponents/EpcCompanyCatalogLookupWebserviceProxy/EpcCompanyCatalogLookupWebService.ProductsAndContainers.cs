@@ -254,7 +254,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         
         /// <summary>
         /// The argument order must stay the same as in the blocking UpdateProduct overload above,
-        /// including i_sSerialNoNext in seventh place.
+        /// including i_sSerialNoNext in eighth place.
         /// </summary>
         public System.IAsyncResult BeginUpdateProduct1(int productId, int companyId, string productName, string productCode, string itemReferenceNum96, string itemReferenceNum64, string i_sSerialNoStart, string i_sSerialNoNext, string i_sSerialNoEnd, int i_iPalletIndDigit, int i_iCaseIndDigit, int i_iEachIndDigit, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("UpdateProduct1", new object[] {

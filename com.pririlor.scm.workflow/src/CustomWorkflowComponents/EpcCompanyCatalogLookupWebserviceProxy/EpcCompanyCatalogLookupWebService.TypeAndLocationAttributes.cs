@@ -537,15 +537,15 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
             object[] results = this.Invoke("GetCount", new object[] {
                         i_oRequest});
             // Unboxing needs exactly a long, which the serializer produces because GetCount is
-            // declared to return long. Changing the declared type without this cast throws
-            // InvalidCastException.
+            // declared to return long. Changing the declared type without also changing this cast
+            // throws InvalidCastException.
             return ((long)(results[0]));
         }
         
         /// <remarks/>
         public System.IAsyncResult BeginGetCount(ListRequest i_oRequest, System.AsyncCallback callback, object asyncState) {
-            // The request object is serialized when the call starts, so changes made to it after
-            // this returns do not reach the service.
+            // The request object is serialized once the request stream is open, which can be after
+            // this returns, so leave it unchanged until the call completes.
             return this.BeginInvoke("GetCount", new object[] {
                         i_oRequest}, callback, asyncState);
         }
@@ -569,7 +569,7 @@ namespace CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy {
         
         /// <remarks/>
         public System.IAsyncResult BeginGetData(ListRequest i_oRequest, System.AsyncCallback callback, object asyncState) {
-            // The request is serialized as it stands when the call begins.
+            // As with BeginGetCount, leave the request unchanged until the call completes.
             return this.BeginInvoke("GetData", new object[] {
                         i_oRequest}, callback, asyncState);
         }
