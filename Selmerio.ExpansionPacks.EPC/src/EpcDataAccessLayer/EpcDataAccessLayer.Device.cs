@@ -23,9 +23,9 @@ namespace com.solralio.scm.rfid.data
 		/// <summary>
 		/// Deletes the printers, all or none; DeleteException when an id does not exist.
 		/// </summary>
-		public void DeletePrinter(int[] i_iId)
+		public void DeletePrinter(int[] i_aiIds)
 		{
-			Delete("Printer", "PRINTER", i_iId);
+			Delete("Printer", "PRINTER", i_aiIds);
 		}
 		#endregion
 
@@ -59,9 +59,9 @@ namespace com.solralio.scm.rfid.data
 		/// Deletes the instances with their parameter values, all or none; DeleteException when
 		/// an id does not exist, InvalidConstraintException when a reader still uses one.
 		/// </summary>
-		public void DeleteBackendInstance(int[] i_iInstanceId)
+		public void DeleteBackendInstance(int[] i_aiInstanceIds)
 		{
-			Delete("Backend instance", "BACKENDINSTANCE", i_iInstanceId, "BACKENDINSTPARAM", "INSTANCEID");
+			Delete("Backend instance", "BACKENDINSTANCE", i_aiInstanceIds, "BACKENDINSTPARAM", "INSTANCEID");
 		}
 
 		/// <summary>
@@ -89,10 +89,10 @@ namespace com.solralio.scm.rfid.data
 		/// Replaces the reader's fields as AddRFIDReader sets them; a DataException when there is
 		/// no reader of that id.
 		/// </summary>
-		public void UpdateRFIDReader(int i_sReaderID, string i_sReaderName, string i_sDescription, bool i_bGrpReader, string i_sReaderFunction, string i_sReaderLocation, int i_iInstanceId)
+		public void UpdateRFIDReader(int i_iReaderID, string i_sReaderName, string i_sDescription, bool i_bGrpReader, string i_sReaderFunction, string i_sReaderLocation, int i_iInstanceId)
 		{
 			Update("RFID reader", "UPDATE RFIDREADER SET READERNAME = @1, DESCRIPTION = @2, GROUPREADER = @3, READERFUNCTION = @4, READERLOCATION = @5, BACKENDINSTANCE = @6, EDITDATE = datetime('now') WHERE ID = @0",
-				i_sReaderID, i_sReaderName, i_sDescription, i_bGrpReader ? 1 : 0, i_sReaderFunction, i_sReaderLocation, i_iInstanceId > 0 ? (object)i_iInstanceId : null);
+				i_iReaderID, i_sReaderName, i_sDescription, i_bGrpReader ? 1 : 0, i_sReaderFunction, i_sReaderLocation, i_iInstanceId > 0 ? (object)i_iInstanceId : null);
 		}
 
 		/// <summary>

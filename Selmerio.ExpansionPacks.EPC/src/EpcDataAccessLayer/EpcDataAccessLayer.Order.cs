@@ -57,28 +57,28 @@ namespace com.solralio.scm.rfid.data
 		/// Sets the status of the container details with these EPCs; tags that no detail holds
 		/// are skipped, and null is no tags.
 		/// </summary>
-		public void UpdateContainerStatus(string[] i_aEpcTags, int i_lStatus)
+		public void UpdateContainerStatus(string[] i_aEpcTags, int i_iStatus)
 		{
 			if (i_aEpcTags == null)
 				return;
 			AllOrNothing(delegate
 			{
 				foreach (string sTag in i_aEpcTags)
-					Execute("UPDATE CONTAINERDETAIL SET STATUS = @0, EDITDATE = datetime('now') WHERE EPCCONTAINERID = @1", i_lStatus, sTag);
+					Execute("UPDATE CONTAINERDETAIL SET STATUS = @0, EDITDATE = datetime('now') WHERE EPCCONTAINERID = @1", i_iStatus, sTag);
 			});
 		}
 
 		/// <summary>
 		/// Marks printed (STATUS 15) the container details of the ids given ("" or "-1" is not
 		/// given): those with that ORDERID, ORDERLINEID and CONTAINERID, each id that is given
-		/// narrowing them. i_lPrintBy is the level printed, 10 order, 20 order line or 30 container,
+		/// narrowing them. i_iPrintBy is the level printed, 10 order, 20 order line or 30 container,
 		/// and the id of that level must be given; a DataException otherwise.
 		/// </summary>
-		public void UpdateContainerStatusToPrint(int i_lPrintBy, string i_sOrderID, string i_sOrderLineId, string i_sContainerId)
+		public void UpdateContainerStatusToPrint(int i_iPrintBy, string i_sOrderID, string i_sOrderLineId, string i_sContainerId)
 		{
 			object[] aIds = { GivenId(i_sOrderID), GivenId(i_sOrderLineId), GivenId(i_sContainerId) };
-			if (i_lPrintBy != 10 && i_lPrintBy != 20 && i_lPrintBy != 30 || aIds[i_lPrintBy / 10 - 1] == null)
-				throw new DataException("Print by " + i_lPrintBy + " without the id of that level");
+			if (i_iPrintBy != 10 && i_iPrintBy != 20 && i_iPrintBy != 30 || aIds[i_iPrintBy / 10 - 1] == null)
+				throw new DataException("Print by " + i_iPrintBy + " without the id of that level");
 			Execute("UPDATE CONTAINERDETAIL SET STATUS = 15, EDITDATE = datetime('now') WHERE (@0 IS NULL OR ORDERID = @0) AND (@1 IS NULL OR ORDERLINEID = @1) AND (@2 IS NULL OR CONTAINERID = @2)", aIds);
 		}
 

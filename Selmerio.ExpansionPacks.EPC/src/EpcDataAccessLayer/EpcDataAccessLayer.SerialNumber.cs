@@ -76,9 +76,9 @@ namespace com.solralio.scm.rfid.data
 		/// LOCATIONREFERENCEID, GIDSERIALNUMBER with EPCMANAGER and OBJECTCLASS), or it is a
 		/// DataException.
 		/// </summary>
-		public void PutLastSerialNumberLong(string i_schemaTableName, string[][] i_aParameters, long i_lserialNumber)
+		public void PutLastSerialNumberLong(string i_schemaTableName, string[][] i_aParameters, long i_lSerialNumber)
 		{
-			PutCounter(i_schemaTableName, i_aParameters, i_lserialNumber);
+			PutCounter(i_schemaTableName, i_aParameters, i_lSerialNumber);
 		}
 
 		/// <summary>

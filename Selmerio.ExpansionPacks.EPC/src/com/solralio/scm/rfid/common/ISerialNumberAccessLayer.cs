@@ -8,6 +8,6 @@ namespace com.solralio.scm.rfid.common
 		/// <summary>
 		/// Puts the serial number into the row of the table that the key name/value pairs pick.
 		/// </summary>
-		void PutLastSerialNumberLong(string i_schemaTableName, string[][] i_aParameters, long i_lserialNumber);
+		void PutLastSerialNumberLong(string i_schemaTableName, string[][] i_aParameters, long i_lSerialNumber);
 	}
 }

@@ -70,8 +70,8 @@ namespace com.solralio.scm.rfid.data
 		#region Order processing
 		bool[] SynchronizeOrders(OrderHeader[] i_oOrders);
 		void UpdateEPCContainerId(string[] i_aKeys, string[] i_aTags, string[] i_aHumanRdblTags);
-		void UpdateContainerStatus(string[] i_aEpcTags, int i_lStatus);
-		void UpdateContainerStatusToPrint(int i_lPrintBy, string i_sOrderID, string i_sOrderLineId, string i_sContainerId);
+		void UpdateContainerStatus(string[] i_aEpcTags, int i_iStatus);
+		void UpdateContainerStatusToPrint(int i_iPrintBy, string i_sOrderID, string i_sOrderLineId, string i_sContainerId);
 		#endregion
 
 		#region Asset type and asset
@@ -125,13 +125,13 @@ namespace com.solralio.scm.rfid.data
 		#region Printers, backends, readers and reads
 		void AddPrinter(string i_sPrinterName, string i_sDescription, string i_sShareLocation);
 		void UpdatePrinter(int i_iId, string i_sPrinterName, string i_sDescription, string i_sShareLocation);
-		void DeletePrinter(int[] i_iId);
+		void DeletePrinter(int[] i_aiIds);
 		void AddBackendInstance(int i_iBackendId, string i_sInstanceName, int i_iHostType, int i_iOrderType);
 		void UpdateBackendInstance(int i_iInstanceId, int i_iBackendId, int i_iHostType, int i_iOrderType, bool i_bBackendChanged);
-		void DeleteBackendInstance(int[] i_iInstanceId);
+		void DeleteBackendInstance(int[] i_aiInstanceIds);
 		void UpdateBackendInstParam(int i_iInstanceId, string i_sParamName, string i_sParamValue);
 		void AddRFIDReader(string i_sReaderName, string i_sDescription, bool i_bGrpReader, string i_sReaderFunction, string i_sReaderLocation, int i_iInstanceId);
-		void UpdateRFIDReader(int i_sReaderID, string i_sReaderName, string i_sDescription, bool i_bGrpReader, string i_sReaderFunction, string i_sReaderLocation, int i_iInstanceId);
+		void UpdateRFIDReader(int i_iReaderID, string i_sReaderName, string i_sDescription, bool i_bGrpReader, string i_sReaderFunction, string i_sReaderLocation, int i_iInstanceId);
 		void DeleteRFIDReader(int[] i_aiReaders);
 		string[] FetchRFIDReader(int i_iID);
 		void AddRFIDRead(string i_sEpcTag, string i_sActivityType, string i_sIndicatorDigit, string i_sSsccFirstDigit, int i_iActivityStatus,
