@@ -49,34 +49,34 @@ namespace Selmerio.Core.Text
 				string value = match.Groups["Value"].Value;
 				string pth   = match.Groups["Path" ].Value;
 
-				string pp;
+				string basePath;
 				switch (key.ToLower(CultureInfo.InvariantCulture)) 
 				{
 					case ENV_KEY:
-						pp = Environment.GetEnvironmentVariable(value);
+						basePath = Environment.GetEnvironmentVariable(value);
 						break;
 
 					case SF_KEY:
-						pp = GetSpecialFolderPath(value);
+						basePath = GetSpecialFolderPath(value);
 						break;
 
 					case REG_KEY:
-						pp = GetRegistryKeyValue(value);
+						basePath = GetRegistryKeyValue(value);
 						break;
 
 					case GR_KEY:
-						pp = GetSelmerioKeyValue(value);
+						basePath = GetSelmerioKeyValue(value);
 						break;
 
 					default:
-						pp = string.Empty;
+						basePath = string.Empty;
 						break;
 				}
 
-				if (pp == null) pp = string.Empty;
+				if (basePath == null) basePath = string.Empty;
 				if (pth.StartsWith("\\")) pth = pth.Substring(1);
 
-				path = Path.Combine(pp, pth);
+				path = Path.Combine(basePath, pth);
 			}
 			else
 			{
