@@ -83,9 +83,7 @@ namespace Selmerio.Core.Text
 				path = unparsedPath;
 			}
 
-			path = new FileInfo(path).FullName;  //This is required because PathParser gets "/" in unparsedPath
-
-			return path;
+			return new FileInfo(path).FullName;  //This is required because PathParser gets "/" in unparsedPath
 		}
 
 		private static string GetCurrentDirectory()
