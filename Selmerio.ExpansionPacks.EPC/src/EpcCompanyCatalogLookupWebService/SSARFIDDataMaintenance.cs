@@ -215,9 +215,9 @@ namespace EpcCompanyCatalogLookupWebService
 			try
 			{
 				RFIDArchive objRFIDArchive = new RFIDArchive();
-				Hashtable hash = (Hashtable)ConfigurationSettings.GetConfig("databaseSettings");
+				Hashtable databaseSettings = (Hashtable)ConfigurationSettings.GetConfig("databaseSettings");
 				Hashtable archivingSettings = (Hashtable)ConfigurationSettings.GetConfig("archivingSettings");
-				objRFIDArchive.Archive(i_bRFIDReads,i_bOrders, i_lAge, hash, archivingSettings);
+				objRFIDArchive.Archive(i_bRFIDReads,i_bOrders, i_lAge, databaseSettings, archivingSettings);
 				return true;
 			}
 			catch (DataException exdatabase)
