@@ -170,8 +170,8 @@ namespace com.pririlor.scm.workflow
 						oAleCommandEvent.GroupName = m_sDevice;
 						oAleCommandEvent.Command = new Selmerio.EdgeServices.Ale.Runtime.Client.CommandEvent();
 						oAleCommandEvent.Command.CommandName = Selmerio.EdgeServices.Ale.Runtime.Client.CommandEvent.COMMAND_MESSAGE;
-						// Options is keyed by EPC, so a tag read twice in one report would add the
-						// same key twice.
+						// Options is keyed by EPC, so a tag read twice in one report makes Add
+						// throw.
 						for (int j=0; j< aResponse.Length; j++)
 							oAleCommandEvent.Command.Options.Add(aResponse[j].sEpcTag, SSARFIDGeneral.GetResponseXml(aResponse[j]));
 

@@ -470,7 +470,7 @@ namespace com.pririlor.scm.workflow
 			int lRuningSum = 0;
 			lFactor = 3;
 			// GS1 mod-10 check digit. Digits are weighted 3,1,3,1 and so on, starting from the
-			// rightmost. For example, for "629104150021" the sum is 58, so (1000-58)%10 = 2.
+			// rightmost. For example, for "629104150021" the sum is 57, so (1000-57)%10 = 3.
 			for( int i = i_sSeed.Length-1; i >= 0; i-- )
 			{
 				int lCurrInt = int.Parse( i_sSeed.Substring( i, 1 ) );
@@ -479,7 +479,7 @@ namespace com.pririlor.scm.workflow
 				lFactor = lCurrFactor;
 			}
 			// Using 1000 keeps the result non-negative for sums up to 1000, which covers inputs of
-			// up to 333 digits.
+			// up to 55 digits.
 			int iLastInt = (1000-lRuningSum) % 10;
 			return (iLastInt);
 		}

@@ -196,8 +196,8 @@ namespace com.pririlor.scm.workflow
 			}
 			CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService oDORVODORPackingDetailSrv;
 			oDORVODORPackingDetailSrv = new CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService();
-			// 300000 ms is five minutes. This applies only to the status update; the lookup
-			// proxies elsewhere keep their default timeout.
+			// 300000 ms is five minutes. This applies only to the status update; the other
+			// lookups in this filter keep their default timeout.
 			oDORVODORPackingDetailSrv.Timeout = 300000;
 			oDORVODORPackingDetailSrv.Url = m_sURL;
 			// Only events that came from the database mark containers as printed.
@@ -354,7 +354,7 @@ namespace com.pririlor.scm.workflow
 			int j = 0;
 			try
 			{
-				// If the marker is missing, IndexOf gives -1 and i becomes -1 + 16 = 15. The check
+				// If the marker is missing, IndexOf gives -1 and i becomes -1 + 17 = 16. The check
 				// for i > 16 therefore separates "not found" from "found".
 				i = i_sXml.IndexOf("\"EPCCONTAINERID" + "\">") + ("\"EPCCONTAINERID" + "\">").Length;
 				if(i > 16)
@@ -385,8 +385,8 @@ namespace com.pririlor.scm.workflow
 		private string GetProperTemplateXml(string i_sXml)
 		{
 			int i=0,j=0;
-			// Each pass removes from one character before value=" through the closing quote and
-			// '>'. For example, <variable name="X" value="abc">v</variable> becomes <variable
+			// Each pass removes from one character before value=" through its closing quote and
+			// keeps the '>'. For example, <variable name="X" value="abc">v</variable> becomes <variable
 			// name="X">v</variable>.
 			i = i_sXml.IndexOf("value=\"");
 			if(i != -1)
