@@ -82,7 +82,7 @@ namespace com.pririlor.scm.workflow
 
 				switch (i_iEventType)
 				{
-					case 1:
+					case SSARFIDConstants.RFID_EVENTTYPE_ALEREPORT:
 						// Extension values must be hex-encoded before the XSLT runs; the transform
 						// output is then reloaded into the same document.
 						GetFormattedDocument(ref oDoc);
@@ -95,7 +95,7 @@ namespace com.pririlor.scm.workflow
 						oDoc.LoadXml(oStrWriter.ToString());
 						ProcessAleEvents(oDoc);
 						break;
-					case 2:
+					case SSARFIDConstants.RFID_EVENTTYPE_LABELPRINT:
 						ProcessPrintEvents(oDoc);
 						break;
 					// Unknown event types are ignored without error.
@@ -119,7 +119,7 @@ namespace com.pririlor.scm.workflow
                 oDoc.LoadXml(i_sXml);
                 switch (i_iEventType)
                 {
-                    case 3:
+                    case SSARFIDConstants.RFID_EVENTTYPE_CUSTOMALEEVENT:
                         GetFormattedDocument(ref oDoc);
                         XslTransform oXslTransform = new XslTransform();
                         oXslTransform.Load(m_sXsltLoc);

@@ -253,7 +253,7 @@ namespace com.pririlor.scm.workflow
                             sContext = ((ReaderContext)m_oReaderHash[sRdr]).sContext;
                             // The component array is read by index up to [10], so
                             // GetEPCTagComponents must return at least 11 entries.
-                            m_oEPCWebService.AddRFIDRead(sId, sContext, aComponents[0], aComponents[1], 1, aComponents[2], aComponents[3], aComponents[4], aComponents[5], aComponents[6], aComponents[7], sRdr, aComponents[10]);
+                            m_oEPCWebService.AddRFIDRead(sId, sContext, aComponents[0], aComponents[1], SSARFIDConstants.RFIDREAD_STATUS_CREATED, aComponents[2], aComponents[3], aComponents[4], aComponents[5], aComponents[6], aComponents[7], sRdr, aComponents[10]);
                         }
                     }
                 }
