@@ -247,9 +247,8 @@ namespace com.pririlor.scm.workflow
 		/// </summary>
 		private string GetHexValue(string i_sVal)
 		{
-			string sHexVal = i_sVal;
-			char[] chars = sHexVal.ToCharArray();
-			sHexVal = "";
+			char[] chars = i_sVal.ToCharArray();
+			string sHexVal = "";
 			
 			foreach(char c in chars){
 				byte i = (byte)c;

@@ -151,14 +151,12 @@ namespace com.pririlor.scm.workflow
             ListRequest sParameters;
             System.Data.DataSet oDataSet;
             ReaderContext aItem;
-            string sCommand = "";
 
             sParameters = new ListRequest();
             sParameters.m_sSelection = "RFIDReaderTO.ReaderFunction";
             // The reader name is XML-escaped so that names containing < or & cannot break the
             // filter XML.
-            sCommand = "<c><n>RFIDReaderTO.ReaderName</n><op>eq</op><v>" + System.Security.SecurityElement.Escape(i_sReader) + "</v></c>";
-            sParameters.m_sFilterXml = sCommand;
+            sParameters.m_sFilterXml = "<c><n>RFIDReaderTO.ReaderName</n><op>eq</op><v>" + System.Security.SecurityElement.Escape(i_sReader) + "</v></c>";
 
             try
             {
@@ -242,13 +240,10 @@ namespace com.pririlor.scm.workflow
                 throw ex;
             }
 
-            IEventConsumer[] PassingConsumers;
             Selmerio.Event.Script.ScriptNameValueCollection args = new Selmerio.Event.Script.ScriptNameValueCollection();
 
             args.Add("ReaderContext", sReaderContext);
-            PassingConsumers = GetScriptPassingEventConsumers(args);
-
-            return PassingConsumers;
+            return GetScriptPassingEventConsumers(args);
 
         }
         #endregion

@@ -234,7 +234,6 @@ namespace com.pririlor.scm.workflow
 		{
 			int iInd =0;
 			string[] aTagValues = null;
-			string[] aTmpCompTags = null;
 			string[] aCompTags = null;
 			string sSite = "";
 			ArrayList aSiteDetails = null;
@@ -274,7 +273,7 @@ namespace com.pririlor.scm.workflow
 
 				for (int iTag = 0; iTag < aTagValues.Length; iTag++)
 				{
-					aTmpCompTags = SSARFIDGeneral.GetEPCTagComponents(aTagValues[iTag], m_sEPCURL);
+					aCompTags = SSARFIDGeneral.GetEPCTagComponents(aTagValues[iTag], m_sEPCURL);
 					
 					// Called for every tag with the same site, so after the first call the result
 					// comes from m_oReaderHash, within the cache duration.
@@ -282,8 +281,6 @@ namespace com.pririlor.scm.workflow
 
 					if (aSiteDetails != null)
 					{
-						aCompTags = aTmpCompTags;
-
 						extendedDataName = oTagObjects[iTag].ExtendedDataNames;
 						ASCIIEncoding encoding = new ASCIIEncoding();
 						// Reset for each tag so one tag's purchase order data never carries over
@@ -381,8 +378,7 @@ namespace com.pririlor.scm.workflow
 			// "RecvSuccess".
 			ScriptNameValueCollection args = new ScriptNameValueCollection();
 			args.Add("RecvSuccess", soValue);
-			IEventConsumer[] aEventConsumers = base.GetScriptPassingEventConsumers(args);
-			return aEventConsumers;
+			return base.GetScriptPassingEventConsumers(args);
 		}
 
 		#endregion

@@ -330,12 +330,9 @@ namespace com.pririlor.scm.workflow
                 throw ex;
             }
 
-            IEventConsumer[] PassingConsumers = null;
             Selmerio.Event.Script.ScriptNameValueCollection args = new Selmerio.Event.Script.ScriptNameValueCollection();
             args.Add("ShipSuccess", sInternalStatus);
-            PassingConsumers = GetScriptPassingEventConsumers(args);
-
-            return PassingConsumers;
+            return GetScriptPassingEventConsumers(args);
         }
 
     }

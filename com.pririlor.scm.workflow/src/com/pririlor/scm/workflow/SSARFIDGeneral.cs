@@ -284,9 +284,7 @@ namespace com.pririlor.scm.workflow
 			DataSet oDataSet;
 			CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.ListRequest oRequest = new CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.ListRequest();
 			oRequest.m_sSelection = "RFIDReaderTO.BackendInstance,RFIDReaderTO.BackendInstanceName,BackendInstanceTO.Instance,RFIDReaderTO.BackendInstParamName,BackendInstParamTO.ParamValue";
-			string sFilter = "";
-			sFilter = "<c><n>RFIDReaderTO.ReaderName</n><op>eq</op><v>" + System.Security.SecurityElement.Escape(i_sReader) + "</v></c>";
-			oRequest.m_sFilterXml = sFilter;
+			oRequest.m_sFilterXml = "<c><n>RFIDReaderTO.ReaderName</n><op>eq</op><v>" + System.Security.SecurityElement.Escape(i_sReader) + "</v></c>";
 			try
 			{
                 CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService oDORVODORPackingDetailSrv;
@@ -466,7 +464,7 @@ namespace com.pririlor.scm.workflow
 		/// <returns>Returns the check digit.</returns>
 		private static int GetCheckDigit(string i_sSeed)
 		{
-			int lFactor, lCurrFactor;
+			int lFactor;
 			int lRuningSum = 0;
 			lFactor = 3;
 			// GS1 mod-10 check digit. Digits are weighted 3,1,3,1 and so on, starting from the
@@ -475,13 +473,11 @@ namespace com.pririlor.scm.workflow
 			{
 				int lCurrInt = int.Parse( i_sSeed.Substring( i, 1 ) );
 				lRuningSum += lCurrInt * lFactor;
-				lCurrFactor = 4 - lFactor;
-				lFactor = lCurrFactor;
+				lFactor = 4 - lFactor;
 			}
 			// Using 1000 keeps the result non-negative for sums up to 1000, which covers inputs of
 			// up to 55 digits.
-			int iLastInt = (1000-lRuningSum) % 10;
-			return (iLastInt);
+			return (1000-lRuningSum) % 10;
 		}
 
 		/// <summary>

@@ -147,8 +147,7 @@ namespace com.pririlor.scm.workflow
          
         public string[] GetVariables(string i_sLabel)
         {
-            string[] aRes = null;
-            return aRes;
+            return null;
         }
 
         private static string[] GetTemplateData(string i_stemplateName)

@@ -102,7 +102,7 @@ namespace com.pririlor.scm.workflow
 		public void Init(EventControlConfig config)
 		{
 			m_sFileName = config.InitParameters["FileName"];
-			m_sDtdPath  = (string)config.InitParameters["DtdPath"];
+			m_sDtdPath  = config.InitParameters["DtdPath"];
 			if(m_sDtdPath == null)
 				m_sDtdPath = "";
 			m_sHostName = config.InitParameters["HostName"];
@@ -338,7 +338,7 @@ namespace com.pririlor.scm.workflow
 			oDORVODORPackingDetailSrv.Url = m_sURL;
 			oDataSet = oDORVODORPackingDetailSrv.GetDataBySql(sbDbStatement.ToString());
 			if(oDataSet != null && oDataSet.Tables[0].Rows.Count > 0)
-				sName = (string)oDataSet.Tables[0].Rows[0]["NAME"].ToString();
+				sName = oDataSet.Tables[0].Rows[0]["NAME"].ToString();
 			return sName;
 		}
 
