@@ -78,7 +78,7 @@ namespace com.pririlor.scm.workflow
             string sRequestId = "";
             string sSerialNumber = "";
             string[] sRequestIdArray = null;
-            string[] sEarlierSGTINArray = null;
+            string[] sEpcTagArray = null;
             string[] sHumanReadableArray = null;
 
             long lCurrStatus = 0;
@@ -100,7 +100,7 @@ namespace com.pririlor.scm.workflow
             sRequestId = oEncodingRequestEvent.RequestId;
             oTagListEvent = oEvent.TagListEvent;
             aTags = oTagListEvent.TagList;
-            sEarlierSGTINArray = new string[aTags.Count];
+            sEpcTagArray = new string[aTags.Count];
             sHumanReadableArray = new string[aTags.Count];
             sEncodingType = oEncodingRequestEvent.EncodingType;
 
@@ -133,19 +133,19 @@ namespace com.pririlor.scm.workflow
             }
 
             for (int i = 0; i < aTags.Count; i++)
-                sEarlierSGTINArray[i] = aTags[i].ToString();
+                sEpcTagArray[i] = aTags[i].ToString();
 
             switch (sEncodingType)
             {
                 case "SGTIN64":
                 case "SGTIN96":
-                    sHumanReadableArray = SSARFIDGeneral.GetHumanReadableTags(sEarlierSGTINArray, sSerialNumber, sEncodingType,
+                    sHumanReadableArray = SSARFIDGeneral.GetHumanReadableTags(sEpcTagArray, sSerialNumber, sEncodingType,
                                                 sCompanyPrefix, sItemReference);
                     break;
                 case "SSCC64":
                 case "SSCC96":
                     // SSCC has no item reference, so the container number fills that argument.
-                    sHumanReadableArray = SSARFIDGeneral.GetHumanReadableTags(sEarlierSGTINArray, sSerialNumber, sEncodingType,
+                    sHumanReadableArray = SSARFIDGeneral.GetHumanReadableTags(sEpcTagArray, sSerialNumber, sEncodingType,
                                                 sCompanyPrefix, sSerialNumber);
                     break;
             }
@@ -159,7 +159,7 @@ namespace com.pririlor.scm.workflow
             oWebSvc.Url = m_sURL;
             // This runs before forwarding, so if the update throws, the downstream consumers never
             // see the event.
-            oWebSvc.UpdateEPCContainerId(sRequestIdArray, sEarlierSGTINArray, sHumanReadableArray);
+            oWebSvc.UpdateEPCContainerId(sRequestIdArray, sEpcTagArray, sHumanReadableArray);
 
 
             //Assuming that 2nd element corresponds to current status id and 3rd to current operation id

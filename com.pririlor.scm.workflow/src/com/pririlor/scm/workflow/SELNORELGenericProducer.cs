@@ -162,8 +162,8 @@ namespace com.pririlor.scm.workflow
 				oType = EventConsumers[i].GetType().GetInterface("IAleReportsEventConsumer", true);
 				if (oType != null)
 				{
-					IAleReportsEventConsumer eventObj = (IAleReportsEventConsumer)EventConsumers[i];
-					eventObj.ProcessAleReports(this, aleReportsEvent);
+					IAleReportsEventConsumer oEventConsumer = (IAleReportsEventConsumer)EventConsumers[i];
+					oEventConsumer.ProcessAleReports(this, aleReportsEvent);
 				}
 			}
 		}
@@ -178,8 +178,8 @@ namespace com.pririlor.scm.workflow
 				oType = EventConsumers[i].GetType().GetInterface("ISSARFIDPrintEventConsumer", true);
 				if (oType != null)
 				{
-					ISSARFIDPrintEventConsumer eventObj = (ISSARFIDPrintEventConsumer)EventConsumers[i];
-					eventObj.ProcessLabelPrintEvent(this, oEvent);
+					ISSARFIDPrintEventConsumer oEventConsumer = (ISSARFIDPrintEventConsumer)EventConsumers[i];
+					oEventConsumer.ProcessLabelPrintEvent(this, oEvent);
 				}
 			}
 
@@ -200,11 +200,11 @@ namespace com.pririlor.scm.workflow
 	                oType = EventConsumers[i].GetType().GetInterface("ISSARFIDCustomAleReportEventConsumer", true);
 	                if (oType != null)
 	                {
-	                    ISSARFIDCustomAleReportEventConsumer eventObj = (ISSARFIDCustomAleReportEventConsumer)EventConsumers[i];
+	                    ISSARFIDCustomAleReportEventConsumer oEventConsumer = (ISSARFIDCustomAleReportEventConsumer)EventConsumers[i];
 						// A new event for each consumer, so each response is appended once and
 						// stays separate.
 						SSARFIDCustomAleReportEvent oEvent = new SSARFIDCustomAleReportEvent(aleReportsEvent.Reports);
-	                    eventObj.ProcessCustomAleReportEvent(this, ref oEvent);
+	                    oEventConsumer.ProcessCustomAleReportEvent(this, ref oEvent);
 						sCustomMessage = sCustomMessage + oEvent.ErrorMessage;
 						oEvent.ErrorMessage = "";
 	                }
@@ -216,24 +216,24 @@ namespace com.pririlor.scm.workflow
 		private void GetFormattedDocument(ref XmlDocument i_oDoc)
 		{
 			string sVal = "";
-			XmlNodeList oXMLList = i_oDoc.GetElementsByTagName("extension");
-			if (oXMLList.Count > 0)
+			XmlNodeList oExtensionList = i_oDoc.GetElementsByTagName("extension");
+			if (oExtensionList.Count > 0)
 			{
-				XmlNodeList oXMLList1 = null;
+				XmlNodeList oChildList = null;
 				int i=0;
-				for (; i < oXMLList.Count; i++)
+				for (; i < oExtensionList.Count; i++)
 				{
-					oXMLList1 = oXMLList[i].ChildNodes;
-					if (oXMLList1.Count > 0)
+					oChildList = oExtensionList[i].ChildNodes;
+					if (oChildList.Count > 0)
 					{
-						for (int j=0;j < oXMLList1.Count; j++)
+						for (int j=0;j < oChildList.Count; j++)
 						{
 							// Every child of an extension element except logicalReaders is
 							// rewritten as hex.
-							if ( ! oXMLList1[j].Name.Equals("logicalReaders"))
+							if ( ! oChildList[j].Name.Equals("logicalReaders"))
 							{
-								sVal = oXMLList1[j].InnerText;
-								oXMLList1[j].InnerText = GetHexValue(sVal);
+								sVal = oChildList[j].InnerText;
+								oChildList[j].InnerText = GetHexValue(sVal);
 							}
 						}
 					}

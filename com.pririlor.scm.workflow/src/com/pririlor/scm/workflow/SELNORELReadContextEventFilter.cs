@@ -148,19 +148,19 @@ namespace com.pririlor.scm.workflow
         {
 
             string sContext = null;
-            ListRequest sParameters;
+            ListRequest oRequest;
             System.Data.DataSet oDataSet;
-            ReaderContext aItem;
+            ReaderContext oReaderContext;
 
-            sParameters = new ListRequest();
-            sParameters.m_sSelection = "RFIDReaderTO.ReaderFunction";
+            oRequest = new ListRequest();
+            oRequest.m_sSelection = "RFIDReaderTO.ReaderFunction";
             // The reader name is XML-escaped so that names containing < or & cannot break the
             // filter XML.
-            sParameters.m_sFilterXml = "<c><n>RFIDReaderTO.ReaderName</n><op>eq</op><v>" + System.Security.SecurityElement.Escape(i_sReader) + "</v></c>";
+            oRequest.m_sFilterXml = "<c><n>RFIDReaderTO.ReaderName</n><op>eq</op><v>" + System.Security.SecurityElement.Escape(i_sReader) + "</v></c>";
 
             try
             {
-                oDataSet = m_oEPCWebService.GetData(sParameters);
+                oDataSet = m_oEPCWebService.GetData(oRequest);
 
                 // If the service returns a null DataSet, null is returned and goes into the
                 // ReaderContext argument without being cached.
@@ -173,9 +173,9 @@ namespace com.pririlor.scm.workflow
                         sContext = oDataSet.Tables[0].Rows[0]["READERFUNCTION"].ToString();
 
                         //Caching section
-                        aItem = new ReaderContext();
-                        aItem.sContext = sContext;
-                        aItem.oCacheTime = System.DateTime.Now;
+                        oReaderContext = new ReaderContext();
+                        oReaderContext.sContext = sContext;
+                        oReaderContext.oCacheTime = System.DateTime.Now;
                         // Removed before Add because Hashtable.Add throws on a duplicate key,
                         // which happens when two events miss the cache for the same reader; the
                         // lock keeps two threads from writing the shared table at once.
@@ -183,7 +183,7 @@ namespace com.pririlor.scm.workflow
                         {
                             if (m_oReaderHash.ContainsKey(i_sReader))
                                 m_oReaderHash.Remove(i_sReader);
-                            m_oReaderHash.Add(i_sReader, aItem);
+                            m_oReaderHash.Add(i_sReader, oReaderContext);
                         }
                     }
                     else
@@ -207,13 +207,13 @@ namespace com.pririlor.scm.workflow
 
         private IEventConsumer[] GetPassingConsumers(AleReportsEvent i_oEvent)
         {
-            string[] sAllLRContexts;
+            string[] sLogicalReaders;
             string sReaderContext = null;
 
             try
             {
-                sAllLRContexts = i_oEvent.Reports.LogicalReaders;
-                if (sAllLRContexts.Length == 0)
+                sLogicalReaders = i_oEvent.Reports.LogicalReaders;
+                if (sLogicalReaders.Length == 0)
                 {
                     Exception eError = new Exception();
                     Error.Publish("Unable to retrieve the context as no logical readers were found", eError);
@@ -221,13 +221,13 @@ namespace com.pririlor.scm.workflow
                 }
                 // A blank first reader name is rejected here, because it would otherwise be sent
                 // to the catalog lookup.
-                if (sAllLRContexts[0].Trim().Length == 0)
+                if (sLogicalReaders[0].Trim().Length == 0)
                 {
                     Exception eError = new Exception();
                     Error.Publish("Unable to retrieve the context as no logical readers were found", eError);
                     throw eError;
                 }
-                sReaderContext = GetReaderContext(sAllLRContexts[0]);
+                sReaderContext = GetReaderContext(sLogicalReaders[0]);
             }
             catch (System.Web.Services.Protocols.SoapException ex)
             {

@@ -134,8 +134,8 @@ namespace com.pririlor.scm.workflow
 				oType = aEventConsumers[i].GetType().GetInterface("ISSARFIDCustomAleReportEventConsumer", true);
 				if (oType != null)
 				{
-					ISSARFIDCustomAleReportEventConsumer eventObj = (ISSARFIDCustomAleReportEventConsumer)aEventConsumers[i];
-					eventObj.ProcessCustomAleReportEvent(this, ref io_oEvent);
+					ISSARFIDCustomAleReportEventConsumer oEventConsumer = (ISSARFIDCustomAleReportEventConsumer)aEventConsumers[i];
+					oEventConsumer.ProcessCustomAleReportEvent(this, ref io_oEvent);
 				}
 			}
 		}
@@ -160,8 +160,8 @@ namespace com.pririlor.scm.workflow
 				oType = aEventConsumers[i].GetType().GetInterface("IAleReportsEventConsumer", true);
 				if (oType != null)
 				{
-					IAleReportsEventConsumer eventObj = (IAleReportsEventConsumer)aEventConsumers[i];
-					eventObj.ProcessAleReports(this, aleReportsEvent);
+					IAleReportsEventConsumer oEventConsumer = (IAleReportsEventConsumer)aEventConsumers[i];
+					oEventConsumer.ProcessAleReports(this, aleReportsEvent);
 				} else {
 					oType = aEventConsumers[i].GetType().GetInterface("IAleCommandEventConsumer", true);
 				
@@ -175,8 +175,8 @@ namespace com.pririlor.scm.workflow
 						for (int j=0; j< aResponse.Length; j++)
 							oAleCommandEvent.Command.Options.Add(aResponse[j].sEpcTag, SSARFIDGeneral.GetResponseXml(aResponse[j]));
 
-						IAleCommandEventConsumer eventObj = (IAleCommandEventConsumer)aEventConsumers[i];
-						eventObj.Process(this, oAleCommandEvent);
+						IAleCommandEventConsumer oEventConsumer = (IAleCommandEventConsumer)aEventConsumers[i];
+						oEventConsumer.Process(this, oAleCommandEvent);
 					} else {
 						oType = aEventConsumers[i].GetType().GetInterface("IBinaryAleCommandEventConsumer", true);
 
@@ -184,8 +184,8 @@ namespace com.pririlor.scm.workflow
 							BinaryAleCommandEvent oBinaryAleCommandEvent = new BinaryAleCommandEvent();
 							oBinaryAleCommandEvent.GroupName = m_sDevice;
 							oBinaryAleCommandEvent.Command = new Selmerio.Reality.BinaryAle.CommandEvent("Suspend");
-							IBinaryAleCommandEventConsumer eventObj = (IBinaryAleCommandEventConsumer)aEventConsumers[i];
-							eventObj.Process(this, oBinaryAleCommandEvent);
+							IBinaryAleCommandEventConsumer oEventConsumer = (IBinaryAleCommandEventConsumer)aEventConsumers[i];
+							oEventConsumer.Process(this, oBinaryAleCommandEvent);
 						}
 					}
 				}
@@ -237,10 +237,10 @@ namespace com.pririlor.scm.workflow
 			string[] aCompTags = null;
 			string sSite = "";
 			ArrayList aSiteDetails = null;
-			string sCustCode = "";
-			string[] saCustDetails = null;
-			string[] saSupDetails = null;
-			string soValue = "";
+			string sBackendInstance = "";
+			string[] saParamNames = null;
+			string[] saParamValues = null;
+			string sRecvStatus = "";
 			string sRet = "";
 			string message = "";
 			string[] extendedDataName = null;
@@ -315,9 +315,9 @@ namespace com.pririlor.scm.workflow
 							}
 						}
 
-						sCustCode = aSiteDetails[0].ToString();
-						saCustDetails = (string[])aSiteDetails[1];
-						saSupDetails = (string[])aSiteDetails[2];
+						sBackendInstance = aSiteDetails[0].ToString();
+						saParamNames = (string[])aSiteDetails[1];
+						saParamValues = (string[])aSiteDetails[2];
 
 						RFIDWebServicesService oProxy = new RFIDWebServicesService();
 						oProxy.Url = m_sRecvURL;
@@ -334,9 +334,9 @@ namespace com.pririlor.scm.workflow
 														    poLine,
 															sku,
 															quantity,
-															sCustCode,
-															saCustDetails,
-															saSupDetails);
+															sBackendInstance,
+															saParamNames,
+															saParamValues);
 						// Indexed by iInd, the count of processed tags, not by iTag, so the
 						// responses are packed together in the order they were processed; the
 						// values are those of tag iTag.
@@ -347,7 +347,7 @@ namespace com.pririlor.scm.workflow
 						i_aResponse[iInd].sHumanRdblTag = aCompTags[10];
 						if (iInd > 0) {
 							if (i_aResponse[iInd].bResult != i_aResponse[iInd-1].bResult)
-								soValue = "Partial";
+								sRecvStatus = "Partial";
 						}  
 						iInd++;
 					}
@@ -357,11 +357,11 @@ namespace com.pririlor.scm.workflow
 
 				// With no Partial, the first result decides between Success and Failure, because
 				// all the results are then equal; with no result RecvSuccess stays empty.
-				if (soValue.Trim().Length == 0 && iInd > 0)
+				if (sRecvStatus.Trim().Length == 0 && iInd > 0)
 				if (i_aResponse[0].bResult) 
-					soValue = "Success";
+					sRecvStatus = "Success";
 				else
-					soValue = "Failure";
+					sRecvStatus = "Failure";
 			}
 			catch (SoapException oSoapException)
 			{
@@ -377,7 +377,7 @@ namespace com.pririlor.scm.workflow
 			// The outcome is exposed to consumer scripts under the registration argument name
 			// "RecvSuccess".
 			ScriptNameValueCollection args = new ScriptNameValueCollection();
-			args.Add("RecvSuccess", soValue);
+			args.Add("RecvSuccess", sRecvStatus);
 			return base.GetScriptPassingEventConsumers(args);
 		}
 

@@ -154,17 +154,17 @@ namespace com.pririlor.scm.workflow
                     oInterface = PassingConsumers[i].GetType().GetInterface("IAleCommandEventConsumer", true);
                     if (oInterface != null)
                     {
-                        AleCommandEvent CommandEvent = new AleCommandEvent();
-                        CommandEvent.GroupName = m_sDevice;
-                        CommandEvent.Command = new Selmerio.EdgeServices.Ale.Runtime.Client.CommandEvent();
-                        CommandEvent.Command.CommandName = Selmerio.EdgeServices.Ale.Runtime.Client.CommandEvent.COMMAND_MESSAGE;
+                        AleCommandEvent oCommandEvent = new AleCommandEvent();
+                        oCommandEvent.GroupName = m_sDevice;
+                        oCommandEvent.Command = new Selmerio.EdgeServices.Ale.Runtime.Client.CommandEvent();
+                        oCommandEvent.Command.CommandName = Selmerio.EdgeServices.Ale.Runtime.Client.CommandEvent.COMMAND_MESSAGE;
                         // Options is keyed by the raw hex tag, so the same tag read twice in one
                         // report makes Add throw.
                         for (int t = 0; t < aResponse.Length; t++)
-                            CommandEvent.Command.Options.Add(aResponse[t].sEpcTag, SSARFIDGeneral.GetResponseXml(aResponse[t]));
+                            oCommandEvent.Command.Options.Add(aResponse[t].sEpcTag, SSARFIDGeneral.GetResponseXml(aResponse[t]));
 
                         IAleCommandEventConsumer oEventConsumer = (IAleCommandEventConsumer)PassingConsumers[i];
-                        oEventConsumer.Process(this, CommandEvent);
+                        oEventConsumer.Process(this, oCommandEvent);
                     }
                     else
                     {
@@ -235,28 +235,28 @@ namespace com.pririlor.scm.workflow
             string[] sTagValues;
             string sEPCTag = "";
             string[] sEPCTagComponents;
-            string[] sAllLRContexts;
+            string[] sLogicalReaders;
             string sLR = "";
             System.Collections.ArrayList aReaderDetails = null;
-            string sPRContext = "";
-            string[] sContext, sPreviousContext;
+            string sBackendInstance = "";
+            string[] sParamNames, sParamValues;
             string sInternalStatus = "";
             string sResponse = "";
 
             try
             {
                 sTagValues = i_oEvent.GetTagValues();
-                sAllLRContexts = i_oEvent.Reports.LogicalReaders;
+                sLogicalReaders = i_oEvent.Reports.LogicalReaders;
                 // Only the first logical reader is used for every tag, so a report spanning
                 // several readers is shipped under the context of the first one.
-                if (sAllLRContexts.Length == 0)
+                if (sLogicalReaders.Length == 0)
                 {
                     Exception eError = new Exception();
                     Error.Publish("Unable to retrieve the context as no logical readers were found", eError);
                     throw eError;
                 }
                 else
-                    sLR = sAllLRContexts[0];
+                    sLR = sLogicalReaders[0];
 
                 // Sized to the tag count before the loop, while i only moves forward for tags that
                 // got reader details, so the array is cut to i entries after the loop.
@@ -272,24 +272,24 @@ namespace com.pririlor.scm.workflow
                     // at least 12 components, otherwise the call throws IndexOutOfRange.
                     sEPCTagComponents = SSARFIDGeneral.GetEPCTagComponents(sTag, m_sEPCURL);
 
-                    //For each epc tag get device name from the LR and determine the PR. Capture the PR, EPC and current LR and provide
-                    //them as input to the shipping web service
+                    //For each epc tag get the backend instance and parameters of the LR and provide them with the EPC
+                    //as input to the shipping web service
 
                     aReaderDetails = SSARFIDGeneral.GetBackendDetails(sLR, m_sEPCURL, m_lCacheDurn, ref m_oReaderHash);
 
                     if (aReaderDetails != null)
                     {
-                        // The reader details are in a fixed order: previous-reader context,
-                        // current context array, then previous context array.
-                        sPRContext = aReaderDetails[0].ToString();
-                        sContext = (string[])aReaderDetails[1];
-                        sPreviousContext = (string[])aReaderDetails[2];
+                        // The reader details are in a fixed order: backend instance,
+                        // parameter names array, then parameter values array.
+                        sBackendInstance = aReaderDetails[0].ToString();
+                        sParamNames = (string[])aReaderDetails[1];
+                        sParamValues = (string[])aReaderDetails[2];
                         //Invoke the web service
                         RFIDWebServicesService oWebService = new RFIDWebServicesService();
                         oWebService.Url = m_sShipURL;
                         sResponse = oWebService.processShipping(sEPCTag, sEPCTagComponents[10], sEPCTagComponents[8], sEPCTagComponents[1], sEPCTagComponents[0],
                                                     sEPCTagComponents[9], sEPCTagComponents[11], sEPCTagComponents[2], sEPCTagComponents[7],
-                                                    sEPCTagComponents[4], sPRContext, sContext, sPreviousContext);
+                                                    sEPCTagComponents[4], sBackendInstance, sParamNames, sParamValues);
 
                         //Attach response details to the response array
                         i_aResponse[i].sEpcTag = sTag;

@@ -418,7 +418,7 @@ namespace com.pririlor.scm.workflow
 		public static string[] GetHumanReadableTags(string[] i_aTags, string i_sStartSerial, string i_sEncodingType,string i_sCompanyPrefix,string i_ItemOrSerialReference)
 		{
 			string sValue="";
-			int sCheckDigit=0;
+			int lCheckDigit=0;
 			string sCurSerial="";
 			int lRefLength=0;
 			string[] aEpcTags = new string[i_aTags.Length];
@@ -431,8 +431,8 @@ namespace com.pririlor.scm.workflow
 						   // The check digit is computed once because the serial is not part of
 						   // the GTIN. Only the serial increments per tag, with no zero padding.
 						   sValue = i_ItemOrSerialReference.Substring(0,1) + i_sCompanyPrefix + i_ItemOrSerialReference.Substring(1);
-						   sCheckDigit = GetCheckDigit(sValue);
-						   sValue = sValue + sCheckDigit.ToString();
+						   lCheckDigit = GetCheckDigit(sValue);
+						   sValue = sValue + lCheckDigit.ToString();
 						   for(int i=0;i < i_aTags.Length;i++)
 						   {    
 							   aEpcTags[i] = sValue+sCurSerial;
@@ -448,8 +448,8 @@ namespace com.pririlor.scm.workflow
 							   // For SSCC the serial reference is part of the checked digits, so
 							   // the check digit is computed again for each tag.
 							   sValue = sCurSerial.Substring(0,1) + i_sCompanyPrefix + sCurSerial.Substring(1);
-							   sCheckDigit = GetCheckDigit(sValue);
-							   aEpcTags[i] = sValue + sCheckDigit.ToString();
+							   lCheckDigit = GetCheckDigit(sValue);
+							   aEpcTags[i] = sValue + lCheckDigit.ToString();
 							   sCurSerial = GetNextSerialReference(sCurSerial);
 						   }
 						   break;
@@ -465,19 +465,19 @@ namespace com.pririlor.scm.workflow
 		private static int GetCheckDigit(string i_sSeed)
 		{
 			int lFactor;
-			int lRuningSum = 0;
+			int lRunningSum = 0;
 			lFactor = 3;
 			// GS1 mod-10 check digit. Digits are weighted 3,1,3,1 and so on, starting from the
 			// rightmost. For example, for "629104150021" the sum is 57, so (1000-57)%10 = 3.
 			for( int i = i_sSeed.Length-1; i >= 0; i-- )
 			{
 				int lCurrInt = int.Parse( i_sSeed.Substring( i, 1 ) );
-				lRuningSum += lCurrInt * lFactor;
+				lRunningSum += lCurrInt * lFactor;
 				lFactor = 4 - lFactor;
 			}
 			// Using 1000 keeps the result non-negative for sums up to 1000, which covers inputs of
 			// up to 55 digits.
-			return (1000-lRuningSum) % 10;
+			return (1000-lRunningSum) % 10;
 		}
 
 		/// <summary>

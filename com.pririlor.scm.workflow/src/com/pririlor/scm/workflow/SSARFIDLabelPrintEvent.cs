@@ -95,7 +95,7 @@ namespace com.pririlor.scm.workflow
         /// </summary>
         public static SSARFIDLabelPrintEvent FromXml(XmlDocument i_oDoc, string i_sUrl)
         {
-            Boolean blnFromDB = false;
+            Boolean blnFromXml = false;
             int lIndx = 0;
             XmlElement eElement = null;
             XmlNodeList nlNode = null;
@@ -120,7 +120,7 @@ namespace com.pririlor.scm.workflow
                         case "Contents":
                             if (nlNode.Item(lIndx).HasChildNodes)
                                 oEvent.TemplateValues = oEvent.FetchTemplateValuesFromXml(nlNode.Item(lIndx));
-                            blnFromDB = true;
+                            blnFromXml = true;
                             break;
                         case "Keys":
                             aPars = oEvent.GetKeyValues(nlNode.Item(lIndx));
@@ -131,14 +131,14 @@ namespace com.pririlor.scm.workflow
                 }
             }
 
-            if (!blnFromDB)
+            if (!blnFromXml)
                 oEvent.FromDB = true;
             else
                 oEvent.FromDB = false;
 
             // Without a Keys element (or with one without attributes) the template's SQL gets no
             // parameters.
-            if (!blnFromDB)
+            if (!blnFromXml)
                 oEvent.TemplateValues = oEvent.FetchTemplateValuesFromDB(oEvent.TemplateName, aPars, i_sUrl);
 
             return oEvent;
@@ -150,13 +150,13 @@ namespace com.pririlor.scm.workflow
             return null;
         }
 
-        private static string[] GetTemplateData(string i_stemplateName)
+        private static string[] GetTemplateData(string i_sTemplateName)
         {
             string[] aTemplateDetail = null;
 
             // This read is not locked, while writes go through CacheTemplateData under thisLock.
-            if (m_oTemplateDetails.Contains(i_stemplateName))
-                aTemplateDetail = (string[])m_oTemplateDetails[i_stemplateName];
+            if (m_oTemplateDetails.Contains(i_sTemplateName))
+                aTemplateDetail = (string[])m_oTemplateDetails[i_sTemplateName];
 
             return aTemplateDetail;
         }
@@ -185,11 +185,11 @@ namespace com.pririlor.scm.workflow
             ListRequest oRequest = new ListRequest();
             string[] aRes = null;
             int lIndx = 0;
-            int lTypeIndx = 0;
+            int lTemplateId = 0;
             string sSql = "";
             string[] aSqlPars = null;
             string[] aSqlVals = null;
-            string[] kePair = null;
+            string[] aKeyPair = null;
             EpcCompanyCatalogLookupWebService oService = null;
 
             aTempData = GetTemplateData(i_sTemplate);
@@ -224,10 +224,10 @@ namespace com.pririlor.scm.workflow
                     if (oData != null)
                     {
                         // only one should exist
-                        lTypeIndx = Convert.ToInt32(oData.Tables[0].Rows[0]["ID"].ToString());
+                        lTemplateId = Convert.ToInt32(oData.Tables[0].Rows[0]["ID"].ToString());
                         sSql = oData.Tables[0].Rows[0]["SQLSTMT"].ToString();
                         //cache the template data
-                        CacheTemplateData(i_sTemplate, lTypeIndx, sSql);
+                        CacheTemplateData(i_sTemplate, lTemplateId, sSql);
                     }
                 }
                 catch (Exception ex)
@@ -239,7 +239,7 @@ namespace com.pririlor.scm.workflow
             else
             {
                 // only one should exist
-                lTypeIndx = Convert.ToInt32(aTempData[0]);
+                lTemplateId = Convert.ToInt32(aTempData[0]);
                 sSql = aTempData[1];
             }
 
@@ -254,12 +254,12 @@ namespace com.pririlor.scm.workflow
                 // and value arrays.
                 for (lIndx = 0; lIndx < i_oList.Count; lIndx++)
                 {
-                    kePair = (string[])i_oList[lIndx];
-                    aSqlPars[lIndx] = kePair[0].ToString();
-                    aSqlVals[lIndx] = kePair[1].ToString();
+                    aKeyPair = (string[])i_oList[lIndx];
+                    aSqlPars[lIndx] = aKeyPair[0].ToString();
+                    aSqlVals[lIndx] = aKeyPair[1].ToString();
                 }
 
-                aRes = oService.GetPrinterData(lTypeIndx, sSql, aSqlPars, aSqlVals);
+                aRes = oService.GetPrinterData(lTemplateId, sSql, aSqlPars, aSqlVals);
             }
             catch (Exception ex)
             {

@@ -79,13 +79,13 @@ namespace com.pririlor.scm.workflow
         private bool CheckReaderContextSame(string[] aReaders)
         {
             string sContext = null;
-            bool blniSet = false;
+            bool blnContextSet = false;
             bool blnResult = true;
-            ArrayList oAryList = new ArrayList();
+            ArrayList oUncachedReaders = new ArrayList();
             ListRequest oReq;
             DataSet oData = null;
             int lIndx;
-            ReaderContext ObjReader;
+            ReaderContext oReaderContext;
             StringBuilder oStrBld;
             string sReaderName;
 
@@ -95,7 +95,7 @@ namespace com.pririlor.scm.workflow
                 {
                     if (SSARFIDGeneral.CheckWithinCachePeriod(((ReaderContext)m_oReaderHash[sName]).oCacheTime, m_lCacheDurn))
                     {
-                       if (blniSet)
+                       if (blnContextSet)
                         {
                             // A cached mismatch returns at once, so readers later in the list are
                             // neither looked up nor cached on this call.
@@ -105,7 +105,7 @@ namespace com.pririlor.scm.workflow
                         else
                         {
                             sContext = ((ReaderContext)m_oReaderHash[sName]).sContext;
-                            blniSet = true;
+                            blnContextSet = true;
                         }
                     }
                     else
@@ -114,15 +114,15 @@ namespace com.pririlor.scm.workflow
                         // since Add would fail on a key that is already present.
                         lock (m_oReaderHash.SyncRoot)
                             m_oReaderHash.Remove(sName);
-                        oAryList.Add(sName);
+                        oUncachedReaders.Add(sName);
                     }
 
                 }
                 else
-                    oAryList.Add(sName);
+                    oUncachedReaders.Add(sName);
             }
 
-            if (oAryList.Count != 0)
+            if (oUncachedReaders.Count != 0)
             {
                 oReq = new ListRequest();
 
@@ -133,7 +133,7 @@ namespace com.pririlor.scm.workflow
                 oStrBld = new StringBuilder();
                 oStrBld.Append("<l><op>or</op>");
 
-                foreach (string sName in oAryList)
+                foreach (string sName in oUncachedReaders)
                 {
                     oStrBld.Append("<c><n>");
                     oStrBld.Append("RFIDReaderTO.ReaderName</n><op>eq</op><v>");
@@ -161,7 +161,7 @@ namespace com.pririlor.scm.workflow
                             // extract the context information
                             for (lIndx = 0; lIndx < oData.Tables[0].Rows.Count; lIndx++)
                             {
-                                if (blniSet)
+                                if (blnContextSet)
                                 {
                                     if (!sContext.Equals(oData.Tables[0].Rows[lIndx]["READERFUNCTION"].ToString()))
                                         blnResult = false;
@@ -169,23 +169,23 @@ namespace com.pririlor.scm.workflow
                                 else
                                 {
                                     sContext = oData.Tables[0].Rows[lIndx]["READERFUNCTION"].ToString();
-                                    blniSet = true;
+                                    blnContextSet = true;
                                 }
 
-                                ObjReader = new ReaderContext();
-                                ObjReader.sContext = oData.Tables[0].Rows[lIndx]["READERFUNCTION"].ToString();
-                                ObjReader.oCacheTime = DateTime.Now;
+                                oReaderContext = new ReaderContext();
+                                oReaderContext.sContext = oData.Tables[0].Rows[lIndx]["READERFUNCTION"].ToString();
+                                oReaderContext.oCacheTime = DateTime.Now;
 
                                 sReaderName = oData.Tables[0].Rows[lIndx]["READERNAME"].ToString();
                                 // The ContainsKey guard avoids a duplicate-key exception when
                                 // another call has cached the same reader in the meantime.
                                 lock (m_oReaderHash.SyncRoot)
                                     if (!m_oReaderHash.ContainsKey(sReaderName))
-                                        m_oReaderHash.Add(sReaderName, ObjReader);
+                                        m_oReaderHash.Add(sReaderName, oReaderContext);
                             }
 
                             // A reader the lookup gave no row for is not maintained either.
-                            foreach (string sName in oAryList)
+                            foreach (string sName in oUncachedReaders)
                                 if (!m_oReaderHash.ContainsKey(sName))
                                 {
                                     Exception oErr = new Exception();
