@@ -47,7 +47,7 @@ namespace com.pririlor.scm.workflow
 		/// Item Reference, Serial Number, Check digit) and returns them.
 		/// </summary>
 		/// <param name="i_sTag">The EPC tag to be split.</param>
-		/// <param name="i_sUrl">The ALE URL</param>
+		/// <param name="i_sUrl">The URL of the catalog lookup web service</param>
 		/// <returns>Returns the parts as an array</returns>
 		public static string[] GetEPCTagComponents(string i_sTag, string i_sUrl)
 		{
@@ -230,9 +230,9 @@ namespace com.pririlor.scm.workflow
 		/// corresponding to the reader.
 		/// </summary>
 		/// <param name="i_sReader">The Reader</param>
-		/// <param name="i_sUrl">The ALE URL</param>
+		/// <param name="i_sUrl">The URL of the catalog lookup web service</param>
 		/// <param name="i_lCacheDurn">The cache duration</param>
-		/// <param name="i_oHash">The ALE cache</param>
+		/// <param name="i_oHash">The reader cache</param>
 		/// <returns>Returns the Backend Instance, Parameter names and values corresponding to the reader</returns>
 		public static ArrayList GetBackendDetails(string i_sReader, string i_sUrl, int i_lCacheDurn, ref Hashtable i_oHash)
 		{
@@ -273,8 +273,8 @@ namespace com.pririlor.scm.workflow
 		/// corresponding to the reader from the database.
 		/// </summary>
 		/// <param name="i_sReader">The Reader</param>
-		/// <param name="i_sUrl">The ALE URL</param>
-		/// <param name="i_oHash">The ALE cache</param>
+		/// <param name="i_sUrl">The URL of the catalog lookup web service</param>
+		/// <param name="i_oHash">The reader cache</param>
 		/// <returns>Returns the Backend Instance, Parameter names and values corresponding to the reader</returns>
 		public static ArrayList GetBackendDetailsFromDB(string i_sReader, string i_sUrl,ref Hashtable i_oHash)
 		{
@@ -379,7 +379,7 @@ namespace com.pririlor.scm.workflow
 		/// This method gets the company prefix corresponding to the company prefix index.
 		/// </summary>
 		/// <param name="i_sCompPrefixIndex">The company prefix index.</param>
-		/// <param name="i_sUrl">Ther ALE URL</param>
+		/// <param name="i_sUrl">The URL of the catalog lookup web service</param>
 		/// <returns>Returns the company prefix as a string</returns>
 		public static string  GetPrefixFromIndex(string i_sCompPrefixIndex, string i_sUrl)
 		{
