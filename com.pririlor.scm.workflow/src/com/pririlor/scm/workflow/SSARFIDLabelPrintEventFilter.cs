@@ -250,7 +250,6 @@ namespace com.pririlor.scm.workflow
 					DataSet oDataSet;
                     // Pass the Web Service a request
                     CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.ListRequest oRequest = new CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.ListRequest();
-                    string[] aFields = new string[2];
                     oRequest.m_sSelection = "PrinterTO.ShareLocation";
                     // Escaping the printer name keeps characters such as < or & from breaking the
                     // filter XML.
