@@ -134,8 +134,8 @@ namespace com.pririlor.scm.workflow
 				oType = aEventConsumers[i].GetType().GetInterface("ISSARFIDCustomAleReportEventConsumer", true);
 				if (oType != null)
 				{
-					ISSARFIDCustomAleReportEventConsumer eventObj = (ISSARFIDCustomAleReportEventConsumer)aEventConsumers[i];
-					eventObj.ProcessCustomAleReportEvent(this, ref io_oEvent);
+					ISSARFIDCustomAleReportEventConsumer oEventConsumer = (ISSARFIDCustomAleReportEventConsumer)aEventConsumers[i];
+					oEventConsumer.ProcessCustomAleReportEvent(this, ref io_oEvent);
 				}
 			}
 		}
@@ -160,8 +160,8 @@ namespace com.pririlor.scm.workflow
 				oType = aEventConsumers[i].GetType().GetInterface("IAleReportsEventConsumer", true);
 				if (oType != null)
 				{
-					IAleReportsEventConsumer eventObj = (IAleReportsEventConsumer)aEventConsumers[i];
-					eventObj.ProcessAleReports(this, aleReportsEvent);
+					IAleReportsEventConsumer oEventConsumer = (IAleReportsEventConsumer)aEventConsumers[i];
+					oEventConsumer.ProcessAleReports(this, aleReportsEvent);
 				} else {
 					oType = aEventConsumers[i].GetType().GetInterface("IAleCommandEventConsumer", true);
 				
@@ -170,13 +170,13 @@ namespace com.pririlor.scm.workflow
 						oAleCommandEvent.GroupName = m_sDevice;
 						oAleCommandEvent.Command = new Selmerio.EdgeServices.Ale.Runtime.Client.CommandEvent();
 						oAleCommandEvent.Command.CommandName = Selmerio.EdgeServices.Ale.Runtime.Client.CommandEvent.COMMAND_MESSAGE;
-						// Options is keyed by EPC, so a tag read twice in one report would add the
-						// same key twice.
+						// Options is keyed by EPC, so a tag read twice in one report makes Add
+						// throw.
 						for (int j=0; j< aResponse.Length; j++)
 							oAleCommandEvent.Command.Options.Add(aResponse[j].sEpcTag, SSARFIDGeneral.GetResponseXml(aResponse[j]));
 
-						IAleCommandEventConsumer eventObj = (IAleCommandEventConsumer)aEventConsumers[i];
-						eventObj.Process(this, oAleCommandEvent);
+						IAleCommandEventConsumer oEventConsumer = (IAleCommandEventConsumer)aEventConsumers[i];
+						oEventConsumer.Process(this, oAleCommandEvent);
 					} else {
 						oType = aEventConsumers[i].GetType().GetInterface("IBinaryAleCommandEventConsumer", true);
 
@@ -184,8 +184,8 @@ namespace com.pririlor.scm.workflow
 							BinaryAleCommandEvent oBinaryAleCommandEvent = new BinaryAleCommandEvent();
 							oBinaryAleCommandEvent.GroupName = m_sDevice;
 							oBinaryAleCommandEvent.Command = new Selmerio.Reality.BinaryAle.CommandEvent("Suspend");
-							IBinaryAleCommandEventConsumer eventObj = (IBinaryAleCommandEventConsumer)aEventConsumers[i];
-							eventObj.Process(this, oBinaryAleCommandEvent);
+							IBinaryAleCommandEventConsumer oEventConsumer = (IBinaryAleCommandEventConsumer)aEventConsumers[i];
+							oEventConsumer.Process(this, oBinaryAleCommandEvent);
 						}
 					}
 				}
@@ -234,14 +234,13 @@ namespace com.pririlor.scm.workflow
 		{
 			int iInd =0;
 			string[] aTagValues = null;
-			string[] aTmpCompTags = null;
 			string[] aCompTags = null;
 			string sSite = "";
 			ArrayList aSiteDetails = null;
-			string sCustCode = "";
-			string[] saCustDetails = null;
-			string[] saSupDetails = null;
-			string soValue = "";
+			string sBackendInstance = "";
+			string[] saParamNames = null;
+			string[] saParamValues = null;
+			string sRecvStatus = "";
 			string sRet = "";
 			string message = "";
 			string[] extendedDataName = null;
@@ -274,7 +273,7 @@ namespace com.pririlor.scm.workflow
 
 				for (int iTag = 0; iTag < aTagValues.Length; iTag++)
 				{
-					aTmpCompTags = SSARFIDGeneral.GetEPCTagComponents(aTagValues[iTag], m_sEPCURL);
+					aCompTags = SSARFIDGeneral.GetEPCTagComponents(aTagValues[iTag], m_sEPCURL);
 					
 					// Called for every tag with the same site, so after the first call the result
 					// comes from m_oReaderHash, within the cache duration.
@@ -282,8 +281,6 @@ namespace com.pririlor.scm.workflow
 
 					if (aSiteDetails != null)
 					{
-						aCompTags = aTmpCompTags;
-
 						extendedDataName = oTagObjects[iTag].ExtendedDataNames;
 						ASCIIEncoding encoding = new ASCIIEncoding();
 						// Reset for each tag so one tag's purchase order data never carries over
@@ -318,9 +315,9 @@ namespace com.pririlor.scm.workflow
 							}
 						}
 
-						sCustCode = aSiteDetails[0].ToString();
-						saCustDetails = (string[])aSiteDetails[1];
-						saSupDetails = (string[])aSiteDetails[2];
+						sBackendInstance = aSiteDetails[0].ToString();
+						saParamNames = (string[])aSiteDetails[1];
+						saParamValues = (string[])aSiteDetails[2];
 
 						RFIDWebServicesService oProxy = new RFIDWebServicesService();
 						oProxy.Url = m_sRecvURL;
@@ -337,9 +334,9 @@ namespace com.pririlor.scm.workflow
 														    poLine,
 															sku,
 															quantity,
-															sCustCode,
-															saCustDetails,
-															saSupDetails);
+															sBackendInstance,
+															saParamNames,
+															saParamValues);
 						// Indexed by iInd, the count of processed tags, not by iTag, so the
 						// responses are packed together in the order they were processed; the
 						// values are those of tag iTag.
@@ -350,7 +347,7 @@ namespace com.pririlor.scm.workflow
 						i_aResponse[iInd].sHumanRdblTag = aCompTags[10];
 						if (iInd > 0) {
 							if (i_aResponse[iInd].bResult != i_aResponse[iInd-1].bResult)
-								soValue = "Partial";
+								sRecvStatus = "Partial";
 						}  
 						iInd++;
 					}
@@ -360,11 +357,11 @@ namespace com.pririlor.scm.workflow
 
 				// With no Partial, the first result decides between Success and Failure, because
 				// all the results are then equal; with no result RecvSuccess stays empty.
-				if (soValue.Trim().Length == 0 && iInd > 0)
+				if (sRecvStatus.Trim().Length == 0 && iInd > 0)
 				if (i_aResponse[0].bResult) 
-					soValue = "Success";
+					sRecvStatus = "Success";
 				else
-					soValue = "Failure";
+					sRecvStatus = "Failure";
 			}
 			catch (SoapException oSoapException)
 			{
@@ -380,9 +377,8 @@ namespace com.pririlor.scm.workflow
 			// The outcome is exposed to consumer scripts under the registration argument name
 			// "RecvSuccess".
 			ScriptNameValueCollection args = new ScriptNameValueCollection();
-			args.Add("RecvSuccess", soValue);
-			IEventConsumer[] aEventConsumers = base.GetScriptPassingEventConsumers(args);
-			return aEventConsumers;
+			args.Add("RecvSuccess", sRecvStatus);
+			return base.GetScriptPassingEventConsumers(args);
 		}
 
 		#endregion

@@ -47,7 +47,7 @@ namespace com.pririlor.scm.workflow
 		/// Item Reference, Serial Number, Check digit) and returns them.
 		/// </summary>
 		/// <param name="i_sTag">The EPC tag to be split.</param>
-		/// <param name="i_sUrl">The ALE URL</param>
+		/// <param name="i_sUrl">The URL of the catalog lookup web service</param>
 		/// <returns>Returns the parts as an array</returns>
 		public static string[] GetEPCTagComponents(string i_sTag, string i_sUrl)
 		{
@@ -230,9 +230,9 @@ namespace com.pririlor.scm.workflow
 		/// corresponding to the reader.
 		/// </summary>
 		/// <param name="i_sReader">The Reader</param>
-		/// <param name="i_sUrl">The ALE URL</param>
+		/// <param name="i_sUrl">The URL of the catalog lookup web service</param>
 		/// <param name="i_lCacheDurn">The cache duration</param>
-		/// <param name="i_oHash">The ALE cache</param>
+		/// <param name="i_oHash">The reader cache</param>
 		/// <returns>Returns the Backend Instance, Parameter names and values corresponding to the reader</returns>
 		public static ArrayList GetBackendDetails(string i_sReader, string i_sUrl, int i_lCacheDurn, ref Hashtable i_oHash)
 		{
@@ -273,8 +273,8 @@ namespace com.pririlor.scm.workflow
 		/// corresponding to the reader from the database.
 		/// </summary>
 		/// <param name="i_sReader">The Reader</param>
-		/// <param name="i_sUrl">The ALE URL</param>
-		/// <param name="i_oHash">The ALE cache</param>
+		/// <param name="i_sUrl">The URL of the catalog lookup web service</param>
+		/// <param name="i_oHash">The reader cache</param>
 		/// <returns>Returns the Backend Instance, Parameter names and values corresponding to the reader</returns>
 		public static ArrayList GetBackendDetailsFromDB(string i_sReader, string i_sUrl,ref Hashtable i_oHash)
 		{
@@ -284,9 +284,7 @@ namespace com.pririlor.scm.workflow
 			DataSet oDataSet;
 			CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.ListRequest oRequest = new CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.ListRequest();
 			oRequest.m_sSelection = "RFIDReaderTO.BackendInstance,RFIDReaderTO.BackendInstanceName,BackendInstanceTO.Instance,RFIDReaderTO.BackendInstParamName,BackendInstParamTO.ParamValue";
-			string sFilter = "";
-			sFilter = "<c><n>RFIDReaderTO.ReaderName</n><op>eq</op><v>" + System.Security.SecurityElement.Escape(i_sReader) + "</v></c>";
-			oRequest.m_sFilterXml = sFilter;
+			oRequest.m_sFilterXml = "<c><n>RFIDReaderTO.ReaderName</n><op>eq</op><v>" + System.Security.SecurityElement.Escape(i_sReader) + "</v></c>";
 			try
 			{
                 CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService oDORVODORPackingDetailSrv;
@@ -381,7 +379,7 @@ namespace com.pririlor.scm.workflow
 		/// This method gets the company prefix corresponding to the company prefix index.
 		/// </summary>
 		/// <param name="i_sCompPrefixIndex">The company prefix index.</param>
-		/// <param name="i_sUrl">Ther ALE URL</param>
+		/// <param name="i_sUrl">The URL of the catalog lookup web service</param>
 		/// <returns>Returns the company prefix as a string</returns>
 		public static string  GetPrefixFromIndex(string i_sCompPrefixIndex, string i_sUrl)
 		{
@@ -420,7 +418,7 @@ namespace com.pririlor.scm.workflow
 		public static string[] GetHumanReadableTags(string[] i_aTags, string i_sStartSerial, string i_sEncodingType,string i_sCompanyPrefix,string i_ItemOrSerialReference)
 		{
 			string sValue="";
-			int sCheckDigit=0;
+			int lCheckDigit=0;
 			string sCurSerial="";
 			int lRefLength=0;
 			string[] aEpcTags = new string[i_aTags.Length];
@@ -433,8 +431,8 @@ namespace com.pririlor.scm.workflow
 						   // The check digit is computed once because the serial is not part of
 						   // the GTIN. Only the serial increments per tag, with no zero padding.
 						   sValue = i_ItemOrSerialReference.Substring(0,1) + i_sCompanyPrefix + i_ItemOrSerialReference.Substring(1);
-						   sCheckDigit = GetCheckDigit(sValue);
-						   sValue = sValue + sCheckDigit.ToString();
+						   lCheckDigit = GetCheckDigit(sValue);
+						   sValue = sValue + lCheckDigit.ToString();
 						   for(int i=0;i < i_aTags.Length;i++)
 						   {    
 							   aEpcTags[i] = sValue+sCurSerial;
@@ -450,8 +448,8 @@ namespace com.pririlor.scm.workflow
 							   // For SSCC the serial reference is part of the checked digits, so
 							   // the check digit is computed again for each tag.
 							   sValue = sCurSerial.Substring(0,1) + i_sCompanyPrefix + sCurSerial.Substring(1);
-							   sCheckDigit = GetCheckDigit(sValue);
-							   aEpcTags[i] = sValue + sCheckDigit.ToString();
+							   lCheckDigit = GetCheckDigit(sValue);
+							   aEpcTags[i] = sValue + lCheckDigit.ToString();
 							   sCurSerial = GetNextSerialReference(sCurSerial);
 						   }
 						   break;
@@ -466,22 +464,20 @@ namespace com.pririlor.scm.workflow
 		/// <returns>Returns the check digit.</returns>
 		private static int GetCheckDigit(string i_sSeed)
 		{
-			int lFactor, lCurrFactor;
-			int lRuningSum = 0;
+			int lFactor;
+			int lRunningSum = 0;
 			lFactor = 3;
 			// GS1 mod-10 check digit. Digits are weighted 3,1,3,1 and so on, starting from the
-			// rightmost. For example, for "629104150021" the sum is 58, so (1000-58)%10 = 2.
+			// rightmost. For example, for "629104150021" the sum is 57, so (1000-57)%10 = 3.
 			for( int i = i_sSeed.Length-1; i >= 0; i-- )
 			{
 				int lCurrInt = int.Parse( i_sSeed.Substring( i, 1 ) );
-				lRuningSum += lCurrInt * lFactor;
-				lCurrFactor = 4 - lFactor;
-				lFactor = lCurrFactor;
+				lRunningSum += lCurrInt * lFactor;
+				lFactor = 4 - lFactor;
 			}
 			// Using 1000 keeps the result non-negative for sums up to 1000, which covers inputs of
-			// up to 333 digits.
-			int iLastInt = (1000-lRuningSum) % 10;
-			return (iLastInt);
+			// up to 55 digits.
+			return (1000-lRunningSum) % 10;
 		}
 
 		/// <summary>
