@@ -26,8 +26,7 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices{
 					// The explicit cast throws InvalidCastException if the library object does not
 					// implement IDataAccessLayer. That exception reaches the general clause and
 					// returns to the client as an "Application Error" fault.
-					IDataAccessLayer objIDAL = (IDataAccessLayer)(m_ObjEpcDataAccessLibrary);
-					objIDAL.DeleteProductAttributes(productAttributesId);
+					((IDataAccessLayer)m_ObjEpcDataAccessLibrary).DeleteProductAttributes(productAttributesId);
 				}
 			}
 			catch(DataException dataExceptionErrors)
@@ -76,8 +75,7 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices{
 			{	  
 				using(m_ObjEpcDataAccessLibrary)
 				{
-					IDataAccessLayer objIDAL = (IDataAccessLayer)(m_ObjEpcDataAccessLibrary);
-					return objIDAL.FetchContainer(companyName,containerNum,encodingBitLength);
+					return ((IDataAccessLayer)m_ObjEpcDataAccessLibrary).FetchContainer(companyName,containerNum,encodingBitLength);
 				}
 			}
 			catch(DataException dataExceptionErrors)
@@ -113,8 +111,7 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices{
 			{	  
 				using(m_ObjEpcDataAccessLibrary)
 				{
-					IDataAccessLayer objIDAL = (IDataAccessLayer)(m_ObjEpcDataAccessLibrary);
-					return objIDAL.FetchContainer(containerId);
+					return ((IDataAccessLayer)m_ObjEpcDataAccessLibrary).FetchContainer(containerId);
 				}
 			}
 			catch(DataException dataExceptionErrors)
@@ -150,8 +147,7 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices{
 			{	  
 				using(m_ObjEpcDataAccessLibrary)
 				{
-					IDataAccessLayer objIDAL = (IDataAccessLayer)(m_ObjEpcDataAccessLibrary);
-					objIDAL.AddContainer(companyId,containerTypeId,containerName,containerNum96,containerNum64);
+					((IDataAccessLayer)m_ObjEpcDataAccessLibrary).AddContainer(companyId,containerTypeId,containerName,containerNum96,containerNum64);
 				}
 			}
 			catch(DataException dataExceptionErrors)
@@ -186,8 +182,7 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices{
 			{	  
 				using(m_ObjEpcDataAccessLibrary)
 				{
-					IDataAccessLayer objIDAL = (IDataAccessLayer)(m_ObjEpcDataAccessLibrary);
-					objIDAL.UpdateContainer(containerId,companyId,containerTypeId,containerName,containerNum96,containerNum64);
+					((IDataAccessLayer)m_ObjEpcDataAccessLibrary).UpdateContainer(containerId,companyId,containerTypeId,containerName,containerNum96,containerNum64);
 				}
 			}
 			catch(DataException dataExceptionErrors)
@@ -226,8 +221,7 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices{
 			{	  
 				using(m_ObjEpcDataAccessLibrary)
 				{
-					IDataAccessLayer objIDAL = (IDataAccessLayer)(m_ObjEpcDataAccessLibrary);
-					objIDAL.DeleteContainer(containerId);
+					((IDataAccessLayer)m_ObjEpcDataAccessLibrary).DeleteContainer(containerId);
 				}
 			}
 			catch(com.solralio.scm.rfid.common.DeleteException deleteException)
@@ -287,11 +281,10 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices{
 			{	  
 				using(m_ObjEpcDataAccessLibrary)
 				{
-					IDataAccessLayer objIDAL = (IDataAccessLayer)(m_ObjEpcDataAccessLibrary);
 					// The DataSet goes back to the client as XML together with its schema.
 					// Changing the return type changes the WSDL that existing clients were built
 					// against.
-					return objIDAL.SearchContainer();
+					return ((IDataAccessLayer)m_ObjEpcDataAccessLibrary).SearchContainer();
 				}
 			}
 			catch(DataException dataExceptionErrors)
@@ -327,8 +320,7 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices{
 			{	  
 				using(m_ObjEpcDataAccessLibrary)
 				{
-					IDataAccessLayer objIDAL = (IDataAccessLayer)(m_ObjEpcDataAccessLibrary);
-					return objIDAL.SearchContainer(searchCriteria,searchValue);
+					return ((IDataAccessLayer)m_ObjEpcDataAccessLibrary).SearchContainer(searchCriteria,searchValue);
 				}
 			}
 			catch(DataException dataExceptionErrors)
@@ -365,8 +357,7 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices{
 			{	  
 				using(m_ObjEpcDataAccessLibrary)
 				{
-					IDataAccessLayer objIDAL = (IDataAccessLayer)(m_ObjEpcDataAccessLibrary);
-					return objIDAL.FetchContainerAttributes(companyName,containerNum,encodingBitLength);
+					return ((IDataAccessLayer)m_ObjEpcDataAccessLibrary).FetchContainerAttributes(companyName,containerNum,encodingBitLength);
 				}
 			}
 			catch(DataException dataExceptionErrors)
@@ -402,8 +393,7 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices{
 			{	  
 				using(m_ObjEpcDataAccessLibrary)
 				{
-					IDataAccessLayer objIDAL = (IDataAccessLayer)(m_ObjEpcDataAccessLibrary);
-					objIDAL.DeleteContainerAttributes(containerAttributesId);
+					((IDataAccessLayer)m_ObjEpcDataAccessLibrary).DeleteContainerAttributes(containerAttributesId);
 				}
 			}
 			catch(DataException dataExceptionErrors)
@@ -439,8 +429,7 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices{
 			{	  
 				using(m_ObjEpcDataAccessLibrary)
 				{
-					IDataAccessLayer objIDAL = (IDataAccessLayer)(m_ObjEpcDataAccessLibrary);
-					return objIDAL.FetchContainerAttributes(containerId);
+					return ((IDataAccessLayer)m_ObjEpcDataAccessLibrary).FetchContainerAttributes(containerId);
 				}
 			}
 			catch(DataException dataExceptionErrors)
@@ -477,8 +466,7 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices{
 			{	  
 				using(m_ObjEpcDataAccessLibrary)
 				{
-					IDataAccessLayer objIDAL = (IDataAccessLayer)(m_ObjEpcDataAccessLibrary);
-					objIDAL.AddContainerAttributes(containerId,containerAttributes);
+					((IDataAccessLayer)m_ObjEpcDataAccessLibrary).AddContainerAttributes(containerId,containerAttributes);
 				}
 			}
 			catch(DataException dataExceptionErrors)
@@ -514,8 +502,7 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices{
 			{	  
 				using(m_ObjEpcDataAccessLibrary)
 				{
-					IDataAccessLayer objIDAL = (IDataAccessLayer)(m_ObjEpcDataAccessLibrary);
-					objIDAL.UpdateContainerAttributes(containerId,containerAttributes);
+					((IDataAccessLayer)m_ObjEpcDataAccessLibrary).UpdateContainerAttributes(containerId,containerAttributes);
 				}
 			}
 			catch(DataException dataExceptionErrors)
@@ -553,8 +540,7 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices{
 			{	  
 				using(m_ObjEpcDataAccessLibrary)
 				{
-					IDataAccessLayer objIDAL = (IDataAccessLayer)(m_ObjEpcDataAccessLibrary);
-					return objIDAL.FetchAsset(companyName,individualAssetReference,encodingBitLength);
+					return ((IDataAccessLayer)m_ObjEpcDataAccessLibrary).FetchAsset(companyName,individualAssetReference,encodingBitLength);
 				}
 			}
 			catch(DataException dataExceptionErrors)
@@ -590,8 +576,7 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices{
 			{	  
 				using(m_ObjEpcDataAccessLibrary)
 				{
-					IDataAccessLayer objIDAL = (IDataAccessLayer)(m_ObjEpcDataAccessLibrary);
-					return objIDAL.FetchAsset(assetId);
+					return ((IDataAccessLayer)m_ObjEpcDataAccessLibrary).FetchAsset(assetId);
 				}
 			}
 			catch(DataException dataExceptionErrors)
@@ -627,8 +612,7 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices{
 			{	  
 				using(m_ObjEpcDataAccessLibrary)
 				{
-					IDataAccessLayer objIDAL = (IDataAccessLayer)(m_ObjEpcDataAccessLibrary);
-					objIDAL.AddAsset(companyId,assetTypeId,assetName,individualAssetReference96,individualAssetReference64);
+					((IDataAccessLayer)m_ObjEpcDataAccessLibrary).AddAsset(companyId,assetTypeId,assetName,individualAssetReference96,individualAssetReference64);
 				}
 			}
 			catch(DataException dataExceptionErrors)
@@ -663,8 +647,7 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices{
 			{	  
 				using(m_ObjEpcDataAccessLibrary)
 				{
-					IDataAccessLayer objIDAL = (IDataAccessLayer)(m_ObjEpcDataAccessLibrary);
-					objIDAL.UpdateAsset(assetId,companyId,assetTypeId,assetName,individualAssetReference96,individualAssetReference64);
+					((IDataAccessLayer)m_ObjEpcDataAccessLibrary).UpdateAsset(assetId,companyId,assetTypeId,assetName,individualAssetReference96,individualAssetReference64);
 				}
 			}
 			catch(DataException dataExceptionErrors)
