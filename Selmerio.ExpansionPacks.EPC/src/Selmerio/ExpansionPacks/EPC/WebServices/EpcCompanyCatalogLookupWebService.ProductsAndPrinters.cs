@@ -35,11 +35,9 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices
 			
 				using(m_ObjEpcDataAccessLibrary)
 				{
-					string[] ptrProductMapping = 
-						m_ObjEpcDataAccessLibrary.FetchProduct(companyName , itemReferenceNumber , encodingBitLength);
 					// The array is computed before the using block ends, so Dispose runs after
 					// FetchProduct returns. The same reference is then handed back to the caller.
-					return ptrProductMapping;
+					return m_ObjEpcDataAccessLibrary.FetchProduct(companyName , itemReferenceNumber , encodingBitLength);
 				}
 			}
 			catch(DataException ptrExcep)
@@ -671,9 +669,7 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices
 				{
 					// The attribute array is obtained before the using block disposes the library.
 					// The same reference is then returned to the client.
-					string[] ptrProductAttributes = 
-						m_ObjEpcDataAccessLibrary.FetchProductAttributes(companyName,itemReferenceNumber,encodingBitLength);
-					return ptrProductAttributes;
+					return m_ObjEpcDataAccessLibrary.FetchProductAttributes(companyName,itemReferenceNumber,encodingBitLength);
 				}
 			}
 			catch(DataException ptrExcep)
