@@ -607,13 +607,12 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices
 		[WebMethod()]
 		public DataSet GetDataSet()
 		{
-			// The variable holds a DataSet despite its name.
-			DataSet returnStr=null;
+			DataSet returnDataSet=null;
 
 			try	    		
 			{
 				// Faults from this call follow the same two-handler pattern as the string lookups.
-				returnStr = ((IDataAccessLayer)m_ObjEpcDataAccessLibrary).GetDataSet();
+				returnDataSet = ((IDataAccessLayer)m_ObjEpcDataAccessLibrary).GetDataSet();
 			}
 						
 			catch(DataException ex)			{
@@ -632,7 +631,7 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices
 				throw new System.Web.Services.Protocols.SoapException("Message string from Web service",SoapException.ServerFaultCode,Context.Request.Url.AbsoluteUri,node,new InvalidConstraintException(""));
 			}
 
-			return returnStr;
+			return returnDataSet;
 		}
 		#endregion
 
