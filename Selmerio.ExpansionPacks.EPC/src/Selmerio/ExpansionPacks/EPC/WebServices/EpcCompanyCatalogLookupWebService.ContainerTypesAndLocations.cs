@@ -171,13 +171,13 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices
 
 				// ErrorCode is created in the same namespace as the detail element, so clients can
 				// find it under the detail.
-				XmlNode rootNode1 = doc.CreateNode(XmlNodeType.Element,"ErrorCode",SoapException.DetailElementName.Namespace);  
+				XmlNode errorCodeNode = doc.CreateNode(XmlNodeType.Element,"ErrorCode",SoapException.DetailElementName.Namespace);  
   
-				rootNode1.InnerText = "Failed";  
+				errorCodeNode.InnerText = "Failed";  
   
 				// The child is appended after InnerText is set. Setting InnerText afterwards would
 				// replace all children and drop ErrorCode.
-				rootNode.AppendChild(rootNode1);
+				rootNode.AppendChild(errorCodeNode);
  
 				throw new SoapException("Message string from Web service",SoapException.ServerFaultCode,Context.Request.Url.AbsoluteUri,rootNode);			
  
@@ -423,13 +423,13 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices
 				XmlNode rootNode = doc.CreateNode(XmlNodeType.Element,SoapException.DetailElementName.Name,SoapException.DetailElementName.Namespace);    
 				rootNode.InnerText =" Error from Data Source " + ex.Message +" Please contact DataBase Administrator ";
 
-				XmlNode rootNode1 = doc.CreateNode(XmlNodeType.Element,"ErrorCode",SoapException.DetailElementName.Namespace);  
+				XmlNode errorCodeNode = doc.CreateNode(XmlNodeType.Element,"ErrorCode",SoapException.DetailElementName.Namespace);  
   
-				rootNode1.InnerText = "Failed";  
+				errorCodeNode.InnerText = "Failed";  
   
 				// As above, the append has to follow the InnerText assignment or the ErrorCode
 				// child would be lost.
-				rootNode.AppendChild(rootNode1);
+				rootNode.AppendChild(errorCodeNode);
  
 				throw new SoapException("Message string from Web service",SoapException.ServerFaultCode,Context.Request.Url.AbsoluteUri,rootNode);			
  
