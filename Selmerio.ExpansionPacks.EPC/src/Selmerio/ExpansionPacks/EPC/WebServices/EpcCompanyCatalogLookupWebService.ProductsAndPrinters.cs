@@ -11,13 +11,13 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices
 	
 	/// <summary>
 	/// The Web Service which consumes the functionality of the 
-	/// CompanyCatalogDataLibrary 
-	/// The web service methods map to the methods in the CompanyCatalogDataLibrary
+	/// EpcDataAccessLayer 
+	/// The web service methods map to the methods in the EpcDataAccessLayer
 	/// Note that this has been created for the purpose of 
-	/// deploying CompanyCatalogDataLibrary as a Web Service. Hence the
-	/// functionality is the same as CompanyCatalogDataLibrary. Only the OUT parameters
+	/// deploying EpcDataAccessLayer as a Web Service. Hence the
+	/// functionality is the same as EpcDataAccessLayer. Only the OUT parameters
 	/// would be explicitly converted into data sets here. So please refer to 
-	/// CompanyCatalogDataLibrary for the additional comments regarding the methods
+	/// EpcDataAccessLayer for the additional comments regarding the methods
 	/// </summary>
 	public partial class EpcCompanyCatalogLookupWebService: System.Web.Services.WebService
 	{
