@@ -11,13 +11,13 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices
 	
 	/// <summary>
 	/// The Web Service which consumes the functionality of the 
-	/// CompanyCatalogDataLibrary 
-	/// The web service methods map to the methods in the CompanyCatalogDataLibrary
+	/// EpcDataAccessLayer 
+	/// The web service methods map to the methods in the EpcDataAccessLayer
 	/// Note that this has been created for the purpose of 
-	/// deploying CompanyCatalogDataLibrary as a Web Service. Hence the
-	/// functionality is the same as CompanyCatalogDataLibrary. Only the OUT parameters
+	/// deploying EpcDataAccessLayer as a Web Service. Hence the
+	/// functionality is the same as EpcDataAccessLayer. Only the OUT parameters
 	/// would be explicitly converted into data sets here. So please refer to 
-	/// CompanyCatalogDataLibrary for the additional comments regarding the methods
+	/// EpcDataAccessLayer for the additional comments regarding the methods
 	/// </summary>
 	public partial class EpcCompanyCatalogLookupWebService: System.Web.Services.WebService
 	{
@@ -35,11 +35,9 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices
 			
 				using(m_ObjEpcDataAccessLibrary)
 				{
-					string[] ptrProductMapping = 
-						m_ObjEpcDataAccessLibrary.FetchProduct(companyName , itemReferenceNumber , encodingBitLength);
 					// The array is computed before the using block ends, so Dispose runs after
 					// FetchProduct returns. The same reference is then handed back to the caller.
-					return ptrProductMapping;
+					return m_ObjEpcDataAccessLibrary.FetchProduct(companyName , itemReferenceNumber , encodingBitLength);
 				}
 			}
 			catch(DataException ptrExcep)
@@ -671,9 +669,7 @@ namespace Selmerio.ExpansionPacks.EPC.WebServices
 				{
 					// The attribute array is obtained before the using block disposes the library.
 					// The same reference is then returned to the client.
-					string[] ptrProductAttributes = 
-						m_ObjEpcDataAccessLibrary.FetchProductAttributes(companyName,itemReferenceNumber,encodingBitLength);
-					return ptrProductAttributes;
+					return m_ObjEpcDataAccessLibrary.FetchProductAttributes(companyName,itemReferenceNumber,encodingBitLength);
 				}
 			}
 			catch(DataException ptrExcep)
