@@ -287,11 +287,11 @@ namespace com.pririlor.scm.workflow
 			oRequest.m_sFilterXml = "<c><n>RFIDReaderTO.ReaderName</n><op>eq</op><v>" + System.Security.SecurityElement.Escape(i_sReader) + "</v></c>";
 			try
 			{
-                CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService oDORVODORPackingDetailSrv;
+                CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService oDORVODORCatalogLookupSrv;
 
-                oDORVODORPackingDetailSrv = new CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService(); 
-                oDORVODORPackingDetailSrv.Url = i_sUrl;
-                oDataSet = oDORVODORPackingDetailSrv.GetData(oRequest);
+                oDORVODORCatalogLookupSrv = new CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService(); 
+                oDORVODORCatalogLookupSrv.Url = i_sUrl;
+                oDataSet = oDORVODORCatalogLookupSrv.GetData(oRequest);
 				if(oDataSet != null && oDataSet.Tables[0].Rows.Count > 0)
 				{
 					int lLength = oDataSet.Tables[0].Rows.Count;
@@ -390,11 +390,11 @@ namespace com.pririlor.scm.workflow
 			oRequest.m_sFilterXml = "<c><n>CompanyTO.CompanyPrefixIndex</n><op>eq</op><v>" + System.Security.SecurityElement.Escape(i_sCompPrefixIndex) + "</v></c>";
 			try
 			{
-	            CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService oDORVODORPackingDetailSrv;
+	            CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService oDORVODORCatalogLookupSrv;
 
-	            oDORVODORPackingDetailSrv = new CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService(); 
-                oDORVODORPackingDetailSrv.Url = i_sUrl;
-                oDataSet = oDORVODORPackingDetailSrv.GetData(oRequest);
+	            oDORVODORCatalogLookupSrv = new CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService(); 
+                oDORVODORCatalogLookupSrv.Url = i_sUrl;
+                oDataSet = oDORVODORCatalogLookupSrv.GetData(oRequest);
 				if(oDataSet != null && oDataSet.Tables[0].Rows.Count > 0)
 					sPrefix = oDataSet.Tables[0].Rows[0]["CompanyPrefix"].ToString();
 			}

@@ -194,15 +194,15 @@ namespace com.pririlor.scm.workflow
 			{
 				throw eSaveException;
 			}
-			CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService oDORVODORPackingDetailSrv;
-			oDORVODORPackingDetailSrv = new CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService();
+			CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService oDORVODORCatalogLookupSrv;
+			oDORVODORCatalogLookupSrv = new CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService();
 			// 300000 ms is five minutes. This applies only to the status update; the other
 			// lookups in this filter keep their default timeout.
-			oDORVODORPackingDetailSrv.Timeout = 300000;
-			oDORVODORPackingDetailSrv.Url = m_sURL;
+			oDORVODORCatalogLookupSrv.Timeout = 300000;
+			oDORVODORCatalogLookupSrv.Url = m_sURL;
 			// Only events that came from the database mark containers as printed.
 			if (oEvent.FromDB)
-				oDORVODORPackingDetailSrv.UpdateContainerStatusToPrint(oEvent.PrintBy, oEvent.OrderID, oEvent.LineId, oEvent.ContainersID);
+				oDORVODORCatalogLookupSrv.UpdateContainerStatusToPrint(oEvent.PrintBy, oEvent.OrderID, oEvent.LineId, oEvent.ContainersID);
 			// Consumers get the same event after the file is written, so a failure above stops the
 			// event from being forwarded.
 			foreach(ISSARFIDPrintEventConsumer oConsumer in m_EventConsumerList)
@@ -254,11 +254,11 @@ namespace com.pririlor.scm.workflow
                     // Escaping the printer name keeps characters such as < or & from breaking the
                     // filter XML.
                     oRequest.m_sFilterXml = "<c><n>PrinterTO.PrinterName</n><op>eq</op><v>" + System.Security.SecurityElement.Escape(i_sPrinter) + "</v></c>";
-                    CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService oDORVODORPackingDetailSrv;
+                    CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService oDORVODORCatalogLookupSrv;
 
-                    oDORVODORPackingDetailSrv = new CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService(); 
-                    oDORVODORPackingDetailSrv.Url = m_sURL;
-                    oDataSet = oDORVODORPackingDetailSrv.GetData(oRequest);
+                    oDORVODORCatalogLookupSrv = new CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService(); 
+                    oDORVODORCatalogLookupSrv.Url = m_sURL;
+                    oDataSet = oDORVODORCatalogLookupSrv.GetData(oRequest);
 					if(oDataSet!=null)
 					{
 						// Assumes at least one row. An empty result throws here and is published
@@ -332,10 +332,10 @@ namespace com.pririlor.scm.workflow
 			sbDbStatement.Append(i_sTemplateName == null ? null : i_sTemplateName.Replace("'", "''"));
 			sbDbStatement.Append("' AND LABELVARIABLE.LABELID = LABELTEMPLATE.ID");
             sbDbStatement.Append(" AND LABELVARIABLE.VAL = '@EPCCONTAINERID'");
-            CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService oDORVODORPackingDetailSrv;
-            oDORVODORPackingDetailSrv = new CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService();
-			oDORVODORPackingDetailSrv.Url = m_sURL;
-			oDataSet = oDORVODORPackingDetailSrv.GetDataBySql(sbDbStatement.ToString());
+            CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService oDORVODORCatalogLookupSrv;
+            oDORVODORCatalogLookupSrv = new CustomWorkflowComponents.EpcCompanyCatalogLookupWebserviceProxy.EpcCompanyCatalogLookupWebService();
+			oDORVODORCatalogLookupSrv.Url = m_sURL;
+			oDataSet = oDORVODORCatalogLookupSrv.GetDataBySql(sbDbStatement.ToString());
 			if(oDataSet != null && oDataSet.Tables[0].Rows.Count > 0)
 				sName = oDataSet.Tables[0].Rows[0]["NAME"].ToString();
 			return sName;
